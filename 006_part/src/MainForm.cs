@@ -1,0 +1,864 @@
+using System;
+using System.Text;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Threading;
+using PerpetuumSoft.Instrumentation.Model;
+using PerpetuumSoft.Instrumentation;
+using MemoryMap;
+using Utility;
+
+
+public sealed class MainForm : Form
+{
+
+    [DllImport("user32.dll")]
+    public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
+    [DllImport("user32.dll")]
+    public static extern bool ReleaseCapture();
+
+    public string[] commandLineArgs = Environment.GetCommandLineArgs();
+
+    bool unLocked = false;
+
+    PerpetuumSoft.Instrumentation.Model.Slider sliderIndicatorValue;
+    PerpetuumSoft.Instrumentation.Model.Rectangle rectLedGreen;
+    PerpetuumSoft.Instrumentation.Model.Rectangle rectLedAmber;
+    PerpetuumSoft.Instrumentation.Model.Label textDisplay;
+
+    Boolean FlashLow = false;
+    double ScaleZoom = 1.00f;
+
+    double Yellow1LowerValue = 0;
+    double Yellow1UpperValue = 0;
+
+    Boolean flashing = false;
+
+    double Yellow2LowerValue = 0;
+    double Yellow2UpperValue = 0;
+
+    double Red1LowerValue = 0;
+    double Red1UpperValue = 0;
+    
+    double Red2LowerValue = 0;
+    double Red2UpperValue = 0;
+
+    string engine = "1";
+    string parameter = "RPM";
+    int AdjustValue = InstrumentSettings.defaultStepping;
+    double StepValue = 0;
+    int StepCounter = 0;
+
+    int engine1 = 1;
+    int engine2 = 1;
+
+    bool ShowInstrument = false;
+    bool ShowInstrumentWhenInSim = true;
+
+    private System.ComponentModel.IContainer components;
+    private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget indicatorWidget_DualRedLine;
+    private System.Windows.Forms.Timer timerDataRead;
+    private System.Windows.Forms.Timer timerAdjustValues;
+    private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
+    private System.Windows.Forms.ToolStripMenuItem menuItemSettings;
+    private System.Windows.Forms.ToolStripMenuItem menuItem1;
+    private System.Windows.Forms.ToolStripSeparator menuSeparator1;
+    private System.Windows.Forms.ToolStripMenuItem menuItem4;
+    private System.Windows.Forms.ToolStripSeparator menuSeparator2;
+    private System.Windows.Forms.ToolStripMenuItem menuItem5;
+    
+    // Constructor
+    public MainForm()
+    {
+        InitializeComponent();
+
+        // Twelve or more arguments mean the gauge was launched by a host. Its per-panel,
+        // per-instrument file is used and the Close item is hidden. With fewer arguments,
+        // Example.ini is used.
+        if (commandLineArgs.Length >= 12)
+        {
+
+            StartUp.parseCommandLine(commandLineArgs);
+
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\" + InstrumentSettings.panelName + @"_Gauge_" + InstrumentSettings.instrumentNumber + ".ini";
+
+            menuItem5.Visible = false;
+            menuSeparator2.Visible = false;
+
+            if (InstrumentSettings.lockInstrument)
+            {
+                indicatorWidget_DualRedLine.ContextMenu = null;
+            }
+        }
+        else
+        {
+
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\Example.ini";
+
+        }
+
+        if (!InstrumentSettings.instrumentLicensed)
+        {
+            // When unlicensed, after 600000 ms (10 minutes) reading stops and the gauge is hidden,
+            // but the process keeps running.
+            System.Windows.Forms.Timer tmrExpired = new System.Windows.Forms.Timer();
+            tmrExpired.Tick += new EventHandler(EndApplication);
+            tmrExpired.Interval = 600000;
+            tmrExpired.Enabled = true;
+        }
+
+        indicatorWidget_DualRedLine.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseWheel);
+
+    }
+
+    private void EndApplication(Object myObject, EventArgs myEventArgs)
+    {
+        timerDataRead.Enabled = false;
+        indicatorWidget_DualRedLine.Visible = false;
+    }
+
+    private void beginPosition(double factor)
+    {
+        // The 164 x 144 base size matches the designer size, so a factor of 1 restores the
+        // original layout. For example, a factor of 1.5 gives 246 x 216.
+        this.Size = new Size((int)Math.Round(164 * factor), (int)Math.Round(144 * factor));
+        indicatorWidget_DualRedLine.Size = this.Size;
+        indicatorWidget_DualRedLine.ZoomScale = factor;
+    }
+
+    private void MainForm_MouseWheel(object sender, MouseEventArgs e)
+    {
+        if (!unLocked)
+        {
+            // One standard wheel notch (delta 120) gives 120 / 1000 / 16 = 0.0075, the same step
+            // as the + and - keys. Each step is saved immediately.
+            double value = e.Delta / 1000.0 / 16;
+            ScaleZoom += value;
+            beginPosition(ScaleZoom);
+            this.saveINI();
+        }
+    }
+
+    private void MainForm_KeyDown(object sender, KeyEventArgs e)
+    {
+        double value = 0;
+
+        if (e.KeyCode == Keys.Add)
+            value = 0.0075;
+        else if (e.KeyCode == Keys.Subtract)
+            value = -0.0075;
+
+        // Any other key adds 0, but it still re-applies the size and rewrites the settings file.
+        ScaleZoom += value;
+        beginPosition(ScaleZoom);
+        this.saveINI();
+    }
+
+    private void saveINI()
+    {
+        // The position is stored relative to the top-left corner of the screen the form is on,
+        // together with that screen's index. This lets the gauge return to the same monitor even
+        // if the desktop layout shifts.
+        Screen screen = Screen.FromControl(this);
+        int screenNumber = Array.IndexOf(Screen.AllScreens, screen);
+        int formX = screen.Bounds.X;
+        int formY = screen.Bounds.Y;
+        int left = Location.X - formX;
+        int top = Location.Y - formY;
+        IniFiles.WriteInstrumentIni("Position", "screen", screenNumber.ToString());
+        IniFiles.WriteInstrumentIni("Position", "Left", left.ToString());
+        IniFiles.WriteInstrumentIni("Position", "Top", top.ToString());
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
+        IniFiles.WriteInstrumentIni("settings", "scale", ScaleZoom.ToString());
+    }
+
+    private void readINI()
+    {
+        if (IniFiles.ReadInstrumentIni("Position", "Left") != null)
+        {
+            int screenNum = 0;
+            if (IniFiles.ReadInstrumentIni("Position", "screen") != null)
+            {
+                screenNum = Int32.Parse(IniFiles.ReadInstrumentIni("Position", "screen"));
+            }
+            // If the saved screen index no longer exists, for example after a monitor is
+            // unplugged, the position is applied to the first screen instead.
+            if (screenNum > Screen.AllScreens.Count() - 1)
+            {
+                screenNum = 0;
+            }
+            Screen screen = Screen.AllScreens[screenNum];
+            int formX = screen.Bounds.X;
+            int formY = screen.Bounds.Y;
+            // "Top" is assumed to exist whenever "Left" does. The two are always written together
+            // by saveINI.
+            int x = Int32.Parse(IniFiles.ReadInstrumentIni("Position", "Left")) + formX;
+            int y = Int32.Parse(IniFiles.ReadInstrumentIni("Position", "Top")) + formY;
+            this.Location = new Point(x, y);
+            if (IniFiles.ReadInstrumentIni("Position", "locked") != null)
+            {
+                // The instrument-wide lock from the command line forces the locked state even when
+                // the file says unlocked.
+                unLocked = Boolean.Parse(IniFiles.ReadInstrumentIni("Position", "locked")) || InstrumentSettings.lockInstrument;
+            }
+            else
+            {
+                unLocked = false;
+            }
+            menuItem1.Checked = unLocked;
+            if (IniFiles.ReadInstrumentIni("settings", "scale") != null)
+            {
+                ScaleZoom = Double.Parse(IniFiles.ReadInstrumentIni("settings", "scale"));
+            }
+        }
+        // The size is applied even when no position is stored, so a first run still uses the
+        // current ScaleZoom.
+        beginPosition(ScaleZoom);
+    }
+
+    private void initSettings()
+    {
+
+        PerpetuumSoft.Instrumentation.Model.Scale indicatorScale = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Scale") as PerpetuumSoft.Instrumentation.Model.Scale;
+
+        PerpetuumSoft.Instrumentation.Model.RingSector arcGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcGreen") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcYellow = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcYellow") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcRed = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcRed") as PerpetuumSoft.Instrumentation.Model.RingSector;
+
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark1 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue1") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark2 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue2") as PerpetuumSoft.Instrumentation.Model.RingSector;
+
+        PerpetuumSoft.Instrumentation.Model.Label txtUnits = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Units") as PerpetuumSoft.Instrumentation.Model.Label;
+
+        PerpetuumSoft.Instrumentation.Model.Ticks ticks = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Ticks") as PerpetuumSoft.Instrumentation.Model.Ticks;
+
+        PerpetuumSoft.Instrumentation.Model.ScaleLabels labels = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ScaleLabels") as PerpetuumSoft.Instrumentation.Model.ScaleLabels;
+
+
+        // Configure from settings
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strEngineName) != null)
+        {
+            engine = IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strEngineName);
+        }
+        else
+        {
+            engine = "1";
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strParameterName) != null)
+        {
+            parameter = IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strParameterName);
+        }
+        else
+        {
+            parameter = "RPM";
+        }
+        txtUnits.Text = parameter;
+        double maximum;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMeterMaxVal) != null)
+        {
+            maximum = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMeterMaxVal));
+        }
+        else
+        {
+            maximum = 3500;
+        }
+        indicatorScale.Maximum = maximum;
+
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep) != null)
+        {
+            (ticks.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep));
+        }
+        else
+        {
+            (ticks.Step) = 1000;
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv) != null)
+        {
+            (ticks.SubDivisions) = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv));
+        }
+        else
+        {
+            (ticks.SubDivisions) = 10;
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep) != null)
+        {
+            (labels.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep));
+        }
+        else
+        {
+            (labels.Step) = 1000;
+        }
+        double GreenArcStart;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcStart) != null)
+        {
+            GreenArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcStart));
+        }
+        else
+        {
+            GreenArcStart = 2000;
+        }
+        double GreenArcEnd;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcEnd) != null)
+        {
+            GreenArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcEnd));
+        }
+        else
+        {
+            GreenArcEnd = 2400;
+        }
+        double YellowArcStart;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart) != null)
+        {
+            YellowArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
+            Yellow1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
+        }
+        else
+        {
+            YellowArcStart = 2400;
+            Yellow1UpperValue = 2400;
+        }
+        double YellowArcEnd;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd) != null)
+        {
+            YellowArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
+            Yellow2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
+        }
+        else
+        {
+            YellowArcEnd = 2700;
+            Yellow2LowerValue = 2700;
+        }
+        double RedArcStart;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart) != null)
+        {
+            RedArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
+            Red1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
+        }
+        else
+        {
+            RedArcStart = 0;
+            Red1UpperValue = 0;
+        }
+        double RedArcEnd;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd) != null)
+        {
+            RedArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
+            Red2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
+        }
+        else
+        {
+            RedArcEnd = 0;
+            Red2LowerValue = 0;
+        }
+
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strDualRedArcStart) != null)
+        {
+            FlashLow = Convert.ToBoolean(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strDualRedArcStart));
+        }
+        else
+        {
+            FlashLow = true;
+        }
+
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strAutoFlash) != null)
+        {
+            flashing = Convert.ToBoolean(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strAutoFlash));
+        }
+        else
+        {
+            flashing = true;
+        }
+
+        double OffsetFromRedArc;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc) != null)
+        {
+            // The mark band is 3 units wide. A value below 3 becomes the band 0 to value + 3.
+            // Otherwise it becomes value - 3 to value, so 2700 gives 2697 to 2700.
+            if (Double.Parse(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) < 3)
+            {
+                Yellow1LowerValue = 0;
+                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) + 3;
+            }
+            else
+            {
+                Yellow1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) - 3;
+                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
+            }
+            OffsetFromRedArc = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
+        }
+        else
+        {
+            Yellow1LowerValue = 2000;
+            OffsetFromRedArc = 2000;
+            Yellow2UpperValue = 0;
+        }
+
+        double OffsetFromRedValue;
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue) != null)
+        {
+            Red1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
+            Red2UpperValue = Red1LowerValue + 3;
+            OffsetFromRedValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
+        }
+        else
+        {
+            Red1LowerValue = 2700;
+            OffsetFromRedValue = 2700;
+            Red2UpperValue = 3500;
+        }
+
+        // With FlashLow, the band is stretched down to zero. For 2700 the band becomes 0 to 2697.
+        // This must run after the band above is computed, because it reuses its lower edge.
+        if (OffsetFromRedArc > 0 && FlashLow)
+        {
+            Yellow2UpperValue = Yellow1LowerValue;
+            Yellow1LowerValue = 0;
+        }
+        // With flashing, the band for the second mark extends up to the scale maximum. For
+        // example, 2700 to 3500 instead of 2700 to 2703.
+        if (OffsetFromRedValue > 0 && flashing)
+        {
+            Red2UpperValue = maximum;
+        }
+        // Maps a scale value to degrees over a 220-degree dial whose zero sits at 140 degrees.
+        // With maximum 3500, a value of 2000 starts at 220 * 2000 / 3500 + 140 ≈ 265.7 degrees. A
+        // maximum of 0 in the file would make this infinite.
+        double arcScale = 220 / maximum;
+
+        arcGreen.StartAngle = (arcScale * GreenArcStart) + 140;
+        arcGreen.SweepAngle = arcScale * (GreenArcEnd - GreenArcStart);
+        arcYellow.StartAngle = (arcScale * YellowArcStart) + 140;
+        arcYellow.SweepAngle = arcScale * (YellowArcEnd - YellowArcStart);
+        arcRed.StartAngle = (arcScale * RedArcStart) + 140;
+        arcRed.SweepAngle = arcScale * (RedArcEnd - RedArcStart);
+
+        // Each red mark is a fixed 4-degree sector that starts at its value. A value of 0 or less
+        // hides the mark and zeroes its band, so flashCalc ignores it.
+        if (OffsetFromRedArc > 0)
+        {
+            arcMark1.StartAngle = (arcScale * OffsetFromRedArc) + 140;
+            arcMark1.SweepAngle = 4;
+            arcMark1.Visible = true;
+        }
+        else
+        {
+            Yellow2UpperValue = 0;
+            Yellow1LowerValue = 0;
+            arcMark1.Visible = false;
+        }
+
+        if (OffsetFromRedValue > 0)
+        {
+            arcMark2.StartAngle = (arcScale * OffsetFromRedValue) + 140;
+            arcMark2.SweepAngle = 4;
+            arcMark2.Visible = true;
+        }
+        else
+        {
+            Red2UpperValue = 0;
+            Red1LowerValue = 0;
+            arcMark2.Visible = false;
+        }
+
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowEngine1) != null)
+        {
+            engine1 = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowEngine1));
+        }
+        else
+        {
+            engine1 = 1;
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowEngine2) != null)
+        {
+            engine2 = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowEngine2));
+        }
+        else
+        {
+            engine2 = 1;
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowInstrumenmt) != null)
+        {
+            ShowInstrument = Convert.ToBoolean(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowInstrumenmt));
+        }
+        else
+        {
+            ShowInstrument = false;
+        }
+        if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowWhenInSimulation) != null)
+        {
+            ShowInstrumentWhenInSim = Convert.ToBoolean(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strShowWhenInSimulation));
+        }
+        else
+        {
+            ShowInstrumentWhenInSim = true;
+        }
+
+        // Trigger recalculating of the instrument
+        indicatorWidget_DualRedLine.Instrument.Recalculate();
+    }
+
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+
+        sliderIndicatorValue = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("indValue") as PerpetuumSoft.Instrumentation.Model.Slider;
+        rectLedGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Green") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        rectLedAmber = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Amber") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        textDisplay = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Display") as PerpetuumSoft.Instrumentation.Model.Label;
+
+        // The order matters. initSettings needs the model objects looked up above, readINI then
+        // applies the position and scale, and the timers start only after shared memory is opened.
+        initSettings();
+        readINI();
+        initEngineData();
+
+        if (InstrumentSettings.lockInstrument)
+            indicatorWidget_DualRedLine.ContextMenuStrip = null;
+
+        timerAdjustValues.Enabled = true;
+        // The read interval comes from the command-line settings, while the needle animation runs
+        // at a fixed 50 ms.
+        timerDataRead.Interval = InstrumentSettings.valueReadInterval;
+        timerDataRead.Enabled = true;
+
+    }
+
+    private void initEngineData()
+    {
+        EngineData.openOrCreate();
+        EngineData.initialize();
+        EFISUtils.initialize();
+    }
+
+    private void MainForm_MouseDown(object sender, MouseEventArgs e)
+    {
+        if (indicatorWidget_DualRedLine.Visible && e.Button == MouseButtons.Left)
+        {
+            // When unLocked is true, which mirrors the checked "Lock position" item, dragging is
+            // refused and only the cursor changes.
+            if (unLocked == true)
+            {
+                Cursor.Current = Cursors.No;
+                return;
+            }
+            Cursor.Current = Cursors.Hand;
+            ReleaseCapture();
+            // Releasing capture and sending a non-client left-button-down on the caption area
+            // (0xA1 with 0x2) lets Windows drag the frameless form as if by its title bar.
+            SendMessage(this.Handle, 0xA1, 0x2, 0);
+        }
+    }
+
+    /// <summary>
+    /// Losing focus is the point at which a dragged position gets saved.
+    /// </summary>
+    private void MainForm_Deactivate(object sender, EventArgs e)
+    {
+        saveINI();
+    }
+
+    private String intToString(Double value)
+    {
+        return value.ToString();
+    }
+
+    private void MainForm_MouseUp(object sender, MouseEventArgs e)
+    {
+        this.Cursor = Cursors.Default;
+    }
+
+    private void menuItem1_Click(object sender, EventArgs e)
+    {
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
+        unLocked = menuItem1.Checked;
+    }
+
+    private void menuItem4_Click(object sender, EventArgs e)
+    {
+        // The reset size is not saved here. It is persisted by the next wheel or key resize or
+        // when the form loses focus.
+        ScaleZoom = 1;
+        beginPosition(ScaleZoom);
+    }
+
+    private void menuItem5_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    private void flashCalc(double value)
+    {
+        // The mark bands are tested first, so a value inside both a mark band and an arc band
+        // shows the mark state. A band only counts when its upper bound exceeds its lower bound,
+        // so a band zeroed in initSettings (0 to 0) never matches.
+        if ((Yellow2UpperValue > Yellow1LowerValue && (value >= Yellow1LowerValue) && (value <= Yellow2UpperValue)) || (Red2UpperValue > Red1LowerValue && (value >= Red1LowerValue) && (value <= Red2UpperValue)))
+        {
+            rectLedGreen.Visible = true;
+            rectLedAmber.Visible = false;
+            textDisplay.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Red);
+        }
+        else if ((Yellow2LowerValue > Yellow1UpperValue && (value >= Yellow1UpperValue) && (value <= Yellow2LowerValue)) || (Red2LowerValue > Red1UpperValue && (value >= Red1UpperValue) && (value <= Red2LowerValue)))
+        {
+            rectLedAmber.Visible = true;
+            rectLedGreen.Visible = false;
+            textDisplay.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Gold);
+        }
+        else
+        {
+            rectLedGreen.Visible = false;
+            rectLedAmber.Visible = false;
+            textDisplay.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.LimeGreen);
+        }
+
+    }
+
+    private void timer1_Tick(object sender, EventArgs e)
+    {
+        try
+        {
+            EngineData.read();
+            Double pointerValue = 0;
+            Double indicatorValue = sliderIndicatorValue.Value;
+
+            // Only engines "1" to "4" with parameter "RPM" or "EGT" are mapped. Any other
+            // combination leaves the needle driven toward 0.
+            if (engine == "1" && parameter == "RPM")
+            {
+                pointerValue = EngineData.data.RPMProp1;
+            }
+            else if (engine == "1" && parameter == "EGT")
+            {
+                pointerValue = EngineData.data.RPMEngine1;
+            }
+            if (engine == "2" && parameter == "RPM")
+            {
+                pointerValue = EngineData.data.RPMProp2;
+            }
+            else if (engine == "2" && parameter == "EGT")
+            {
+                pointerValue = EngineData.data.RPMEngine2;
+            }
+            if (engine == "3" && parameter == "RPM")
+            {
+                pointerValue = EngineData.data.RPMProp3;
+            }
+            else if (engine == "3" && parameter == "EGT")
+            {
+                pointerValue = EngineData.data.RPMEngine3;
+            }
+            if (engine == "4" && parameter == "RPM")
+            {
+                pointerValue = EngineData.data.RPMProp4;
+            }
+            else if (engine == "4" && parameter == "EGT")
+            {
+                pointerValue = EngineData.data.RPMEngine4;
+            }
+
+            // A new reading is not applied at once. It is split into AdjustValue equal steps that
+            // timerAdjustValues applies every 50 ms. For example, a change from 2000 to 2100 with
+            // 10 steps moves the needle 10 per tick over half a second. A fresh reading restarts
+            // the count from the current needle position. AdjustValue must not be zero.
+            if (pointerValue != indicatorValue)
+            {
+                StepCounter = AdjustValue;
+                StepValue = ((pointerValue - indicatorValue) / StepCounter);
+            }
+            else
+            {
+                StepCounter = 0;
+                StepValue = 0;
+            }
+
+            // Visibility is only written when it changes, so the form is not brought to the front
+            // on every read.
+            bool showInstrument = EFISUtils.SetVisible(ShowInstrument, ShowInstrumentWhenInSim, engine1, engine2);
+
+            if (indicatorWidget_DualRedLine.Visible != showInstrument)
+            {
+                indicatorWidget_DualRedLine.Visible = showInstrument;
+                if (indicatorWidget_DualRedLine.Visible)
+                {
+                    BringToFront();
+                }
+            }
+        }
+        catch
+        { }
+
+    }
+
+    private void timerAdjustValues_Tick(object sender, EventArgs e)
+    {
+        // The alert state is only re-evaluated while the needle is moving, so the LEDs follow the
+        // displayed value, not the raw reading.
+        if (StepCounter > 0)
+        {
+            sliderIndicatorValue.Value = sliderIndicatorValue.Value + StepValue;
+
+            flashCalc(sliderIndicatorValue.Value);
+            StepCounter--;
+        }
+    }
+
+    private void menuItem3_Popup(object sender, EventArgs e)
+    {
+        // Resetting to the original size is blocked while the position is locked.
+        menuItem4.Enabled = !menuItem1.Checked;
+    }
+
+    private void menuItem1_Click_1(object sender, EventArgs e)
+    {
+        InstrumentSettingsForm frmDialogue = new InstrumentSettingsForm();
+        frmDialogue.ShowDialog();
+        frmDialogue.Dispose();
+
+        // Settings are re-read after the dialog closes so that arcs, marks and flash bands reflect
+        // any edits without a restart.
+        initSettings();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+        this.indicatorWidget_DualRedLine = new PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget();
+        this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.menuItemSettings = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+        this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+        this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+        this.timerDataRead = new System.Windows.Forms.Timer(this.components);
+        this.timerAdjustValues = new System.Windows.Forms.Timer(this.components);
+        this.contextMenuStrip.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // indicatorWidget_DualRedLine
+        // 
+        this.indicatorWidget_DualRedLine.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
+        this.indicatorWidget_DualRedLine.ContextMenuStrip = this.contextMenuStrip;
+        this.indicatorWidget_DualRedLine.Cursor = System.Windows.Forms.Cursors.Default;
+        this.indicatorWidget_DualRedLine.HideFocusRectangle = true;
+        this.indicatorWidget_DualRedLine.InstrumentationStream = resources.GetString("indicatorWidget_DualRedLine.InstrumentationStream");
+        this.indicatorWidget_DualRedLine.Location = new System.Drawing.Point(0, 0);
+        this.indicatorWidget_DualRedLine.Maximum = 0D;
+        this.indicatorWidget_DualRedLine.Minimum = 0D;
+        this.indicatorWidget_DualRedLine.Name = "indicatorWidget_DualRedLine";
+        this.indicatorWidget_DualRedLine.Size = new System.Drawing.Size(164, 144);
+        this.indicatorWidget_DualRedLine.TabIndex = 1;
+        this.indicatorWidget_DualRedLine.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
+        this.indicatorWidget_DualRedLine.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+        this.indicatorWidget_DualRedLine.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+        // 
+        // contextMenuStrip
+        // 
+        this.contextMenuStrip.Font = new System.Drawing.Font("Segoe UI", 9F);
+        this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.menuItemSettings,
+        this.menuItem1,
+        this.menuSeparator1,
+        this.menuItem4,
+        this.menuSeparator2,
+        this.menuItem5});
+        this.contextMenuStrip.Name = "contextMenuStrip";
+        this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
+        // 
+        // menuItemSettings
+        // 
+        this.menuItemSettings.Image = ((System.Drawing.Image)(resources.GetObject("menuItemSettings.Image")));
+        this.menuItemSettings.Name = "menuItemSettings";
+        this.menuItemSettings.Size = new System.Drawing.Size(181, 22);
+        this.menuItemSettings.Text = "Settings";
+        this.menuItemSettings.ToolTipText = "Change the instrument settings";
+        this.menuItemSettings.Click += new System.EventHandler(this.menuItem1_Click_1);
+        // 
+        // menuItem1
+        // 
+        this.menuItem1.CheckOnClick = true;
+        this.menuItem1.Image = ((System.Drawing.Image)(resources.GetObject("menuItem1.Image")));
+        this.menuItem1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.menuItem1.Name = "menuItem1";
+        this.menuItem1.Size = new System.Drawing.Size(181, 22);
+        this.menuItem1.Text = "Lock position";
+        this.menuItem1.ToolTipText = "Lock the instrument in place";
+        this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+        // 
+        // menuSeparator1
+        // 
+        this.menuSeparator1.Name = "menuSeparator1";
+        this.menuSeparator1.Size = new System.Drawing.Size(178, 6);
+        // 
+        // menuItem4
+        // 
+        this.menuItem4.Image = ((System.Drawing.Image)(resources.GetObject("menuItem4.Image")));
+        this.menuItem4.Name = "menuItem4";
+        this.menuItem4.Size = new System.Drawing.Size(181, 22);
+        this.menuItem4.Text = "Original size";
+        this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+        // 
+        // menuSeparator2
+        // 
+        this.menuSeparator2.Name = "menuSeparator2";
+        this.menuSeparator2.Size = new System.Drawing.Size(178, 6);
+        // 
+        // menuItem5
+        // 
+        this.menuItem5.Image = ((System.Drawing.Image)(resources.GetObject("menuItem5.Image")));
+        this.menuItem5.Name = "menuItem5";
+        this.menuItem5.Size = new System.Drawing.Size(181, 22);
+        this.menuItem5.Text = "Close";
+        this.menuItem5.ToolTipText = "Close the instrument";
+        this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+        // 
+        // timerDataRead
+        // 
+        this.timerDataRead.Tick += new System.EventHandler(this.timer1_Tick);
+        // 
+        // timerAdjustValues
+        // 
+        this.timerAdjustValues.Interval = 50;
+        this.timerAdjustValues.Tick += new System.EventHandler(this.timerAdjustValues_Tick);
+        // 
+        // MainForm
+        // 
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.BackColor = System.Drawing.Color.DarkSlateGray;
+        this.ClientSize = new System.Drawing.Size(164, 144);
+        this.ControlBox = false;
+        this.Controls.Add(this.indicatorWidget_DualRedLine);
+        this.DoubleBuffered = true;
+        this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.ForeColor = System.Drawing.SystemColors.ControlText;
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = "MainForm";
+        this.ShowIcon = false;
+        this.ShowInTaskbar = false;
+        this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+        this.TopMost = true;
+        this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
+        this.Deactivate += new System.EventHandler(this.MainForm_Deactivate);
+        this.Load += new System.EventHandler(this.MainForm_Load);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
+        this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+        this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+        this.contextMenuStrip.ResumeLayout(false);
+        this.ResumeLayout(false);
+    }
+}

@@ -1,0 +1,35 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+[DebuggerNonUserCode]
+internal sealed class ResourceStrings
+{
+    private static ResourceManager resourceManager;
+    private static CultureInfo resourceCulture;
+
+    internal ResourceStrings()
+    {
+    }
+
+    internal static ResourceManager GetResourceManager()
+    {
+        if (resourceManager == null)
+        {
+            resourceManager = new ResourceManager("ResourceStrings", typeof(ResourceStrings).Assembly);
+        }
+        return resourceManager;
+    }
+
+    internal static CultureInfo GetCulture()
+    {
+        return resourceCulture;
+    }
+
+    internal static void SetCulture(CultureInfo culture)
+    {
+        resourceCulture = culture;
+    }
+}
