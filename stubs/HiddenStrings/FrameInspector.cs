@@ -1,0 +1,9 @@
+// Stand-in for the missing hidden-string helper of 004's settings dialog. It decodes nothing: each id comes
+// back as its own invariant decimal text, so every hidden string stays distinct and stable.
+internal static class FrameInspector
+{
+	public static string GetString(int id)
+	{
+		return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+}

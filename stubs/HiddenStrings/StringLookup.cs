@@ -1,0 +1,14 @@
+// Stand-in for the missing hidden-string helper of 009 (cc) and 015 (cg). It decodes nothing: each id comes
+// back as its own invariant decimal text, so every hidden string stays distinct and stable.
+internal static class StringLookup
+{
+	public static string cc(int id)
+	{
+		return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	public static string cg(int id)
+	{
+		return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+	}
+}
