@@ -42,3 +42,30 @@ public class IniFilesTests
         Assert.Null(IniFiles.ReadInstrumentIni("Background", "Checked"));
     }
 }
+
+public class VisibilityRuleTests
+{
+    [Fact]
+    public void OnDemandInstrumentsNeedPageUnitAndAvionicsPowerOnceASimulatorIsConnected()
+    {
+        EFISUtils.initialize();
+        MemoryMap.MiscData.data.Simulator = "";
+        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = 0;
+        MemoryMap.MiscData.write();
+        MemoryMap.AcfSystemsData.write();
+        Assert.True(EFISUtils.SetVisible(false, true, 1, 1));
+        Assert.False(EFISUtils.SetVisible(false, true, 0, 1));
+        Assert.False(EFISUtils.SetVisible(false, false, 1, 1));
+
+        MemoryMap.MiscData.data.Simulator = "FSX";
+        MemoryMap.MiscData.write();
+        Assert.False(EFISUtils.SetVisible(false, true, 1, 1));
+        Assert.True(EFISUtils.SetVisible(true, false, 0, 0));
+        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = 1;
+        MemoryMap.AcfSystemsData.write();
+        Assert.True(EFISUtils.SetVisible(false, true, 1, 1));
+
+        MemoryMap.MiscData.data.Simulator = "";
+        MemoryMap.MiscData.write();
+    }
+}
