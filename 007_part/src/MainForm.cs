@@ -226,7 +226,7 @@ public sealed class MainForm : Form
         RingSector powerRing = null;
         RingSector rpmRing = null;
 
-        gaugeScale = indicator.Instrument.GetObject("torqueGaugeScaleControl") as Scale;
+        gaugeScale = indicator.Instrument.GetObject("torqueGaugeScale") as Scale;
 
         gaugeUnits = indicator.Instrument.GetObject("torqueUnits") as PerpetuumSoft.Instrumentation.Model.Label;
         ScaleLabels gaugeLabels = indicator.Instrument.GetObject("torqueLabel") as ScaleLabels;
@@ -695,6 +695,7 @@ public sealed class MainForm : Form
         this.instrumentMenuExit});
         this.instrumentMenu.Name = "instrumentMenu";
         this.instrumentMenu.Size = new System.Drawing.Size(182, 104);
+        this.instrumentMenu.Opening += new System.ComponentModel.CancelEventHandler(this.instrumentMenu_Opening);
         // 
         // instrumentMenuConfigure
         // 
