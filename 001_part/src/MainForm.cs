@@ -134,7 +134,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"c_radio.ini";
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\c_radio.ini";
             // Set up the IP endpoint
             SimulatorConnection.EndPoint = new IPEndPoint(SimulatorConnection.IPaddr, SimulatorConnection.portNumber);
         }
@@ -1162,8 +1162,6 @@ public sealed class MainForm : System.Windows.Forms.Form
             instrIllumuniated = false;
         }
 
-        instrIllumuniated = true;
-
         grpList2.Visible = !instrIllumuniated;    // flip to hide
     }
     #endregion
@@ -1313,6 +1311,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.exitToolStripMenuItem});
         this.contextMenuStrip1.Name = "contextMenuStrip1";
         this.contextMenuStrip1.Size = new System.Drawing.Size(186, 126);
+        this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.showCtxMenu);
         // 
         // settingsToolStripMenuItem
         // 
