@@ -64,7 +64,8 @@ namespace Utility
         public const string strOffsetFromRedArc = "OffsetFromRedArc";
         public const string strOffsetFromRedValue = "OffsetFromRedValue";
         public const string strAutoFlash = "AutoFlash";
-        public const string strShowEngine = "ShowEngine";
+        public const string strShowEngine1 = "ShowEngine1";
+        public const string strShowEngine2 = "ShowEngine2";
         public const string strShowInstrumenmt = "ShowInstrumenmt";
         public const string strShowWhenInSimulation = "ShowWhenInSimulation";
     }

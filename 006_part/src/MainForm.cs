@@ -776,6 +776,7 @@ public sealed class MainForm : Form
         this.menuItem5});
         this.contextMenuStrip.Name = "contextMenuStrip";
         this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
+        this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.menuItem3_Popup);
         // 
         // menuItemSettings
         // 
