@@ -420,7 +420,7 @@ namespace MemoryMap
         public double CRSPilot, CRSCopilot, VDEFPilot, VDEFCopilot, HDEFPilot, HDEFCopilot;
 
         /// <summary>To/from flag: 0 none, 1 TO, 2 FROM.</summary>
-        public int TFPilot;
+        public int TFPilot, TFCopilot;
 
         /// <summary>Glide-slope and DME flags.</summary>
         public int GSPilot, GSCopilot, DMEPilot, DMECopilot;

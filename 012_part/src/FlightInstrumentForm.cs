@@ -299,6 +299,8 @@ public sealed class FlightInstrumentForm : Form
         DMEDistance = widgetEFIS.Instrument.GetObject("DMEDistance") as Slider;
         DMESpeed = widgetEFIS.Instrument.GetObject("DMESpeed") as Slider;
         TimeToStation = widgetEFIS.Instrument.GetObject("VORType") as Slider;
+        Nav1i = widgetEFIS.Instrument.GetObject("Nav1i") as Joint;
+        Nav2i = widgetEFIS.Instrument.GetObject("Nav2i") as Joint;
 
 
         widgetEFIS.Instrument.Recalculate();
@@ -1095,7 +1097,7 @@ public sealed class FlightInstrumentForm : Form
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)HSIData.data.TFPilot);
+                    SetToFrom((double)HSIData.data.TFCopilot);
                 }
             }
 
