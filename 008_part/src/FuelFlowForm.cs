@@ -988,7 +988,7 @@ public sealed class FuelFlowForm : Form
     }
 
     /// <summary>
-    /// Not subscribed to any event in the designer.
+    /// Runs when the Lock item's check changes: a locked instrument cannot be reset to the default size.
     /// </summary>
     private void toolStripShowOld_Click(object sender, EventArgs e)
     {
@@ -1094,6 +1094,7 @@ public sealed class FuelFlowForm : Form
         this.lockToolStripMenuItem.Text = "Lock";
         this.lockToolStripMenuItem.ToolTipText = "Lock the instrument position";
         this.lockToolStripMenuItem.Click += new System.EventHandler(this.lockToolStripMenuItem_Click);
+        this.lockToolStripMenuItem.CheckedChanged += new System.EventHandler(this.toolStripShowOld_Click);
         // 
         // toolStripSeparator1
         // 
