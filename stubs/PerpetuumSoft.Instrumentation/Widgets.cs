@@ -127,7 +127,6 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
             using (Brush brush = new SolidBrush(TextColor))
             using (Pen pen = new Pen(TextColor))
             {
-                float lineHeight = font.GetHeight(graphics);
                 float y = 2;
                 foreach (Element element in instrument.Elements)
                 {
@@ -144,8 +143,10 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
                     }
                     else
                     {
-                        graphics.DrawString(text, font, brush, 2, y);
-                        y += lineHeight;
+                        // A line wider than the widget (the narrow tapes) wraps, so its value stays readable.
+                        RectangleF line = new RectangleF(2, y, Math.Max(1f, (float)(Width / zoomScale) - 4), 1000f);
+                        graphics.DrawString(text, font, brush, line);
+                        y += graphics.MeasureString(text, font, line.Size).Height;
                     }
                 }
             }
