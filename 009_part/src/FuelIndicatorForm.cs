@@ -791,6 +791,7 @@ public sealed class FuelIndicatorForm : Form
 		this.LockToolStripMenuItem.Text = "Lock Position on Screen";
 		this.LockToolStripMenuItem.ToolTipText = "Locks the Indicator\r\nPosition, so it cannot \r\nbe moved.";
 		this.LockToolStripMenuItem.Click += this.LockToolStripMenuItem_Click;
+		this.LockToolStripMenuItem.CheckedChanged += this.LockToolStripMenuItem_CheckedChanged;
 		this.toolStripMenuItem2.Name = "toolStripMenuItem2";
 		this.toolStripMenuItem2.Size = new Size(178, 6);
 		this.ResetSizeMenuStripMenuItem.Image = (Image)componentResourceManager.GetObject("ResetSizeMenuStripMenuItem.Image");

@@ -76,7 +76,7 @@ public sealed class FuelIndicatorForm : Form
             StartUp.parseCommandLine(commandLineArgs);
             // For example, panel name A and instrument number 3 give the file name PA_3.ini in the
             // data path.
-            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "P" + InstrumentSettings.panelName + "_" + InstrumentSettings.instrumentNumber + ".ini";
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\P" + InstrumentSettings.panelName + "_" + InstrumentSettings.instrumentNumber + ".ini";
             this.closeMenuItem.Visible = false;
             this.separator2.Visible = false;
             if (InstrumentSettings.lockInstrument)
