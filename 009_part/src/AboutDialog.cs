@@ -37,11 +37,11 @@ public sealed class AboutDialog : Form
 		okButton.Click += OkButton_Click;
 		AcceptButton = okButton;
 		CancelButton = okButton;
-		ClientSize = new Size(260, 100);
 		ControlBox = false;
 		Controls.Add(infoLabel);
 		Controls.Add(okButton);
 		FormBorderStyle = FormBorderStyle.FixedToolWindow;
+		ClientSize = new Size(260, 100);
 		Name = "AboutDialog";
 		ShowInTaskbar = false;
 		StartPosition = FormStartPosition.CenterParent;

@@ -120,10 +120,10 @@ public sealed class SettingsDialog : Form
         AddRow(4, "Event2", this.event2UpDown);
         this.apInSimCheckBox.AutoSize = true;
         this.apInSimCheckBox.Location = new Point(12, 165);
-        this.apInSimCheckBox.Text = "AP_In_Sim (always shown)";
+        this.apInSimCheckBox.Text = "Always shown";
         this.apModeCheckBox.AutoSize = true;
         this.apModeCheckBox.Location = new Point(12, 190);
-        this.apModeCheckBox.Text = "AP_Mode (shown on demand)";
+        this.apModeCheckBox.Text = "Shown on demand";
         this.okButton.Location = new Point(12, 222);
         this.okButton.Size = new Size(79, 27);
         this.okButton.Text = "OK";
@@ -138,9 +138,9 @@ public sealed class SettingsDialog : Form
         this.Controls.Add(this.cancelButton);
         this.AcceptButton = this.okButton;
         this.CancelButton = this.cancelButton;
-        this.ClientSize = new Size(352, 262);
         this.ControlBox = false;
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+        this.ClientSize = new Size(352, 262);
         this.Name = "SettingsDialog";
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
