@@ -104,10 +104,16 @@ public class FuelTanksTests
         start.RedirectStandardError = true;
         using (Process child = Process.Start(start))
         {
-            string output = child.StandardOutput.ReadToEndAsync().Result + child.StandardError.ReadToEnd();
-            Assert.True(child.WaitForExit(30000));
-            Assert.Contains("FormatException", output);
-            Assert.Contains("FuelIndicatorForm.LoadLocation", output);
+            var output = child.StandardOutput.ReadToEndAsync();
+            var errors = child.StandardError.ReadToEndAsync();
+            bool exited = child.WaitForExit(30000);
+            if (!exited)
+            {
+                child.Kill();
+            }
+            Assert.True(exited);
+            Assert.Contains("FormatException", output.Result + errors.Result);
+            Assert.Contains("FuelIndicatorForm.LoadLocation", output.Result + errors.Result);
         }
     }
 

@@ -41,7 +41,7 @@ public sealed class AboutDialog : Form
 		Controls.Add(infoLabel);
 		Controls.Add(okButton);
 		FormBorderStyle = FormBorderStyle.FixedToolWindow;
-		ClientSize = new Size(260, 100);
+		ClientSize = new Size(260, 110);
 		Name = "AboutDialog";
 		ShowInTaskbar = false;
 		StartPosition = FormStartPosition.CenterParent;

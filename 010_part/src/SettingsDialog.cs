@@ -140,7 +140,7 @@ public sealed class SettingsDialog : Form
         this.CancelButton = this.cancelButton;
         this.ControlBox = false;
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-        this.ClientSize = new Size(352, 262);
+        this.ClientSize = new Size(352, 272);
         this.Name = "SettingsDialog";
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
