@@ -116,7 +116,7 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
 
         /// <summary>
         /// Draws each shown element as "Name: value": at its bounds (with an outline) if it has
-        /// bounds, otherwise as the next line of a list at the top left.
+        /// bounds, otherwise as the next line of a list at the top left (wrapped at the widget's width).
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -127,7 +127,6 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
             using (Brush brush = new SolidBrush(TextColor))
             using (Pen pen = new Pen(TextColor))
             {
-                float lineHeight = font.GetHeight(graphics);
                 float y = 2;
                 foreach (Element element in instrument.Elements)
                 {
@@ -144,8 +143,11 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
                     }
                     else
                     {
-                        graphics.DrawString(text, font, brush, 2, y);
-                        y += lineHeight;
+                        // A line wider than the widget wraps, so a long name does not hide its value.
+                        int width = Math.Max(1, (int)(Width / zoomScale) - 4);
+                        float height = graphics.MeasureString(text, font, width).Height;
+                        graphics.DrawString(text, font, brush, new RectangleF(2, y, width, height));
+                        y += height;
                     }
                 }
             }
