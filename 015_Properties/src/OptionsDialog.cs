@@ -141,7 +141,7 @@ public class OptionsDialog : Form
         chkShowAlways.Name = "chkShowAlways";
         chkShowOnDemand.AutoSize = true;
         chkShowOnDemand.Location = new Point(12, 122);
-        chkShowOnDemand.Text = "Shown on demand (display page and unit set, avionics on)";
+        chkShowOnDemand.Text = "Shown on demand";
         chkShowOnDemand.Name = "chkShowOnDemand";
 
         labelPage.AutoSize = true;
@@ -166,7 +166,7 @@ public class OptionsDialog : Form
         btnOK.Name = "btnOK";
         btnOK.Click += new EventHandler(btnOK_Click);
         btnCancel.DialogResult = DialogResult.Cancel;
-        btnCancel.Location = new Point(250, 220);
+        btnCancel.Location = new Point(150, 220);
         btnCancel.Size = new Size(80, 27);
         btnCancel.Text = "Cancel";
         btnCancel.Name = "btnCancel";
@@ -174,7 +174,7 @@ public class OptionsDialog : Form
 
         AcceptButton = btnOK;
         CancelButton = btnCancel;
-        ClientSize = new Size(342, 260);
+        ClientSize = new Size(250, 270);
         Controls.AddRange(new Control[] { labelRange, numRange, labelSide, radioPilot, radioCopilot,
             chkShowAlways, chkShowOnDemand, labelPage, numPage, labelUnit, numUnit, btnOK, btnCancel });
         ControlBox = false;
