@@ -1,11 +1,9 @@
 extern alias p001_part;
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using MemoryMap;
 using PerpetuumSoft.Instrumentation.Model;
@@ -27,25 +25,16 @@ public class RadioPanelTests
     /// </summary>
     private static void WithPanel(Action<MainForm, string> test, string ini = "")
     {
-        string saved = ApplicationSettings.dataFilePath;
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, "c_radio.ini"), ini);
-        ApplicationSettings.dataFilePath = folder;
-        try
+        Ui.WithData(Path.DirectorySeparatorChar + "c_radio.ini", ini, iniPath =>
         {
             using (MainForm form = new MainForm())
             {
                 SimulatorConnection.EndPoint = new IPEndPoint(IPAddress.Loopback, Port);
                 Ui.Open(form);
                 Ui.Field<Timer>(form, "tmrReadValue").Enabled = false;
-                test(form, Path.Combine(folder, "c_radio.ini"));
+                test(form, iniPath);
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = saved;
-        }
+        });
     }
 
     private static T Element<T>(MainForm form, string name) where T : Element
@@ -97,19 +86,6 @@ public class RadioPanelTests
         return 265 + (int)Math.Round(value / 6 * 275);
     }
 
-    private static string Receive(UdpClient listener)
-    {
-        IPEndPoint from = null;
-        return Encoding.UTF8.GetString(listener.Receive(ref from));
-    }
-
-    private static UdpClient Listen(int port)
-    {
-        UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
-        listener.Client.ReceiveTimeout = 20000;
-        return listener;
-    }
-
     [Fact]
     public void StartsStandAloneWithItsIniInTheDataFolder()
     {
@@ -128,23 +104,15 @@ public class RadioPanelTests
     [Fact]
     public void StartsFromPanelWithItsIniAndEndpoint()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
+        string folder = Ui.NewFolder();
         File.WriteAllText(Path.Combine(folder, "Cockpit.3.ini"), "[Settings]\nslider_com_spacing=8.33\n");
         ButtonData.openOrCreate();
         ButtonData.data.ButtonPressed = "clickCOM1FLT";
         ButtonData.write();
-        using (UdpClient listener = Listen(Port + 1))
-        using (Process panel = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "001_part.exe") + "\" Cockpit 3 \"" + folder + "\" False 100 127.0.0.1 " + (Port + 1) + " True Instance_Lighting True x") { UseShellExecute = false }))
+        using (UdpClient listener = Ui.Listen(Port + 1))
         {
-            try
-            {
-                Assert.Equal("[RADIO:KnobCOM1833:Increase]", Receive(listener));
-            }
-            finally
-            {
-                panel.Kill();
-            }
+            Ui.WhileRunning(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "001_part.exe"), "Cockpit 3 \"" + folder + "\" False 100 127.0.0.1 " + (Port + 1) + " True Instance_Lighting True x", () =>
+                Assert.Equal("[RADIO:KnobCOM1833:Increase]", Ui.Receive(listener)));
         }
     }
 
@@ -184,28 +152,28 @@ public class RadioPanelTests
     [Fact]
     public void KnobsButtonsAndHardwarePressesSendTheirCommands()
     {
-        using (UdpClient listener = Listen(Port))
+        using (UdpClient listener = Ui.Listen(Port))
         {
             WithPanel((form, ini) =>
             {
                 Mouse(form, KnobX(0), 360, KnobX(2));
-                Assert.Equal("[RADIO:KnobCOM1FLT:Decrease]", Receive(listener));
+                Assert.Equal("[RADIO:KnobCOM1FLT:Decrease]", Ui.Receive(listener));
 
                 Mouse(form, 300, 50);
                 Assert.True(Element<Rectangle>(form, "vorBoxNav1").Visible);
                 Assert.False(Element<Rectangle>(form, "vorBoxCom1").Visible);
                 Mouse(form, KnobX(0), 434, KnobX(1));
-                Assert.Equal("[RADIO:KnobNAV1_1:Decrease]", Receive(listener));
+                Assert.Equal("[RADIO:KnobNAV1_1:Decrease]", Ui.Receive(listener));
 
                 Mouse(form, 300, 140);
-                Assert.Equal("[RADIO:KnobADF_1:Increase]", Receive(listener));
+                Assert.Equal("[RADIO:KnobADF_1:Increase]", Ui.Receive(listener));
                 Mouse(form, 300, 320);
-                Assert.Equal("[RADIO:TransponderIdent]", Receive(listener));
+                Assert.Equal("[RADIO:TransponderIdent]", Ui.Receive(listener));
 
                 Tick(form, "FSX", button: "clickCOM2");
                 Assert.True(Element<Rectangle>(form, "vorBoxCom2").Visible);
                 Tick(form, "FSX", button: "clickDME");
-                Assert.Equal("[RADIO:DME]", Receive(listener));
+                Assert.Equal("[RADIO:DME]", Ui.Receive(listener));
                 ButtonData.getButtonPress();
                 Assert.Equal("", ButtonData.data.ButtonPressed);
 
@@ -222,7 +190,7 @@ public class RadioPanelTests
     [Fact]
     public void KnobDirectionWrapsAtTheEnds()
     {
-        using (UdpClient listener = Listen(Port))
+        using (UdpClient listener = Ui.Listen(Port))
         {
             WithPanel((form, ini) =>
             {
@@ -230,7 +198,7 @@ public class RadioPanelTests
                 foreach (var turn in new[] { Tuple.Create(6.0, "Increase"), Tuple.Create(0.0, "Decrease"), Tuple.Create(3.0, "Decrease"), Tuple.Create(2.0, "Increase") })
                 {
                     knob.Value = turn.Item1;
-                    Assert.Equal("[RADIO:KnobCOM1FLT:" + turn.Item2 + "]", Receive(listener));
+                    Assert.Equal("[RADIO:KnobCOM1FLT:" + turn.Item2 + "]", Ui.Receive(listener));
                 }
             });
         }
@@ -288,7 +256,7 @@ public class RadioPanelTests
                 }
             };
             user.Start();
-            Ui.Field<ToolStripMenuItem>(form, "settingsToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "settingsToolStripMenuItem");
             user.Dispose();
 
             Assert.Equal("kHz", shownSpacing);
@@ -304,25 +272,25 @@ public class RadioPanelTests
     {
         WithPanel((form, ini) =>
         {
-            Ui.Field<ToolStripMenuItem>(form, "bezelToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "bezelToolStripMenuItem");
             Assert.False(Element<Group>(form, "grpList3").Visible);
             Assert.Equal("False", IniFiles.ReadInstrumentIni("Background", "Visible"));
 
-            Ui.Call(form, "instrumentMouseWheel", form, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            Ui.Call(form, "instrumentMouseWheel", form, Ui.Wheel(120));
             Ui.Call(form, "instrumentKeyDown", form, new KeyEventArgs(Keys.Add));
             Assert.Equal(new System.Drawing.Size(558, 589), form.Size);
             Assert.Equal((1.0 + 0.0075 + 0.0075).ToString(), IniFiles.ReadInstrumentIni("Zoom", "Scale"));
-            Ui.Field<ToolStripMenuItem>(form, "resetTheSizeToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "resetTheSizeToolStripMenuItem");
             Assert.Equal(new System.Drawing.Size(550, 580), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "saveWindowPositionToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "saveWindowPositionToolStripMenuItem");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Position", "Locked"));
             Ui.Call(Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1"), "OnOpening", new CancelEventArgs());
             Assert.False(Ui.Field<ToolStripMenuItem>(form, "resetTheSizeToolStripMenuItem").Enabled);
-            Ui.Call(form, "instrumentMouseWheel", form, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            Ui.Call(form, "instrumentMouseWheel", form, Ui.Wheel(120));
             Assert.Equal(new System.Drawing.Size(550, 580), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "exitToolStripMenuItem");
             Assert.True(form.IsDisposed);
         });
     }

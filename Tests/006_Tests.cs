@@ -31,7 +31,7 @@ public class RpmGaugeTests
         MiscData.data.Simulator = "";
         MiscData.write();
         string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = NewFolder();
+        ApplicationSettings.dataFilePath = Ui.NewFolder();
         File.WriteAllLines(Path.Combine(ApplicationSettings.dataFilePath, "Example.ini"), ini);
         try
         {
@@ -41,11 +41,6 @@ public class RpmGaugeTests
         {
             ApplicationSettings.dataFilePath = saved;
         }
-    }
-
-    private static string NewFolder()
-    {
-        return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString())).FullName;
     }
 
     private static IndicatorWidget Widget(Gauge gauge)
@@ -108,10 +103,9 @@ public class RpmGaugeTests
     [Fact]
     public void PanelStartUsesThePanelsIniFile()
     {
-        string ini = Path.Combine(NewFolder(), "P1_Gauge_2.ini");
+        string ini = Path.Combine(Ui.NewFolder(), "P1_Gauge_2.ini");
         File.WriteAllLines(ini, new[] { "[Position]", "Left=600", "Top=500" });
-        string arguments = "\"" + typeof(Gauge).Assembly.Location + "\" P1 2 \"" + Path.GetDirectoryName(ini) + "\" False 100 127.0.0.1 5506 True Instance_Lighting False x";
-        using (Process gauge = Process.Start(new ProcessStartInfo("mono", arguments) { UseShellExecute = false }))
+        Ui.WhileRunning(typeof(Gauge).Assembly.Location, "P1 2 \"" + Path.GetDirectoryName(ini) + "\" False 100 127.0.0.1 5506 True Instance_Lighting False x", () =>
         {
             // A notch once a window is there (again every 2 s until saved); the kill comes after the saving.
             Stopwatch clock = Stopwatch.StartNew();
@@ -125,9 +119,7 @@ public class RpmGaugeTests
                 }
             }
             Thread.Sleep(500);
-            gauge.Kill();
-            gauge.WaitForExit();
-        }
+        });
         string[] lines = File.ReadAllLines(ini);
         Assert.Contains("Left=600", lines);
         Assert.Contains("[settings]", lines);
@@ -236,14 +228,10 @@ public class RpmGaugeTests
             try
             {
                 AcfSystemsData.openOrCreate();
-                MiscData.data.Simulator = "MSFS";
-                MiscData.write();
-                AcfSystemsData.data.AvionicsPowerOn = 0;
-                AcfSystemsData.write();
+                Ui.Power("MSFS", 0);
                 Read(gauge, default(EngineDataStruct), 0);
                 Assert.False(Widget(gauge).Visible);
-                AcfSystemsData.data.AvionicsPowerOn = 1;
-                AcfSystemsData.write();
+                Ui.Power("MSFS", 1);
                 Read(gauge, default(EngineDataStruct), 0);
                 Assert.True(Widget(gauge).Visible);
             }
@@ -258,21 +246,7 @@ public class RpmGaugeTests
     /// <summary>Opens the Settings menu's dialog, lets <paramref name="use"/> work in it while it is shown.</summary>
     private static void WithSettingsDialog(Gauge gauge, Action<Form> use)
     {
-        using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-        {
-            timer.Tick += (sender, e) =>
-            {
-                Form dialog = Application.OpenForms.OfType<p006_part::InstrumentSettingsForm>().FirstOrDefault();
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                    use(dialog);
-                }
-            };
-            timer.Start();
-            Ui.Call(gauge, "menuItem1_Click_1", null, EventArgs.Empty);
-        }
+        Ui.WhileModal<p006_part::InstrumentSettingsForm>(() => Ui.Call(gauge, "menuItem1_Click_1", null, EventArgs.Empty), use);
     }
 
     /// <summary>The dialog saves its 20 keys under its own (hidden) section and shows them again.</summary>
@@ -307,7 +281,7 @@ public class RpmGaugeTests
         using (gauge)
         {
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(gauge, "contextMenuStrip");
-            Ui.Field<ToolStripMenuItem>(gauge, "menuItem1").PerformClick();
+            Ui.Menu(gauge, "menuItem1");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Position", "locked"));
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
@@ -316,16 +290,16 @@ public class RpmGaugeTests
             Ui.Call(gauge, "MainForm_MouseWheel", Widget(gauge), new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Field<ToolStripMenuItem>(gauge, "menuItem1").PerformClick();
+            Ui.Menu(gauge, "menuItem1");
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
             Assert.True(Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").Enabled);
             menu.Close();
             Ui.Call(gauge, "MainForm_KeyDown", Widget(gauge), new KeyEventArgs(Keys.Add));
-            Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").PerformClick();
+            Ui.Menu(gauge, "menuItem4");
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Field<ToolStripMenuItem>(gauge, "menuItem5").PerformClick();
+            Ui.Menu(gauge, "menuItem5");
             Assert.True(gauge.IsDisposed);
         }
     }

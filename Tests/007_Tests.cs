@@ -24,28 +24,21 @@ public class TorqueGaugeTests
     /// </summary>
     private static void WithGauge(string iniText, Action<Gauge, string> job)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
-        string ini = Path.Combine(folder, "Perpetuum E-Force 3.0 Instrument #1.ini");
-        if (iniText != null)
+        Ui.WithData(Path.DirectorySeparatorChar + "Perpetuum E-Force 3.0 Instrument #1.ini", iniText, ini =>
         {
-            File.WriteAllText(ini, iniText);
-        }
-        string dataFilePath = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = folder;
-        try
-        {
-            using (Gauge gauge = Ui.Open(new Gauge()))
+            try
             {
-                job(gauge, ini);
+                using (Gauge gauge = Ui.Open(new Gauge()))
+                {
+                    job(gauge, ini);
+                }
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = dataFilePath;
-            EngineData.data = default(EngineDataStruct);
-            EngineData.write();
-        }
+            finally
+            {
+                EngineData.data = default(EngineDataStruct);
+                EngineData.write();
+            }
+        });
     }
 
     private static T Element<T>(Gauge gauge, string name) where T : Element
@@ -190,20 +183,7 @@ public class TorqueGaugeTests
     /// <summary>Clicks Configure; once the dialog is up, activates it and hands it to the user action.</summary>
     private static void Configure(Gauge gauge, Action<SettingsDialog> user)
     {
-        EventHandler idle = null;
-        idle = (sender, e) =>
-        {
-            SettingsDialog dialog = Application.OpenForms.OfType<SettingsDialog>().FirstOrDefault(d => d.Visible);
-            if (dialog != null)
-            {
-                Application.Idle -= idle;
-                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                user(dialog);
-            }
-        };
-        Application.Idle += idle;
-        Ui.Field<ToolStripMenuItem>(gauge, "instrumentMenuConfigure").PerformClick();
-        Application.Idle -= idle;
+        Ui.WhileModal(Ui.Field<ToolStripMenuItem>(gauge, "instrumentMenuConfigure").PerformClick, user);
     }
 
     [Fact]
@@ -214,14 +194,14 @@ public class TorqueGaugeTests
             IndicatorWidget widget = Ui.Field<IndicatorWidget>(gauge, "instrument");
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(gauge, "instrumentMenu");
             ToolStripMenuItem reset = Ui.Field<ToolStripMenuItem>(gauge, "instrumentMenuReset");
-            Ui.Call(widget, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 960));
+            Ui.Call(widget, "OnMouseWheel", Ui.Wheel(960));
             Assert.Equal(new Size(174, 153), gauge.Size);
             reset.PerformClick();
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Field<ToolStripMenuItem>(gauge, "instrumentMenuLock").PerformClick();
+            Ui.Menu(gauge, "instrumentMenuLock");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Window", "Locked"));
-            Ui.Call(widget, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 960));
+            Ui.Call(widget, "OnMouseWheel", Ui.Wheel(960));
             Assert.Equal(new Size(164, 144), gauge.Size);
             // A locked window is not dragged: the press only shows the "no" cursor.
             Ui.Call(widget, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -229,7 +209,7 @@ public class TorqueGaugeTests
             Ui.Call(menu, "OnOpening", new CancelEventArgs());
             Assert.False(reset.Enabled);
 
-            Ui.Field<ToolStripMenuItem>(gauge, "instrumentMenuExit").PerformClick();
+            Ui.Menu(gauge, "instrumentMenuExit");
             Assert.False(gauge.Visible);
         });
     }
@@ -240,7 +220,7 @@ public class TorqueGaugeTests
         WithGauge(null, (gauge, ini) =>
         {
             IndicatorWidget widget = Ui.Field<IndicatorWidget>(gauge, "instrument");
-            Ui.Call(widget, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 960));
+            Ui.Call(widget, "OnMouseWheel", Ui.Wheel(960));
             Assert.Equal("1.06", IniFiles.ReadInstrumentIni("Window", "Zoom"));
             Ui.Call(widget, "OnKeyDown", new KeyEventArgs(Keys.Add));
             Assert.Equal(new Size(175, 154), gauge.Size);

@@ -1,6 +1,5 @@
 extern alias p008_part;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -23,13 +22,7 @@ public class FuelFlowTests
     /// </summary>
     private static void WithGauge(string ini, Action<FuelFlowForm, string> body)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
-        string iniPath = Path.Combine(folder, "EFISIndicator.ini");
-        File.WriteAllText(iniPath, ini);
-        string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = folder;
-        try
+        Ui.WithData(Path.DirectorySeparatorChar + "EFISIndicator.ini", ini, iniPath =>
         {
             using (FuelFlowForm form = Ui.Open(new FuelFlowForm()))
             {
@@ -37,11 +30,7 @@ public class FuelFlowTests
                 Ui.Field<Timer>(form, "closeTimer").Enabled = false;
                 body(form, iniPath);
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = saved;
-        }
+        });
     }
 
     private static IndicatorWidget Widget(FuelFlowForm form)
@@ -51,10 +40,7 @@ public class FuelFlowTests
 
     private static void Feed(string simulator, int avionicsPower)
     {
-        MemoryMap.MiscData.data.Simulator = simulator;
-        MemoryMap.MiscData.write();
-        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = avionicsPower;
-        MemoryMap.AcfSystemsData.write();
+        Ui.Power(simulator, avionicsPower);
         MemoryMap.FuelData.data.FuelFlow1 = 1;
         MemoryMap.FuelData.data.FuelFlow2 = 2;
         MemoryMap.FuelData.data.FuelFlow3 = 3;
@@ -80,7 +66,7 @@ public class FuelFlowTests
 
     private static void Wheel(FuelFlowForm form, int notches)
     {
-        Ui.Call(form, "indicatorWidget_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120 * notches));
+        Ui.Call(form, "indicatorWidget_MouseWheel", null, Ui.Wheel(120 * notches));
     }
 
     [Fact]
@@ -103,24 +89,11 @@ public class FuelFlowTests
     [Fact]
     public void PanelStartReadsThePanelIni()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
+        string folder = Ui.NewFolder();
         File.WriteAllText(Path.Combine(folder, "TInstrument7.ini"), "[Instrument]\nLocationX=oops\n");
-        string exe = typeof(FuelFlowForm).Assembly.Location;
-        ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
-        start.UseShellExecute = false;
-        start.RedirectStandardOutput = true;
-        start.RedirectStandardError = true;
-        using (Process child = Process.Start(start))
-        {
-            bool exited = child.WaitForExit(20000);
-            if (!exited)
-            {
-                child.Kill();
-            }
-            Assert.True(exited);
-            Assert.Contains("FuelFlowForm.readIni", child.StandardOutput.ReadToEnd() + child.StandardError.ReadToEnd());
-        }
+        var run = Ui.RunToExit(typeof(FuelFlowForm).Assembly.Location, "T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x", 20000);
+        Assert.True(run.exited);
+        Assert.Contains("FuelFlowForm.readIni", run.output);
     }
 
     /// <summary>The needles follow their fuel flows; the widget hides without avionics power.</summary>
@@ -238,13 +211,13 @@ public class FuelFlowTests
             defaultSize.PerformClick();
             Assert.Equal(new Size(166, 56), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "lockToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "lockToolStripMenuItem");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Instrument", "ScreenLocked"));
             Assert.False(defaultSize.Enabled);
             Wheel(form, 4);
             Assert.Equal(new Size(166, 56), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "saveToolStripMenuItem");
             Assert.True(form.IsDisposed);
         });
     }

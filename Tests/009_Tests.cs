@@ -1,6 +1,5 @@
 extern alias p009_part;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -28,14 +27,8 @@ public class FuelQuantityTests
     /// </summary>
     private static void WithGauge(string ini, Action<FuelIndicatorForm, string> body)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
         // The stand-alone file name is hidden (StringLookup.cc(1510722519)) and has no separator.
-        string iniPath = folder + "1510722519";
-        File.WriteAllText(iniPath, ini);
-        string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = folder;
-        try
+        Ui.WithData("1510722519", ini, iniPath =>
         {
             using (FuelIndicatorForm form = Ui.Open(new FuelIndicatorForm()))
             {
@@ -43,11 +36,7 @@ public class FuelQuantityTests
                 Ui.Field<Timer>(form, "SlideTimer").Enabled = false;
                 body(form, iniPath);
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = saved;
-        }
+        });
     }
 
     private static Element Element(FuelIndicatorForm form, string name)
@@ -58,10 +47,7 @@ public class FuelQuantityTests
     /// <summary>Tank n holds n gallons (kilograms when the simulator is "SU5").</summary>
     private static void Feed(string simulator, int avionicsPower)
     {
-        MemoryMap.MiscData.data.Simulator = simulator;
-        MemoryMap.MiscData.write();
-        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = avionicsPower;
-        MemoryMap.AcfSystemsData.write();
+        Ui.Power(simulator, avionicsPower);
         MemoryMap.FuelData.data = new MemoryMap.FuelDataStruct { FuelQty1 = 1, FuelQty2 = 2, FuelQty3 = 3, FuelQty4 = 4, FuelQty5 = 5, FuelQty6 = 6, FuelQty7 = 7, FuelQty8 = 8 };
         MemoryMap.FuelData.write();
     }
@@ -84,28 +70,7 @@ public class FuelQuantityTests
 
     private static void Wheel(FuelIndicatorForm form, int notches)
     {
-        Ui.Call(form, "indicatorWidget1_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120 * notches));
-    }
-
-    /// <summary>Runs <paramref name="operate"/> on the modal dialog T that <paramref name="open"/> shows.</summary>
-    private static void WhileModal<T>(Action open, Action<T> operate) where T : Form
-    {
-        using (Timer poll = new Timer())
-        {
-            poll.Interval = 50;
-            poll.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog != null)
-                {
-                    poll.Stop();
-                    Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                    operate(dialog);
-                }
-            };
-            poll.Start();
-            open();
-        }
+        Ui.Call(form, "indicatorWidget1_MouseWheel", null, Ui.Wheel(120 * notches));
     }
 
     [Fact]
@@ -127,27 +92,12 @@ public class FuelQuantityTests
     [Fact]
     public void PanelStartReadsThePanelIni()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
+        string folder = Ui.NewFolder();
         File.WriteAllText(folder + "1510722539T15107225537" + "1510722508", "[IndicatorWindowPosition]\nResultLeft=oops\n");
-        string exe = typeof(FuelIndicatorForm).Assembly.Location;
-        ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
-        start.UseShellExecute = false;
-        start.RedirectStandardOutput = true;
-        start.RedirectStandardError = true;
-        using (Process child = Process.Start(start))
-        {
-            var output = child.StandardOutput.ReadToEndAsync();
-            var errors = child.StandardError.ReadToEndAsync();
-            bool exited = child.WaitForExit(30000);
-            if (!exited)
-            {
-                child.Kill();
-            }
-            Assert.True(exited);
-            Assert.Contains("FormatException", output.Result + errors.Result);
-            Assert.Contains("FuelIndicatorForm.LoadWindowState", output.Result + errors.Result);
-        }
+        var run = Ui.RunToExit(typeof(FuelIndicatorForm).Assembly.Location, "T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
+        Assert.True(run.exited);
+        Assert.Contains("FormatException", run.output);
+        Assert.Contains("FuelIndicatorForm.LoadWindowState", run.output);
     }
 
     /// <summary>
@@ -213,9 +163,9 @@ public class FuelQuantityTests
         {
             ToolStripMenuItem configure = Ui.Field<ToolStripMenuItem>(form, "ConfigMenuStrip");
             string about = null;
-            WhileModal<SettingsForm>(configure.PerformClick, dialog =>
+            Ui.WhileModal<SettingsForm>(configure.PerformClick, dialog =>
             {
-                WhileModal<AboutDialog>(() => Ui.Click(dialog, "aboutButton"), box =>
+                Ui.WhileModal<AboutDialog>(() => Ui.Click(dialog, "aboutButton"), box =>
                 {
                     about = box.Text;
                     Ui.Click(box, "okButton");
@@ -227,7 +177,7 @@ public class FuelQuantityTests
             Assert.Equal("1510723245", ((PerpetuumSoft.Instrumentation.Model.Label)Element(form, "Label2")).Text);
 
             byte[] saved = File.ReadAllBytes(ini);
-            WhileModal<SettingsForm>(configure.PerformClick, dialog =>
+            Ui.WhileModal<SettingsForm>(configure.PerformClick, dialog =>
             {
                 Ui.Field<TextBox>(dialog, "mainValueTextBox").Text = "99";
                 Ui.Click(dialog, "cancelButton");
@@ -247,13 +197,13 @@ public class FuelQuantityTests
             resetSize.PerformClick();
             Assert.Equal(new Size(70, 220), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "LockToolStripMenuItem").PerformClick();
+            Ui.Menu(form, "LockToolStripMenuItem");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("IndicatorWindowPosition", "Locked"));
             Assert.False(resetSize.Enabled);
             Wheel(form, 4);
             Assert.Equal(new Size(70, 220), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "ExitMenuStripMenuItem").PerformClick();
+            Ui.Menu(form, "ExitMenuStripMenuItem");
             Assert.True(form.IsDisposed);
         });
     }

@@ -1,9 +1,7 @@
 extern alias p010_part;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using PerpetuumSoft.Instrumentation.Model;
 using PerpetuumSoft.Instrumentation.Windows.Forms;
@@ -23,13 +21,7 @@ public class FuelTanksTests
     /// </summary>
     private static void WithGauge(string ini, Action<FuelIndicatorForm, string> body)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
-        string iniPath = Path.Combine(folder, "FuelIndicator.ini");
-        File.WriteAllText(iniPath, ini);
-        string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = folder;
-        try
+        Ui.WithData(Path.DirectorySeparatorChar + "FuelIndicator.ini", ini, iniPath =>
         {
             using (FuelIndicatorForm form = Ui.Open(new FuelIndicatorForm()))
             {
@@ -37,11 +29,7 @@ public class FuelTanksTests
                 Ui.Field<Timer>(form, "animationTimer").Enabled = false;
                 body(form, iniPath);
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = saved;
-        }
+        });
     }
 
     private static Element Element(FuelIndicatorForm form, string name)
@@ -52,10 +40,7 @@ public class FuelTanksTests
     /// <summary>Tank n holds n gallons (or pounds, kilograms: what the simulator sends).</summary>
     private static void Feed(string simulator, int avionicsPower)
     {
-        MemoryMap.MiscData.data.Simulator = simulator;
-        MemoryMap.MiscData.write();
-        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = avionicsPower;
-        MemoryMap.AcfSystemsData.write();
+        Ui.Power(simulator, avionicsPower);
         MemoryMap.FuelData.data = new MemoryMap.FuelDataStruct { FuelQty1 = 1, FuelQty2 = 2, FuelQty3 = 3, FuelQty4 = 4, FuelQty5 = 5, FuelQty6 = 6, FuelQty7 = 7, FuelQty8 = 8 };
         MemoryMap.FuelData.write();
     }
@@ -73,7 +58,7 @@ public class FuelTanksTests
 
     private static void Wheel(FuelIndicatorForm form, int notches)
     {
-        Ui.Call(form, "Indicator_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120 * notches));
+        Ui.Call(form, "Indicator_MouseWheel", null, Ui.Wheel(120 * notches));
     }
 
     [Fact]
@@ -94,27 +79,12 @@ public class FuelTanksTests
     [Fact]
     public void PanelStartReadsThePanelIni()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
+        string folder = Ui.NewFolder();
         File.WriteAllText(Path.Combine(folder, "PT_7.ini"), "[PanelLocation]\nPanelXPosl=oops\n");
-        string exe = typeof(FuelIndicatorForm).Assembly.Location;
-        ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
-        start.UseShellExecute = false;
-        start.RedirectStandardOutput = true;
-        start.RedirectStandardError = true;
-        using (Process child = Process.Start(start))
-        {
-            var output = child.StandardOutput.ReadToEndAsync();
-            var errors = child.StandardError.ReadToEndAsync();
-            bool exited = child.WaitForExit(30000);
-            if (!exited)
-            {
-                child.Kill();
-            }
-            Assert.True(exited);
-            Assert.Contains("FormatException", output.Result + errors.Result);
-            Assert.Contains("FuelIndicatorForm.LoadLocation", output.Result + errors.Result);
-        }
+        var run = Ui.RunToExit(typeof(FuelIndicatorForm).Assembly.Location, "T 7 \"" + folder + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
+        Assert.True(run.exited);
+        Assert.Contains("FormatException", run.output);
+        Assert.Contains("FuelIndicatorForm.LoadLocation", run.output);
     }
 
     /// <summary>
@@ -162,22 +132,7 @@ public class FuelTanksTests
     /// </summary>
     private static void Configure(FuelIndicatorForm form, Action<SettingsDialog> operate)
     {
-        using (Timer poll = new Timer())
-        {
-            poll.Interval = 50;
-            poll.Tick += (s, e) =>
-            {
-                SettingsDialog dialog = Application.OpenForms.OfType<SettingsDialog>().FirstOrDefault();
-                if (dialog != null)
-                {
-                    poll.Stop();
-                    Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                    operate(dialog);
-                }
-            };
-            poll.Start();
-            Ui.Field<ToolStripMenuItem>(form, "configMenuItem").PerformClick();
-        }
+        Ui.WhileModal(Ui.Field<ToolStripMenuItem>(form, "configMenuItem").PerformClick, operate);
     }
 
     /// <summary>
@@ -222,15 +177,15 @@ public class FuelTanksTests
         WithGauge("", (form, ini) =>
         {
             Wheel(form, 4);
-            Ui.Field<ToolStripMenuItem>(form, "resetZoomMenuItem").PerformClick();
+            Ui.Menu(form, "resetZoomMenuItem");
             Assert.Equal(new Size(244, 112), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "lockMenuItem").PerformClick();
+            Ui.Menu(form, "lockMenuItem");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("PanelLocation", "InstrumentLock"));
             Wheel(form, 4);
             Assert.Equal(new Size(244, 112), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "closeMenuItem").PerformClick();
+            Ui.Menu(form, "closeMenuItem");
             Assert.True(form.IsDisposed);
         });
     }

@@ -1,11 +1,9 @@
 extern alias p012_part;
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using MemoryMap;
 using PerpetuumSoft.Instrumentation.Model;
@@ -88,44 +86,34 @@ public class HsiTests
         Ui.Call(form, "LoadWidgetOptions");
     }
 
-    private static UdpClient Listen(int port)
-    {
-        return new UdpClient(new IPEndPoint(IPAddress.Loopback, port)) { Client = { ReceiveTimeout = 20000 } };
-    }
-
-    private static string Receive(UdpClient socket)
-    {
-        IPEndPoint from = null;
-        return Encoding.UTF8.GetString(socket.Receive(ref from));
-    }
-
     [Fact]
     public void StartedByPanelSendsToTheEndpointsOfItsArguments()
     {
         Clear();
         string exe = typeof(Hsi).Assembly.Location;
         string folder = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString("N"));
-        using (UdpClient command = Listen(47203))
-        using (UdpClient status = Listen(47204))
-        using (Process hsi = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" Panel 7 \"" + folder + "\" False 100 127.0.0.1 47203 True Instance_Lighting False x") { UseShellExecute = false }))
+        using (UdpClient command = Ui.Listen(47203))
+        using (UdpClient status = Ui.Listen(47204))
         {
             try
             {
-                ButtonData.data.ButtonPressed = "HDG_INC";
-                ButtonData.write();
-                Assert.Equal("XMLVAR_SwitchGLSPilot-1-----1", Receive(status));
-                Assert.Equal("GYRO_SetHeading", Receive(command));
-                // The press is removed right after the send.
-                for (int i = 0; i < 50 && ButtonData.data.ButtonPressed != ""; i++)
+                Ui.WhileRunning(exe, "Panel 7 \"" + folder + "\" False 100 127.0.0.1 47203 True Instance_Lighting False x", () =>
                 {
-                    System.Threading.Thread.Sleep(100);
-                    ButtonData.getButtonPress();
-                }
-                Assert.Equal("", ButtonData.data.ButtonPressed);
+                    ButtonData.data.ButtonPressed = "HDG_INC";
+                    ButtonData.write();
+                    Assert.Equal("XMLVAR_SwitchGLSPilot-1-----1", Ui.Receive(status));
+                    Assert.Equal("GYRO_SetHeading", Ui.Receive(command));
+                    // The press is removed right after the send.
+                    for (int i = 0; i < 50 && ButtonData.data.ButtonPressed != ""; i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        ButtonData.getButtonPress();
+                    }
+                    Assert.Equal("", ButtonData.data.ButtonPressed);
+                });
             }
             finally
             {
-                hsi.Kill();
                 Clear();
             }
         }
@@ -194,8 +182,8 @@ public class HsiTests
         {
             p012_part::CommandChannel.localEP = new IPEndPoint(IPAddress.Loopback, 47201);
             p012_part::StatusChannel.localEP = new IPEndPoint(IPAddress.Loopback, 47202);
-            using (UdpClient command = Listen(47201))
-            using (UdpClient status = Listen(47202))
+            using (UdpClient command = Ui.Listen(47201))
+            using (UdpClient status = Ui.Listen(47202))
             {
                 Func<string, string> press = code =>
                 {
@@ -207,8 +195,8 @@ public class HsiTests
                 };
                 Assert.Equal("", press("HDG_DEC"));
                 Assert.Equal(359, Value(form, "NavNeedleFromTo"));
-                Assert.Equal("XMLVAR_SwitchGLSPilot-1-----359", Receive(status));
-                Assert.Equal("GYRO_SetHeading", Receive(command));
+                Assert.Equal("XMLVAR_SwitchGLSPilot-1-----359", Ui.Receive(status));
+                Assert.Equal("GYRO_SetHeading", Ui.Receive(command));
 
                 Assert.Equal("", press("AP_I_INC_TO"));
                 Assert.False(Part(form, "Nav1i").Visible);
@@ -218,8 +206,8 @@ public class HsiTests
                 Option(form, "PILOT", "COPILOT");
                 Assert.Equal("", press("AP_I_INC"));
                 Assert.Equal(359, Value(form, "HeadingFromTo"));
-                Assert.Equal("XMLVAR_BRG-1-----359", Receive(status));
-                Assert.Equal("AP_VOR_BC_SET_S_SLOT_INDEX", Receive(command));
+                Assert.Equal("XMLVAR_BRG-1-----359", Ui.Receive(status));
+                Assert.Equal("AP_VOR_BC_SET_S_SLOT_INDEX", Ui.Receive(command));
                 Assert.Equal("", press("AP_I_DEC_TO"));
                 Assert.False(Part(form, "Nav2i").Visible);
             }
@@ -266,14 +254,14 @@ public class HsiTests
         WithHsi((form, ini) =>
         {
             form.Location = new System.Drawing.Point(40, 30);
-            Ui.Call(form, "OnWidgetMouseZoomInOut", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 1200));
+            Ui.Call(form, "OnWidgetMouseZoomInOut", null, Ui.Wheel(1200));
             Ui.Call(form, "OnWidgetKeyDownZoom", null, new KeyEventArgs(Keys.Add));
             Assert.Equal(new System.Drawing.Size(271, 303), form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "menuItemLockPosition").PerformClick();
+            Ui.Menu(form, "menuItemLockPosition");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("WINDOW_POSITION", "Locked"));
             Assert.False(Ui.Field<ToolStripMenuItem>(form, "menuItemDefaultZoom").Enabled);
-            Ui.Call(form, "OnWidgetMouseZoomInOut", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 1200));
+            Ui.Call(form, "OnWidgetMouseZoomInOut", null, Ui.Wheel(1200));
             Assert.Equal(new System.Drawing.Size(271, 303), form.Size);
 
             using (Hsi again = new Hsi())
@@ -282,10 +270,10 @@ public class HsiTests
                 Assert.Equal(new System.Drawing.Point(40, 30), again.Location);
                 Assert.Equal(new System.Drawing.Size(271, 303), again.Size);
                 Assert.True(Ui.Field<bool>(again, "Locked"));
-                Ui.Field<ToolStripMenuItem>(again, "menuItemLockPosition").PerformClick();
-                Ui.Field<ToolStripMenuItem>(again, "menuItemDefaultZoom").PerformClick();
+                Ui.Menu(again, "menuItemLockPosition");
+                Ui.Menu(again, "menuItemDefaultZoom");
                 Assert.Equal(new System.Drawing.Size(250, 280), again.Size);
-                Ui.Field<ToolStripMenuItem>(again, "menuItemExit").PerformClick();
+                Ui.Menu(again, "menuItemExit");
                 Assert.True(again.IsDisposed);
             }
         });

@@ -160,20 +160,11 @@ public class AirspeedTapeTests
     /// <summary>Clicks the Settings item and, once the dialog is up, activates it, types a frame colour and presses that button.</summary>
     private static void Settings(Tape tape, string button, string frameColor)
     {
-        EventHandler press = null;
-        press = (s, e) =>
+        Ui.WhileModal<p013_part::InstrumentSettingsForm>(Ui.Field<ToolStripMenuItem>(tape, "settingsToolStripMenuItem").PerformClick, dialog =>
         {
-            Form dialog = Application.OpenForms.OfType<p013_part::InstrumentSettingsForm>().FirstOrDefault();
-            if (dialog != null)
-            {
-                Application.Idle -= press;
-                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                Ui.Field<TextBox>(dialog, "frameColorTextBox").Text = frameColor;
-                Ui.Click(dialog, button);
-            }
-        };
-        Application.Idle += press;
-        Ui.Field<ToolStripMenuItem>(tape, "settingsToolStripMenuItem").PerformClick();
+            Ui.Field<TextBox>(dialog, "frameColorTextBox").Text = frameColor;
+            Ui.Click(dialog, button);
+        });
     }
 
     [Fact]
@@ -197,17 +188,17 @@ public class AirspeedTapeTests
     {
         using (Tape tape = OpenTape())
         {
-            Ui.Field<ToolStripMenuItem>(tape, "setIndicatorMovementToolStripMenuItem").PerformClick();
+            Ui.Menu(tape, "setIndicatorMovementToolStripMenuItem");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("General", "Lock"));
             Assert.False(Ui.Field<ToolStripMenuItem>(tape, "resetZoomMenuItem").Enabled);
-            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, Ui.Wheel(120));
             Assert.Equal(1.0, Ui.Field<double>(tape, "zoom"));
-            Ui.Field<ToolStripMenuItem>(tape, "setIndicatorMovementToolStripMenuItem").PerformClick();
-            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 1200));
+            Ui.Menu(tape, "setIndicatorMovementToolStripMenuItem");
+            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, Ui.Wheel(1200));
             Assert.Equal(1.075, Ui.Field<double>(tape, "zoom"), 6);
-            Ui.Field<ToolStripMenuItem>(tape, "resetZoomMenuItem").PerformClick();
+            Ui.Menu(tape, "resetZoomMenuItem");
             Assert.Equal(new System.Drawing.Size(75, 300), tape.Size);
-            Ui.Field<ToolStripMenuItem>(tape, "exitToolStripMenuItem").PerformClick();
+            Ui.Menu(tape, "exitToolStripMenuItem");
             Assert.True(tape.IsDisposed);
         }
     }
@@ -219,7 +210,7 @@ public class AirspeedTapeTests
         using (Tape tape = OpenTape())
         {
             ini = ApplicationSettings.iniPathInstrument;
-            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 240));
+            Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, Ui.Wheel(240));
             Ui.Call(tape, "AirspeedTapeForm_KeyDown", null, new KeyEventArgs(Keys.Add));
             Ui.Call(tape, "AirspeedTapeForm_KeyDown", null, new KeyEventArgs(Keys.Add));
             Ui.Call(tape, "AirspeedTapeForm_KeyDown", null, new KeyEventArgs(Keys.Subtract));

@@ -1,9 +1,7 @@
 extern alias p015_Properties;
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using PerpetuumSoft.Instrumentation.Model;
 using PerpetuumSoft.Instrumentation.Windows.Forms;
@@ -30,13 +28,7 @@ public class VerticalSpeedTests
     /// </summary>
     private static void WithTape(string ini, Action<VerticalSpeedForm, string> body)
     {
-        string data = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        string iniPath = data + Cg(-142053372);
-        Directory.CreateDirectory(Path.GetDirectoryName(iniPath));
-        File.WriteAllText(iniPath, ini);
-        string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = data;
-        try
+        Ui.WithData(Cg(-142053372), ini, iniPath =>
         {
             using (VerticalSpeedForm form = Ui.Open(new VerticalSpeedForm()))
             {
@@ -44,11 +36,7 @@ public class VerticalSpeedTests
                 Ui.Field<Timer>(form, "trendTimer").Enabled = false;
                 body(form, iniPath);
             }
-        }
-        finally
-        {
-            ApplicationSettings.dataFilePath = saved;
-        }
+        });
     }
 
     private static T Element<T>(VerticalSpeedForm form, string name) where T : class
@@ -58,10 +46,7 @@ public class VerticalSpeedTests
 
     private static void Feed(string simulator, int avionicsPower, int flightDirectorMode)
     {
-        MemoryMap.MiscData.data.Simulator = simulator;
-        MemoryMap.MiscData.write();
-        MemoryMap.AcfSystemsData.data.AvionicsPowerOn = avionicsPower;
-        MemoryMap.AcfSystemsData.write();
+        Ui.Power(simulator, avionicsPower);
         MemoryMap.FlightData.data.VerticalSpeedPilot = 1500;
         MemoryMap.FlightData.data.VerticalSpeedCopilot = -700;
         MemoryMap.FlightData.write();
@@ -101,27 +86,12 @@ public class VerticalSpeedTests
     [Fact]
     public void PanelStartReadsThePanelIni()
     {
-        string data = Path.Combine(Path.GetTempPath(), "instrument-tests", Guid.NewGuid().ToString());
-        Directory.CreateDirectory(Path.GetDirectoryName(data));
+        string data = Ui.NewFolder();
         File.WriteAllText(data + Cg(-142053302) + "P" + Cg(-142053256) + "7" + Cg(-142053359), "[Position]\nscreen.x=oops\n");
-        string exe = typeof(VerticalSpeedForm).Assembly.Location;
-        ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" P 7 \"" + data + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
-        start.UseShellExecute = false;
-        start.RedirectStandardOutput = true;
-        start.RedirectStandardError = true;
-        using (Process child = Process.Start(start))
-        {
-            var output = child.StandardOutput.ReadToEndAsync();
-            var error = child.StandardError.ReadToEndAsync();
-            bool exited = child.WaitForExit(30000);
-            if (!exited)
-            {
-                child.Kill();
-            }
-            Assert.True(exited);
-            Assert.Contains("FormatException", output.Result + error.Result);
-            Assert.Contains("VerticalSpeedForm.ReadSettings", output.Result + error.Result);
-        }
+        var run = Ui.RunToExit(typeof(VerticalSpeedForm).Assembly.Location, "P 7 \"" + data + "\" False 100 127.0.0.1 5500 True Instance_Lighting False x");
+        Assert.True(run.exited);
+        Assert.Contains("FormatException", run.output);
+        Assert.Contains("VerticalSpeedForm.ReadSettings", run.output);
     }
 
     /// <summary>"FO" (the default) reads the pilot's vertical speed, anything else the copilot's.</summary>
@@ -178,20 +148,7 @@ public class VerticalSpeedTests
     /// <summary>Clicks Settings; once the dialog is up, activates it and hands it to the user action.</summary>
     private static void Settings(VerticalSpeedForm form, Action<OptionsDialog> user)
     {
-        EventHandler idle = null;
-        idle = (sender, e) =>
-        {
-            OptionsDialog dialog = Application.OpenForms.OfType<OptionsDialog>().FirstOrDefault(d => d.Visible);
-            if (dialog != null)
-            {
-                Application.Idle -= idle;
-                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
-                user(dialog);
-            }
-        };
-        Application.Idle += idle;
-        Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick();
-        Application.Idle -= idle;
+        Ui.WhileModal(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick, user);
     }
 
     /// <summary>
@@ -234,17 +191,17 @@ public class VerticalSpeedTests
         WithTape("", (form, ini) =>
         {
             Ui.Call(form, "MainForm_KeyDown", null, new KeyEventArgs(Keys.Add));
-            Ui.Field<ToolStripMenuItem>(form, "menuLockPosition").PerformClick();
+            Ui.Menu(form, "menuLockPosition");
             Assert.Contains("IsLocked=True", File.ReadAllLines(ini));
             Assert.False(Ui.Field<ToolStripMenuItem>(form, "menuResetZoom").Enabled);
             Size size = form.Size;
-            Ui.Call(form, "MainForm_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 1200));
+            Ui.Call(form, "MainForm_MouseWheel", null, Ui.Wheel(1200));
             Assert.Equal(size, form.Size);
 
-            Ui.Field<ToolStripMenuItem>(form, "menuLockPosition").PerformClick();
-            Ui.Field<ToolStripMenuItem>(form, "menuResetZoom").PerformClick();
+            Ui.Menu(form, "menuLockPosition");
+            Ui.Menu(form, "menuResetZoom");
             Assert.Equal(new Size(82, 270), form.Size);
-            Ui.Field<ToolStripMenuItem>(form, "menuClose").PerformClick();
+            Ui.Menu(form, "menuClose");
             Assert.True(form.IsDisposed);
         });
     }
@@ -258,7 +215,7 @@ public class VerticalSpeedTests
             Ui.Call(form, "MainForm_KeyDown", null, new KeyEventArgs(Keys.Subtract));
             Assert.Equal(new Size(81, 268), form.Size);
             Assert.Equal(0.9925, double.Parse(IniFiles.ReadInstrumentIni("Size", "Zoom")), 6);
-            Ui.Call(form, "MainForm_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 240));
+            Ui.Call(form, "MainForm_MouseWheel", null, Ui.Wheel(240));
             Assert.Equal(new Size(83, 272), form.Size);
             Assert.Equal(1.0075, double.Parse(IniFiles.ReadInstrumentIni("Size", "Zoom")), 6);
         });
