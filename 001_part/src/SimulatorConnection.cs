@@ -1,7 +1,4 @@
-using System;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
 using Utility;
 
@@ -21,27 +18,9 @@ public static class SimulatorConnection
     /// <summary>Where sendData sends; MainForm sets it from IPaddr and portNumber.</summary>
     public static IPEndPoint EndPoint { get; set; }
 
-    /// <summary>
-    /// Sends the message as one datagram. It neither waits for the simulator nor throws: a
-    /// message that cannot be sent (no endpoint, network error) is dropped.
-    /// </summary>
+    /// <summary>Sends the text as one datagram to EndPoint (Datagram.Send: never waits, never throws).</summary>
     public static void sendData(string message)
     {
-        IPEndPoint endPoint = EndPoint;
-        if (endPoint == null || message == null)
-        {
-            return;
-        }
-        byte[] bytes = Encoding.UTF8.GetBytes(message);
-        try
-        {
-            using (UdpClient client = new UdpClient(endPoint.AddressFamily))
-            {
-                client.Send(bytes, bytes.Length, endPoint);
-            }
-        }
-        catch (SocketException)
-        {
-        }
+        Datagram.Send(EndPoint, message);
     }
 }

@@ -1,6 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
 using Utility;
 
@@ -20,27 +18,9 @@ public static class CommandChannel
     /// <summary>Where SendButton sends; FlightInstrumentForm sets it from serverIP and serverPort.</summary>
     public static IPEndPoint localEP { get; set; }
 
-    /// <summary>
-    /// Sends the command name as one datagram. It neither waits for the simulator nor throws: a
-    /// command that cannot be sent (no endpoint, network error) is dropped.
-    /// </summary>
+    /// <summary>Sends the text as one datagram to localEP (Datagram.Send: never waits, never throws).</summary>
     public static void SendButton(string name)
     {
-        IPEndPoint endPoint = localEP;
-        if (endPoint == null || name == null)
-        {
-            return;
-        }
-        byte[] bytes = Encoding.UTF8.GetBytes(name);
-        try
-        {
-            using (UdpClient client = new UdpClient(endPoint.AddressFamily))
-            {
-                client.Send(bytes, bytes.Length, endPoint);
-            }
-        }
-        catch (SocketException)
-        {
-        }
+        Datagram.Send(localEP, name);
     }
 }

@@ -1,6 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
 using Utility;
 
@@ -19,27 +17,9 @@ public static class StatusChannel
     /// <summary>Where SendStringOSBS sends; FlightInstrumentForm sets it from serverIP and serverPort.</summary>
     public static IPEndPoint localEP { get; set; }
 
-    /// <summary>
-    /// Sends the text as one datagram. It neither waits for the simulator nor throws: text that
-    /// cannot be sent (no endpoint, network error) is dropped.
-    /// </summary>
+    /// <summary>Sends the text as one datagram to localEP (Datagram.Send: never waits, never throws).</summary>
     public static void SendStringOSBS(string text)
     {
-        IPEndPoint endPoint = localEP;
-        if (endPoint == null || text == null)
-        {
-            return;
-        }
-        byte[] bytes = Encoding.UTF8.GetBytes(text);
-        try
-        {
-            using (UdpClient client = new UdpClient(endPoint.AddressFamily))
-            {
-                client.Send(bytes, bytes.Length, endPoint);
-            }
-        }
-        catch (SocketException)
-        {
-        }
+        Datagram.Send(localEP, text);
     }
 }
