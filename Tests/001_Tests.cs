@@ -295,6 +295,31 @@ public class RadioPanelTests
         });
     }
 
+    /// <summary>
+    /// A panel's lock True (its arguments through StartUp.parseCommandLine, as the constructor takes
+    /// them; the others equal the defaults): moving over an empty spot brings no menu back.
+    /// </summary>
+    [Fact]
+    public void PanelLockKeepsTheMenuOffOnEmptySpots()
+    {
+        StartUp.parseCommandLine(new[] { "001_part.exe", "", "1", ApplicationSettings.dataFilePath, "True", "100", "127.0.0.1", "5500", "True", "Instance_Lighting", "True", "x" });
+        try
+        {
+            WithPanel((form, ini) =>
+            {
+                IndicatorWidget widget = Ui.Field<IndicatorWidget>(form, "indicatorWidgetC_Radio");
+                Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+                Assert.Equal(Cursors.Default, form.Cursor);
+                Assert.Null(form.ContextMenuStrip);
+                Assert.Null(widget.ContextMenuStrip);
+            });
+        }
+        finally
+        {
+            InstrumentSettings.lockInstrument = false;
+        }
+    }
+
     [Fact]
     public void UnlicensedPanelStopsReadingAndHides()
     {

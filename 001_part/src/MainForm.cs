@@ -1207,8 +1207,8 @@ public sealed class MainForm : System.Windows.Forms.Form
 
     /// <summary>
     /// Wired to MouseMove despite its name. Over a control, the form's context menu is removed and
-    /// the hand cursor shown; elsewhere the menu comes back. The name list must match the one in
-    /// mouseClick.
+    /// the hand cursor shown; elsewhere the menu comes back unless the panel locked the instrument.
+    /// The name list must match the one in mouseClick.
     /// </summary>
     private void indicatorWidgetC_Radio_MouseUp(object sender, MouseEventArgs e)
     {
@@ -1243,7 +1243,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            this.ContextMenuStrip = contextMenuStrip1;
+            this.ContextMenuStrip = InstrumentSettings.lockInstrument ? null : contextMenuStrip1;
             this.Cursor = Cursors.Default;
         }
     }
