@@ -146,6 +146,13 @@ public class RadioPanelTests
             Tick(form, "XPlane");
             Assert.Equal(118.325, Value(form, "slider_com1_ac"));
             Assert.Equal(8.33, Value(form, "slider_com_spacing"));
+
+            // The stored text "kHz" is kHz mode again, and the settings after it still load.
+            IniFiles.WriteInstrumentIni("Settings", "slider_com_spacing", "kHz");
+            IniFiles.WriteInstrumentIni("Settings", "slider_display_mode", "Mode2");
+            Ui.Call(form, "loadSettings");
+            Tick(form, "XPlane");
+            Assert.Equal(new[] { 118.5, 10, 2 }, new[] { Value(form, "slider_com1_ac"), Value(form, "slider_com_spacing"), Value(form, "slider_display_mode") });
         });
     }
 
@@ -250,6 +257,7 @@ public class RadioPanelTests
                         Ui.Field<ComboBox>(open, "comboComSpacing").Text = "8.33";
                         Ui.Field<ComboBox>(open, "comboDisplayMode").Text = "Mode2";
                         Ui.Field<CheckBox>(open, "checkBatteryPower").Checked = true;
+                        Ui.Call(open, "OnActivated", EventArgs.Empty);
                         Ui.Click((Form)open, "okButton");
                         return;
                     }
@@ -296,28 +304,38 @@ public class RadioPanelTests
     }
 
     /// <summary>
-    /// A panel's lock True (its arguments through StartUp.parseCommandLine, as the constructor takes
-    /// them; the others equal the defaults): moving over an empty spot brings no menu back.
+    /// A panel's lock True: moving over an empty spot brings no menu back, and with no stored lock
+    /// the window is locked.
     /// </summary>
     [Fact]
     public void PanelLockKeepsTheMenuOffOnEmptySpots()
     {
-        StartUp.parseCommandLine(new[] { "001_part.exe", "", "1", ApplicationSettings.dataFilePath, "True", "100", "127.0.0.1", "5500", "True", "Instance_Lighting", "True", "x" });
-        try
+        Ui.PanelLocked(() => WithPanel((form, ini) =>
         {
-            WithPanel((form, ini) =>
-            {
-                IndicatorWidget widget = Ui.Field<IndicatorWidget>(form, "indicatorWidgetC_Radio");
-                Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
-                Assert.Equal(Cursors.Default, form.Cursor);
-                Assert.Null(form.ContextMenuStrip);
-                Assert.Null(widget.ContextMenuStrip);
-            });
-        }
-        finally
+            IndicatorWidget widget = Ui.Field<IndicatorWidget>(form, "indicatorWidgetC_Radio");
+            Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Assert.Equal(Cursors.Default, form.Cursor);
+            Assert.Null(form.ContextMenuStrip);
+            Assert.Null(widget.ContextMenuStrip);
+            // With no stored lock or position the panel's lock still holds: no zoom.
+            Ui.Call(form, "instrumentMouseWheel", form, Ui.Wheel(120));
+            Ui.Call(form, "instrumentKeyDown", form, new KeyEventArgs(Keys.Add));
+            Assert.Equal(new System.Drawing.Size(550, 580), form.Size);
+        }));
+    }
+
+    /// <summary>Over a button the widget has no menu; elsewhere it has the menu back.</summary>
+    [Fact]
+    public void MenuIsOffOverButtonsOnly()
+    {
+        WithPanel((form, ini) =>
         {
-            InstrumentSettings.lockInstrument = false;
-        }
+            IndicatorWidget widget = Ui.Field<IndicatorWidget>(form, "indicatorWidgetC_Radio");
+            Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 300, 50, 0));
+            Assert.Null(widget.ContextMenuStrip);
+            Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Assert.Same(Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1"), widget.ContextMenuStrip);
+        });
     }
 
     [Fact]
@@ -341,6 +359,7 @@ public class RadioPanelTests
         using (Form dialog = Ui.Open(new p001_part::InstrumentSettingsForm()))
         {
             Ui.Field<TextBox>(dialog, "textBox1").Text = "77";
+            Ui.Call(dialog, "OnActivated", EventArgs.Empty);
             Ui.Click(dialog, "okButton");
         }
         Assert.Equal(13, Ui.Keys(ini).Length);

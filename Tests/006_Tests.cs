@@ -260,6 +260,7 @@ public class RpmGaugeTests
             {
                 shown = Ui.Field<TextBox>(dialog, "textBox1").Text;
                 Ui.Field<TextBox>(dialog, "textBox1").Text = "1234";
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "okButton");
             });
             Assert.Equal("1517491354", shown);
@@ -302,6 +303,21 @@ public class RpmGaugeTests
             Ui.Menu(gauge, "menuItem5");
             Assert.True(gauge.IsDisposed);
         }
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() =>
+        {
+            using (Gauge gauge = Open())
+            {
+                Ui.Call(gauge, "MainForm_MouseWheel", Widget(gauge), Ui.Wheel(120));
+                Ui.Call(gauge, "MainForm_KeyDown", Widget(gauge), new KeyEventArgs(Keys.Add));
+                Assert.Equal(new Size(164, 144), gauge.Size);
+            }
+        });
     }
 
     /// <summary>The wheel and the + and - keys zoom and save at once; losing focus saves the position.</summary>
@@ -349,6 +365,7 @@ public class RpmGaugeTests
         {
             Assert.Equal("20", Ui.Field<TextBox>(dialog, "tbxMaxIasDistance").Text);
             Ui.Field<TextBox>(dialog, "tbxMaxIasDistance").Text = "35";
+            Ui.Call(dialog, "OnActivated", EventArgs.Empty);
             Ui.Click(dialog, "btnOk");
         }
         Assert.Equal(12, Ui.Keys(ini).Length);

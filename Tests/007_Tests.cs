@@ -169,6 +169,7 @@ public class TorqueGaugeTests
             {
                 shown = Ui.Field<TextBox>(dialog, "txtMNum").Text;
                 Ui.Field<TextBox>(dialog, "txtMNum").Text = "32";
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "btnOk");
             };
             Configure(gauge, okWith32);
@@ -212,6 +213,19 @@ public class TorqueGaugeTests
             Ui.Menu(gauge, "instrumentMenuExit");
             Assert.False(gauge.Visible);
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithGauge(null, (gauge, ini) =>
+        {
+            IndicatorWidget widget = Ui.Field<IndicatorWidget>(gauge, "instrument");
+            Ui.Call(widget, "OnMouseWheel", Ui.Wheel(960));
+            Ui.Call(widget, "OnKeyDown", new KeyEventArgs(Keys.Add));
+            Assert.Equal(new Size(164, 144), gauge.Size);
+        }));
     }
 
     [Fact]

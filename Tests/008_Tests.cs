@@ -171,6 +171,7 @@ public class FuelFlowTests
                 Ui.Field<ComboBox>(dialog, "cbOption1").SelectedItem = "None";
                 Ui.Field<ComboBox>(dialog, "cbOption2").SelectedItem = "Fuel Flow #2";
                 Ui.Field<ComboBox>(dialog, "cbLabelCaption").SelectedItem = "Average KG/hr";
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "btnOK");
             };
             poll.Start();
@@ -220,6 +221,18 @@ public class FuelFlowTests
             Ui.Menu(form, "saveToolStripMenuItem");
             Assert.True(form.IsDisposed);
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithGauge("", (form, ini) =>
+        {
+            Wheel(form, 4);
+            Key(form, Keys.Add);
+            Assert.Equal(new Size(166, 56), form.Size);
+        }));
     }
 
     /// <summary>The wheel and the numeric-pad keys zoom the window and save the zoom.</summary>

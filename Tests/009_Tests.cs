@@ -165,14 +165,17 @@ public class FuelQuantityTests
             string about = null;
             Ui.WhileModal<SettingsForm>(configure.PerformClick, dialog =>
             {
+                Ui.Field<TextBox>(dialog, "mainValueTextBox").Text = "88";
                 Ui.WhileModal<AboutDialog>(() => Ui.Click(dialog, "aboutButton"), box =>
                 {
                     about = box.Text;
                     Ui.Click(box, "okButton");
                 });
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "okButton");
             });
             Assert.Equal("About", about);
+            Assert.Equal("88", IniFiles.ReadInstrumentIni("1510723183", "1510723119"));
             Assert.Equal(12, Ui.Keys(ini).Count(key => key.StartsWith("[1510723183]")));
             Assert.Equal("1510723245", ((PerpetuumSoft.Instrumentation.Model.Label)Element(form, "Label2")).Text);
 
@@ -206,6 +209,18 @@ public class FuelQuantityTests
             Ui.Menu(form, "ExitMenuStripMenuItem");
             Assert.True(form.IsDisposed);
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithGauge("", (form, ini) =>
+        {
+            Wheel(form, 4);
+            Ui.Call(form, "FuelIndicator_KeyDown", null, new KeyEventArgs(Keys.Add));
+            Assert.Equal(new Size(70, 220), form.Size);
+        }));
     }
 
     /// <summary>The wheel and the numeric-pad keys zoom the window and save the zoom.</summary>

@@ -150,6 +150,7 @@ public class FuelTanksTests
                 shown = Ui.Field<ComboBox>(dialog, "lowerTankComboBox").Text + " " + Ui.Field<NumericUpDown>(dialog, "event1UpDown").Value + " " + Ui.Field<CheckBox>(dialog, "apModeCheckBox").Checked;
                 Ui.Field<ComboBox>(dialog, "lowerTankComboBox").SelectedItem = Tank + "3";
                 Ui.Field<ComboBox>(dialog, "unitsComboBox").SelectedItem = "KG_LITERS";
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "okButton");
             });
             Assert.Equal(Tank + "1 1 True", shown);
@@ -188,6 +189,18 @@ public class FuelTanksTests
             Ui.Menu(form, "closeMenuItem");
             Assert.True(form.IsDisposed);
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithGauge("", (form, ini) =>
+        {
+            Wheel(form, 4);
+            Ui.Call(form, "Instrument_KeyDown", null, new KeyEventArgs(Keys.Add));
+            Assert.Equal(new Size(244, 112), form.Size);
+        }));
     }
 
     /// <summary>The wheel and the numeric-pad keys zoom the window and save the zoom.</summary>

@@ -234,6 +234,7 @@ public class HsiTests
                 Ui.Field<ComboBox>(dialog, "comboPilot").Text = "COPILOT";
                 Ui.Field<ComboBox>(dialog, "comboBearing1Source").Text = "OFF";
                 Ui.Field<CheckBox>(dialog, "checkCompassScale").Checked = false;
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "okButton");
             };
             answer.Start();
@@ -246,6 +247,18 @@ public class HsiTests
             Assert.False(Part(form, "CompassScale").Visible);
             Assert.Equal(10, Ui.Keys(ini).Count(k => k.StartsWith("[HSI_OPTIONS]")));
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithHsi((form, ini) =>
+        {
+            Ui.Call(form, "OnWidgetMouseZoomInOut", null, Ui.Wheel(1200));
+            Ui.Call(form, "OnWidgetKeyDownZoom", null, new KeyEventArgs(Keys.Add));
+            Assert.Equal(new System.Drawing.Size(250, 280), form.Size);
+        }));
     }
 
     [Fact]

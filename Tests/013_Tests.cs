@@ -157,12 +157,13 @@ public class AirspeedTapeTests
         }
     }
 
-    /// <summary>Clicks the Settings item and, once the dialog is up, activates it, types a frame colour and presses that button.</summary>
+    /// <summary>Clicks the Settings item and, once the dialog is up, activates it, types a frame colour, activates it again and presses that button.</summary>
     private static void Settings(Tape tape, string button, string frameColor)
     {
         Ui.WhileModal<p013_part::InstrumentSettingsForm>(Ui.Field<ToolStripMenuItem>(tape, "settingsToolStripMenuItem").PerformClick, dialog =>
         {
             Ui.Field<TextBox>(dialog, "frameColorTextBox").Text = frameColor;
+            Ui.Call(dialog, "OnActivated", EventArgs.Empty);
             Ui.Click(dialog, button);
         });
     }
@@ -201,6 +202,21 @@ public class AirspeedTapeTests
             Ui.Menu(tape, "exitToolStripMenuItem");
             Assert.True(tape.IsDisposed);
         }
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() =>
+        {
+            using (Tape tape = OpenTape())
+            {
+                Ui.Call(tape, "AirspeedTapeForm_MouseWheel", null, Ui.Wheel(120));
+                Ui.Call(tape, "AirspeedTapeForm_KeyDown", null, new KeyEventArgs(Keys.Add));
+                Assert.Equal(1.0, Ui.Field<double>(tape, "zoom"));
+            }
+        });
     }
 
     [Fact]

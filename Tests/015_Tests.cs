@@ -166,6 +166,7 @@ public class VerticalSpeedTests
                 shownRange = Ui.Field<NumericUpDown>(dialog, "numRange").Value;
                 Ui.Field<NumericUpDown>(dialog, "numRange").Value = 3000;
                 Ui.Field<RadioButton>(dialog, "radioCopilot").Checked = true;
+                Ui.Call(dialog, "OnActivated", EventArgs.Empty);
                 Ui.Click(dialog, "btnOK");
             });
             Assert.Equal(2000, shownRange);
@@ -204,6 +205,18 @@ public class VerticalSpeedTests
             Ui.Menu(form, "menuClose");
             Assert.True(form.IsDisposed);
         });
+    }
+
+    /// <summary>A panel's lock holds with no stored lock or position: neither the wheel nor the keys zoom.</summary>
+    [Fact]
+    public void PanelLockHoldsWithoutAStoredLock()
+    {
+        Ui.PanelLocked(() => WithTape("", (form, ini) =>
+        {
+            Ui.Call(form, "MainForm_MouseWheel", null, Ui.Wheel(1200));
+            Ui.Call(form, "MainForm_KeyDown", null, new KeyEventArgs(Keys.Add));
+            Assert.Equal(new Size(82, 270), form.Size);
+        }));
     }
 
     /// <summary>A wheel notch and each +/- key step the zoom by 0.0075 and save it.</summary>

@@ -10,8 +10,8 @@ using Xunit;
 public class DialogLibraryTests
 {
     /// <summary>
-    /// Opening shows the defaults; OK writes every key; opening again shows what was saved;
-    /// Cancel leaves the file as it was.
+    /// Opening shows the defaults; OK writes every key; opening again shows what was saved; an edit
+    /// survives activating the dialog again; Cancel leaves the file as it was.
     /// </summary>
     private static void LoadsSavesAndCancels(Func<Form> create, string textBox, string defaultText, string ok, string cancel, int keys)
     {
@@ -28,6 +28,9 @@ public class DialogLibraryTests
         {
             Assert.Equal("77", Ui.Field<TextBox>(dialog, textBox).Text);
             Ui.Field<TextBox>(dialog, textBox).Text = "88";
+            // Switching away and back (activated again) keeps the edit.
+            Ui.Call(dialog, "OnActivated", EventArgs.Empty);
+            Assert.Equal("88", Ui.Field<TextBox>(dialog, textBox).Text);
             Ui.Click(dialog, cancel);
         }
         Assert.Equal(saved, File.ReadAllBytes(ini));

@@ -82,6 +82,23 @@ internal static class Ui
         return keys.ToArray();
     }
 
+    /// <summary>
+    /// Runs <paramref name="body"/> with a panel's launch settings of lock True (its 11 arguments through
+    /// StartUp.parseCommandLine, as the constructors take them; the others equal the defaults), then unlocks.
+    /// </summary>
+    public static void PanelLocked(Action body)
+    {
+        StartUp.parseCommandLine(new[] { "instrument.exe", "", "1", ApplicationSettings.dataFilePath, "True", "100", "127.0.0.1", "5500", "True", "Instance_Lighting", "True", "x" });
+        try
+        {
+            body();
+        }
+        finally
+        {
+            InstrumentSettings.lockInstrument = false;
+        }
+    }
+
     /// <summary>Creates a new, empty folder under the temp folder and returns its path.</summary>
     public static string NewFolder()
     {

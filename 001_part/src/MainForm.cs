@@ -190,8 +190,10 @@ public sealed class MainForm : System.Windows.Forms.Form
 
     private void instrumentKeyDown(object sender, KeyEventArgs e)
     {
+        if (disableControls)
+            return;
         // Keys other than numpad plus and minus leave zoomChange at 0. The scale is still
-        // reapplied and the ini rewritten on every key press.
+        // reapplied and the ini rewritten on every key press while unlocked.
         double zoomChange = 0;
 
         if (e.KeyCode == Keys.Add)    // zoom in
@@ -259,8 +261,8 @@ public sealed class MainForm : System.Windows.Forms.Form
             // Lock this win in place
             if (IniFiles.ReadInstrumentIni(positionSection, windowLockKey) != null)
             {
-                // The command-line lock is applied only when a Locked key is stored; with no key
-                // the window starts unlocked.
+                // The command-line lock also wins over a stored False; with no key, or no stored
+                // position, InstrumentStream_Load applies it.
                 disableControls = (Boolean.Parse(IniFiles.ReadInstrumentIni(positionSection, windowLockKey)) || InstrumentSettings.lockInstrument);
             }
             else
@@ -333,12 +335,13 @@ public sealed class MainForm : System.Windows.Forms.Form
             if (IniFiles.ReadInstrumentIni(settingsSection, comSpacingKey) != null)
             {
                 // The same stored string sets comUnits and the spacing slider. Only the exact text
-                // "kHz" selects the FLT and _1 commands and the /100 display. Any other value,
-                // including a number such as "10", selects the 833 and Spacing commands and the
-                // /1000 display. A non-numeric value still sets comUnits before Double.Parse
-                // throws, and the throw also skips the display mode.
+                // "kHz" selects the FLT and _1 commands and the /100 display, with the slider at
+                // 10 as when no value is stored. Any other value, including a number such as "10",
+                // selects the 833 and Spacing commands and the /1000 display. Another non-numeric
+                // value still sets comUnits before Double.Parse throws, and the throw also skips
+                // the display mode.
                 comUnits = IniFiles.ReadInstrumentIni(settingsSection, comSpacingKey);
-                sldrComSpacing.Value = Double.Parse(IniFiles.ReadInstrumentIni(settingsSection, comSpacingKey));
+                sldrComSpacing.Value = comUnits == "kHz" ? 10 : Double.Parse(IniFiles.ReadInstrumentIni(settingsSection, comSpacingKey));
             }
             else
             {
@@ -432,6 +435,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         if (InstrumentSettings.lockInstrument == true)
         {
             this.indicatorWidgetC_Radio.ContextMenuStrip = null;
+            disableControls = true;
+            saveWindowPositionToolStripMenuItem.Checked = disableControls;
         }
 
         // Timer.Interval is in milliseconds, so valueReadInterval is the polling period in ms.
@@ -1206,7 +1211,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Wired to MouseMove despite its name. Over a control, the form's context menu is removed and
+    /// Wired to MouseMove despite its name. Over a control, the widget's context menu is removed and
     /// the hand cursor shown; elsewhere the menu comes back unless the panel locked the instrument.
     /// The name list must match the one in mouseClick.
     /// </summary>
@@ -1239,11 +1244,11 @@ public sealed class MainForm : System.Windows.Forms.Form
             (String.Compare(element.Name, "r_1_xpdr_ident") == 0))
         {
             this.Cursor = Cursors.Hand;
-            this.ContextMenuStrip = null;
+            this.indicatorWidgetC_Radio.ContextMenuStrip = null;
         }
         else
         {
-            this.ContextMenuStrip = InstrumentSettings.lockInstrument ? null : contextMenuStrip1;
+            this.indicatorWidgetC_Radio.ContextMenuStrip = InstrumentSettings.lockInstrument ? null : contextMenuStrip1;
             this.Cursor = Cursors.Default;
         }
     }

@@ -63,7 +63,8 @@ public sealed class OptionsDialog : System.Windows.Forms.Form
         stored = IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey);
         checkBatteryPower.Checked = stored != null ? Convert.ToBoolean(stored) : false;
 
-        // The panel is in kHz mode when the key is absent, in 8.33 mode when it holds a number.
+        // The panel is in kHz mode when the key is absent or holds "kHz", in 8.33 mode when it
+        // holds a number.
         stored = IniFiles.ReadInstrumentIni(settingsSection, comSpacingKey);
         comboComSpacing.Text = (stored == null || stored == spacingKHz) ? spacingKHz : spacing833;
 
@@ -73,15 +74,15 @@ public sealed class OptionsDialog : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// kHz spacing removes the key (the panel reads the text "kHz" as kHz but cannot parse it as
-    /// a number); 8.33 spacing stores the number the panel puts on its spacing slider.
+    /// kHz spacing stores the text "kHz"; 8.33 spacing stores the number the panel puts on its
+    /// spacing slider.
     /// </summary>
     private void saveSettings()
     {
         IniFiles.WriteInstrumentIni(knobSection, knobMaximumKey, numericKnobMaximum.Value.ToString());
         IniFiles.WriteInstrumentIni(settingsSection, avionicsPowerKey, checkAvionicsPower.Checked.ToString());
         IniFiles.WriteInstrumentIni(settingsSection, batteryPowerKey, checkBatteryPower.Checked.ToString());
-        IniFiles.WriteInstrumentIni(settingsSection, comSpacingKey, comboComSpacing.Text == spacingKHz ? null : (8.33).ToString());
+        IniFiles.WriteInstrumentIni(settingsSection, comSpacingKey, comboComSpacing.Text == spacingKHz ? spacingKHz : (8.33).ToString());
         IniFiles.WriteInstrumentIni(settingsSection, displayModeKey, comboDisplayMode.Text);
     }
 
@@ -98,6 +99,7 @@ public sealed class OptionsDialog : System.Windows.Forms.Form
 
     private void OptionsDialog_Activated(object sender, EventArgs e)
     {
+        this.Activated -= new System.EventHandler(this.OptionsDialog_Activated);
         loadSettings();
     }
 

@@ -234,11 +234,12 @@ public partial class SettingsDialog : Form
 	}
 
 	/// <summary>
-	/// This reloads from the INI on every activation, not just the first one. Any unsaved edits are
-	/// therefore replaced by the stored values each time the dialog regains focus.
+	/// Loads from the INI on the first activation only, so edits not yet saved stay when the dialog
+	/// regains focus.
 	/// </summary>
 	private void Console_Activated(object sender, EventArgs e)
 	{
+		Activated -= new System.EventHandler(Console_Activated);
 		LoadSettingsIni();
 	}
 

@@ -160,6 +160,7 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 
     private void InstrumentSettingsForm_Activated(object sender, EventArgs e)
     {
+        Activated -= new EventHandler(InstrumentSettingsForm_Activated);
         LoadSettings();
     }
 

@@ -225,11 +225,12 @@ public sealed class SettingsForm : Form
 	}
 
 	/// <summary>
-	/// Runs on every activation, not only the first, so each time the dialog regains focus all
-	/// fields are re-read from the file and edits not yet saved are replaced.
+	/// Runs on the first activation only, so edits not yet saved stay when the dialog regains
+	/// focus.
 	/// </summary>
 	private void SettingsForm_Activated(object sender, System.EventArgs e)
 	{
+		this.Activated -= new System.EventHandler(this.SettingsForm_Activated);
 		_LoadMasterIni();
 	}
 

@@ -276,6 +276,7 @@ public sealed class InstrumentSettingsForm : Form
 
     private void InstrumentSettingsForm_Activated(object sender, EventArgs e)
     {
+        base.Activated -= new EventHandler(this.InstrumentSettingsForm_Activated);
         this.LoadGuiSettings();
     }
 

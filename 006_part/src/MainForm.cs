@@ -144,6 +144,8 @@ public sealed class MainForm : Form
 
     private void MainForm_KeyDown(object sender, KeyEventArgs e)
     {
+        if (unLocked)
+            return;
         double value = 0;
 
         if (e.KeyCode == Keys.Add)
@@ -515,7 +517,11 @@ public sealed class MainForm : Form
         initEngineData();
 
         if (InstrumentSettings.lockInstrument)
+        {
             indicatorWidget_DualRedLine.ContextMenuStrip = null;
+            unLocked = true;
+            menuItem1.Checked = unLocked;
+        }
 
         timerAdjustValues.Enabled = true;
         // The read interval comes from the command-line settings, while the needle animation runs

@@ -107,6 +107,7 @@ public sealed partial class InstrumentSettingsForm : Form
 
 	private void FormMain_Activated(object sender, EventArgs e)
 	{
+		this.Activated -= new System.EventHandler(this.FormMain_Activated);
 		ReadINIfile();
 	}
 

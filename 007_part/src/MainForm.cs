@@ -136,6 +136,8 @@ public sealed class MainForm : Form
     // These are for when the plus or minus keys are pressed.
     private void Instrument_KeyDown(object sender, KeyEventArgs e)
     {
+        if (locked)
+            return;
         double d = 0;
         if (e.KeyCode == Keys.Add)
             d = 0.0075d;
@@ -434,6 +436,8 @@ public sealed class MainForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             instrument.ContextMenuStrip = null;
+            locked = true;
+            instrumentMenuLock.Checked = locked;
         }
 
         valueTimer.Enabled = true;

@@ -116,11 +116,13 @@ public sealed class FuelFlowForm : Form
     }
 
     /// <summary>
-    /// Unlike the mouse wheel, the keyboard zoom ignores lockScreen. Any other key still rewrites
-    /// the ini, with the zoom unchanged.
+    /// Like the mouse wheel, the keyboard zoom does nothing while lockScreen is set. Any other key
+    /// still rewrites the ini, with the zoom unchanged.
     /// </summary>
     private void Form1_KeyDown(object sender, KeyEventArgs e)
     {
+        if (this.lockScreen)
+            return;
         double y = 0.0;
 
         if (e.KeyCode == Keys.Add)
@@ -197,8 +199,8 @@ public sealed class FuelFlowForm : Form
             if (IniFiles.ReadInstrumentIni("Instrument", "ScreenLocked") != null)
             {
                 // The panel-level lock always wins. A panel-locked instrument stays locked even if
-                // the ini says unlocked. The panel lock is applied only when the ScreenLocked key
-                // is present.
+                // the ini says unlocked. Without the ScreenLocked key, or a stored position, the
+                // load applies the panel lock.
                 lockScreen = bool.Parse(IniFiles.ReadInstrumentIni("Instrument", "ScreenLocked")) || InstrumentSettings.lockInstrument;
             }
             else
@@ -370,6 +372,8 @@ public sealed class FuelFlowForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             this.indicatorWidget.ContextMenuStrip = null;
+            this.lockScreen = true;
+            lockToolStripMenuItem.Checked = lockScreen;
         }
 
         closeTimer.Enabled = true;

@@ -80,6 +80,7 @@ public class PopupDialog : Form
 
     private void PopupDialog_Activated(object sender, EventArgs e)
     {
+        Activated -= new EventHandler(PopupDialog_Activated);
         LoadSettings();
     }
 

@@ -125,6 +125,8 @@ public sealed class FuelIndicatorForm : Form
 
     private void FuelIndicator_KeyDown(object sender, KeyEventArgs e)
     {
+        if (locked)
+            return;
         double fFactDiff = 0.0;
         if (e.KeyCode == Keys.Add)
         {
@@ -352,6 +354,8 @@ public sealed class FuelIndicatorForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             indicatorWidget1.ContextMenuStrip = null;
+            locked = true;
+            LockToolStripMenuItem.Checked = locked;
         }
 
         // Enables the timer only after form is loaded.

@@ -161,10 +161,11 @@ public sealed partial class SettingsForm : Form
 
 	/// <summary>
 	/// Activated fires every time the form regains focus, such as after the About dialog closes.
-	/// Each time, the controls are reloaded from the INI file, and unsaved edits are replaced.
+	/// The controls are loaded from the INI file on the first one only, so unsaved edits stay.
 	/// </summary>
 	private void SettingsForm_Activated(object sender, EventArgs e)
 	{
+		Activated -= SettingsForm_Activated;
 		LoadSettings();
 	}
 

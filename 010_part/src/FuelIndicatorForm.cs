@@ -143,6 +143,8 @@ public sealed class FuelIndicatorForm : Form
     /// </summary>
     private void Instrument_KeyDown(object sender, KeyEventArgs e)
     {
+        if (isLocked)
+            return;
         var num = 0.0;
         if (e.KeyCode == Keys.Add)
         {
@@ -209,8 +211,8 @@ public sealed class FuelIndicatorForm : Form
             this.Location = new Point(screenLocationX, screenLocationY);
             if (IniFiles.ReadInstrumentIni("PanelLocation", "InstrumentLock") != null)
             {
-                // A lock forced from the command line overrides an unlocked value in the ini, but
-                // a missing lock entry leaves the form unlocked.
+                // A lock forced from the command line overrides an unlocked value in the ini; with
+                // a missing lock entry Form_Load applies it.
                 isLocked = bool.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "InstrumentLock")) || InstrumentSettings.lockInstrument;
             }
             else
@@ -362,6 +364,8 @@ public sealed class FuelIndicatorForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             this.indicatorWidget.ContextMenuStrip = null;
+            this.isLocked = true;
+            this.lockMenuItem.Checked = this.isLocked;
         }
         this.animationTimer.Enabled = true;
         // The read interval comes from the instrument settings. The animation interval is fixed at

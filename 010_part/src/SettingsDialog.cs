@@ -58,6 +58,7 @@ public sealed class SettingsDialog : Form
 
     private void SettingsDialog_Activated(object sender, EventArgs e)
     {
+        this.Activated -= new EventHandler(this.SettingsDialog_Activated);
         LoadSettings();
     }
 

@@ -280,6 +280,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form
 
 	private void SettingsForm_Activated(object eventSender, System.EventArgs eventArgs)
 	{
+		Activated -= SettingsForm_Activated;
 		//get actual values
 		ReadIniFileValues();
 	}

@@ -180,6 +180,8 @@ public sealed class FlightInstrumentForm : Form
 
     private void OnWidgetKeyDownZoom(object sender, KeyEventArgs args)
      {
+        if (Locked)
+            return;
         double keyPress = 0;
         // Only keypad plus and minus change the scale, by 0.0075. Any other key adds nothing but
         // still resizes and saves.
@@ -332,6 +334,8 @@ public sealed class FlightInstrumentForm : Form
         if (InstrumentSettings.lockInstrument == true)
         {
             widgetEFIS.ContextMenuStrip = null;
+            Locked = true;
+            menuItemLockPosition.Checked = Locked;
         }
         // timerCalc animates the readouts, while timerRead fetches targets at the configured
         // interval.

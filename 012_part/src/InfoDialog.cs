@@ -117,6 +117,7 @@ public sealed class InfoDialog : System.Windows.Forms.Form
 
     private void InfoDialog_Activated(object sender, EventArgs e)
     {
+        this.Activated -= new System.EventHandler(this.InfoDialog_Activated);
         loadSettings();
     }
 

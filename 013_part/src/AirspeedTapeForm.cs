@@ -160,7 +160,7 @@ public sealed class AirspeedTapeForm:Form
     }
     private void AirspeedTapeForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (zoom_lock == true && InstrumentSettings.lockInstrument == false)
+        if (zoom_lock == true || InstrumentSettings.lockInstrument == true)
             return;
         // One wheel notch has a Delta of 120, so 120 / 1000 / 16 = 0.0075, the same step as the +
         // and - keys. Zoom has no lower or upper limit here.
@@ -172,7 +172,7 @@ public sealed class AirspeedTapeForm:Form
     }
     private void AirspeedTapeForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-        if (zoom_lock == true && InstrumentSettings.lockInstrument == false)
+        if (zoom_lock == true || InstrumentSettings.lockInstrument == true)
             return;
         double ZoomIncrement = 0;
 
@@ -284,6 +284,8 @@ public sealed class AirspeedTapeForm:Form
         if (InstrumentSettings.lockInstrument)
         {
             widget1.ContextMenuStrip = null; //We don't want this to display menu
+            zoom_lock = true;
+            setIndicatorMovementToolStripMenuItem.Checked = zoom_lock;
         }
 
 

@@ -375,12 +375,13 @@ public sealed class InstrumentSettingsForm : Form
 	}
 
 	/// <summary>
-	/// Activated fires every time the dialog regains focus, not only when it is first shown.
-	/// Unsaved edits are therefore replaced by the stored values whenever the user switches away
-	/// and back.
+	/// Activated fires every time the dialog regains focus, not only when it is first shown; the
+	/// stored values are loaded on the first one only, so unsaved edits stay when the user switches
+	/// away and back.
 	/// </summary>
 	private void Form_Activated(object sender, System.EventArgs e)
 	{
+		base.Activated -= new System.EventHandler(Form_Activated);
 		LoadSettings();
 	}
 

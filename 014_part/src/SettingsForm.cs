@@ -102,9 +102,9 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void InitIni()
     {
-        // This runs on every Activated event, not once. Switching away from the dialog and back
-        // reloads the ini values and discards unsaved edits. A key missing from the file comes
-        // back as null and takes the default in the else branch.
+        // This runs on the first Activated event only, so switching away from the dialog and back
+        // keeps unsaved edits. A key missing from the file comes back as null and takes the
+        // default in the else branch.
         if (Utility.IniFiles.ReadInstrumentIni(this.Name, "cboDistance.Text") != null)
         {
             this.cboDistance.Text = Utility.IniFiles.ReadInstrumentIni(this.Name, "cboDistance.Text");
@@ -263,11 +263,12 @@ public sealed class SettingsForm : Form
     }
 
     /// <summary>
-    /// Activated fires on the first show and on every later return of focus to the form, not only
-    /// on load.
+    /// Activated fires on the first show and on every later return of focus to the form; the ini
+    /// is read on the first one only.
     /// </summary>
     private void Setup_Activated(object sender, System.EventArgs e)
     {
+        this.Activated -= new System.EventHandler(this.Setup_Activated);
         this.InitIni();
     }
 

@@ -81,6 +81,7 @@ public class OptionsDialog : Form
 
     private void OptionsDialog_Activated(object sender, EventArgs e)
     {
+        Activated -= new EventHandler(OptionsDialog_Activated);
         LoadSettings();
     }
 

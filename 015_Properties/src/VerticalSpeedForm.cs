@@ -111,6 +111,8 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
 
     private void MainForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
+        if (isLocked)
+            return;
         double increment = 0;
 
         if (e.KeyCode == Keys.Add)
@@ -261,7 +263,11 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         ReadADConfigSetting();
         OpenOrCreate();
         if (Utility.InstrumentSettings.lockInstrument)
+        {
             widget.ContextMenuStrip = null;
+            isLocked = true;
+            menuLockPosition.Checked = isLocked;
+        }
         trendTimer.Enabled = true;
         updateTimer.Interval = Utility.InstrumentSettings.valueReadInterval;//.valueReadInterval is used for trending - see updateTimer_Tick()
         updateTimer.Enabled = true;
