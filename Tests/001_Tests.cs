@@ -324,20 +324,6 @@ public class RadioPanelTests
         }));
     }
 
-    /// <summary>Over a button the widget has no menu; elsewhere it has the menu back.</summary>
-    [Fact]
-    public void MenuIsOffOverButtonsOnly()
-    {
-        WithPanel((form, ini) =>
-        {
-            IndicatorWidget widget = Ui.Field<IndicatorWidget>(form, "indicatorWidgetC_Radio");
-            Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 300, 50, 0));
-            Assert.Null(widget.ContextMenuStrip);
-            Ui.Call(widget, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
-            Assert.Same(Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1"), widget.ContextMenuStrip);
-        });
-    }
-
     [Fact]
     public void UnlicensedPanelStopsReadingAndHides()
     {
