@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Utility;
+using Xunit;
 
 /// <summary>Test helpers: fresh INI files and data folders, driving forms the way a user would, panel starts.</summary>
 internal static class Ui
@@ -222,5 +223,32 @@ internal static class Ui
             }
             return (exited, output.Result + errors.Result);
         }
+    }
+
+    /// <summary>
+    /// Opening shows the defaults; OK writes every key; opening again shows what was saved; an edit
+    /// survives activating the dialog again; Cancel leaves the file as it was.
+    /// </summary>
+    public static void DialogLoadsSavesAndCancels(Func<Form> create, string textBox, string defaultText, string ok, string cancel, int keys)
+    {
+        string ini = Ui.NewIni();
+        using (Form dialog = Ui.Open(create()))
+        {
+            Assert.Equal(defaultText, Ui.Field<TextBox>(dialog, textBox).Text);
+            Ui.Field<TextBox>(dialog, textBox).Text = "77";
+            Ui.Click(dialog, ok);
+        }
+        Assert.Equal(keys, Ui.Keys(ini).Length);
+        byte[] saved = File.ReadAllBytes(ini);
+        using (Form dialog = Ui.Open(create()))
+        {
+            Assert.Equal("77", Ui.Field<TextBox>(dialog, textBox).Text);
+            Ui.Field<TextBox>(dialog, textBox).Text = "88";
+            // Switching away and back (activated again) keeps the edit.
+            Ui.Call(dialog, "OnActivated", EventArgs.Empty);
+            Assert.Equal("88", Ui.Field<TextBox>(dialog, textBox).Text);
+            Ui.Click(dialog, cancel);
+        }
+        Assert.Equal(saved, File.ReadAllBytes(ini));
     }
 }

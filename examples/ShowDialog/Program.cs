@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Opens a dialog class of a built assembly by name, the way its instrument window would: the INI
 /// path is set first, then the dialog is shown and disposed.
-/// Usage: ShowDialog ASSEMBLY CLASS [INI-FILE], for example ShowDialog 003_part SettingsDialog.
+/// Usage: ShowDialog ASSEMBLY CLASS [INI-FILE], for example ShowDialog CarbTempSettings SettingsDialog.
 /// </summary>
 internal static class Program
 {
