@@ -1,4 +1,4 @@
-// Stand-in for the missing hidden-string helper of 009 (cc) and 015 (cg). It decodes nothing: each id comes
+// Stand-in for the missing hidden-string helper of the fuel quantity gauge (cc) and the vertical speed tape (cg). It decodes nothing: each id comes
 // back as its own invariant decimal text, so every hidden string stays distinct and stable.
 internal static class StringLookup
 {

@@ -1,4 +1,4 @@
-// Stand-in for the missing hidden-string helper of 013's airspeed tape. It decodes nothing: each id comes
+// Stand-in for the missing hidden-string helper of the airspeed tape. It decodes nothing: each id comes
 // back as its own invariant decimal text, so every hidden string stays distinct and stable.
 internal static class StringResources
 {

@@ -1,4 +1,4 @@
-// Stand-in for the missing hidden-string helper of 011's dialog. It decodes nothing: each id comes
+// Stand-in for the missing hidden-string helper of the navigation display settings dialog. It decodes nothing: each id comes
 // back as its own invariant decimal text, so every hidden string stays distinct and stable.
 internal static class k
 {
