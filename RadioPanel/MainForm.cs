@@ -34,17 +34,17 @@ public sealed class MainForm : System.Windows.Forms.Form
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxCom2;
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxNav1;
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxNav2;
-    private PerpetuumSoft.Instrumentation.Model.Joint knob_1;
+    private PerpetuumSoft.Instrumentation.Model.Joint knobCom;
     private PerpetuumSoft.Instrumentation.Model.Slider sldr_COM_freq;
-    private PerpetuumSoft.Instrumentation.Model.Joint knob_2;
+    private PerpetuumSoft.Instrumentation.Model.Joint knobNav;
     private PerpetuumSoft.Instrumentation.Model.Slider sldr_NAV_freq;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList1;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList2;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList3;
+    private PerpetuumSoft.Instrumentation.Model.Group groupIntegralLighting;
+    private PerpetuumSoft.Instrumentation.Model.Group groupPowerOff;
+    private PerpetuumSoft.Instrumentation.Model.Group groupBezel;
     private PerpetuumSoft.Instrumentation.Model.Group groupNightmodeLighting;
 
-    private bool enableGroup = false;
-    private bool enableNight_cached = true;
+    private bool needsAvionicsPower = false;
+    private bool needsBatteryPower = true;
 
     private bool buttonWasHeld = false;
 
@@ -315,20 +315,20 @@ public sealed class MainForm : System.Windows.Forms.Form
             {
                 // AvionicsPower defaults to true and BatteryPower to false when absent. They
                 // choose which power inputs updatePowerCondition_Avionics uses.
-                enableGroup = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, avionicsPowerKey));
+                needsAvionicsPower = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, avionicsPowerKey));
             }
             else
             {
-                enableGroup = true;
+                needsAvionicsPower = true;
             }
 
             if (IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey) != null)
             {
-                enableNight_cached = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey));
+                needsBatteryPower = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey));
             }
             else
             {
-                enableNight_cached = false;
+                needsBatteryPower = false;
             }
 
             // COM spacing
@@ -384,9 +384,9 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // Get a reference to the group
         groupNightmodeLighting = this.indicatorWidgetC_Radio.Instrument.GetObject("groupNightmodeLighting") as Group;
-        grpList1 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList1") as Group;
-        grpList2 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList2") as Group;
-        grpList3 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList3") as Group;
+        groupIntegralLighting = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList1") as Group;
+        groupPowerOff = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList2") as Group;
+        groupBezel = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList3") as Group;
 
         // Radios
         this.sldr_com1_ac = this.indicatorWidgetC_Radio.Instrument.GetObject("slider_com1_ac") as Slider;
@@ -409,9 +409,9 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.boxCom2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxCom2") as PerpetuumSoft.Instrumentation.Model.Rectangle;
         this.boxNav1 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxNav1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
         this.boxNav2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxNav2") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        this.knob_1 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterCom") as Joint;
+        this.knobCom = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterCom") as Joint;
         this.sldr_COM_freq = this.indicatorWidgetC_Radio.Instrument.GetObject("sldr_COM_freq") as Slider;
-        this.knob_2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterNav") as Joint;
+        this.knobNav = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterNav") as Joint;
         this.sldr_NAV_freq = this.indicatorWidgetC_Radio.Instrument.GetObject("sldr_NAV_freq") as Slider;
 
         #region Monitor Value changes
@@ -421,7 +421,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.sldr_NAV_freq.ValueChanged += new PerpetuumSoft.Framework.Model.PropertyEventHandler(sldrNAVFreqChanged);
         #endregion
 
-        // Order matters here. resetGroups needs grpList3 from above. loadSettings sets knobMaximum
+        // Order matters here. resetGroups needs groupBezel from above. loadSettings sets knobMaximum
         // before any knob change is handled. The memory maps are opened before tmrReadValue
         // starts, so the first tick can read them.
         resetGroups();
@@ -641,8 +641,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         if (IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey) != null)
         {
-            grpList3.Visible = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey));
-            if (!grpList3.Visible)
+            groupBezel.Visible = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey));
+            if (!groupBezel.Visible)
             {
                 bezelToolStripMenuItem.Text = "Hide";
             }
@@ -654,8 +654,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            grpList3.Visible = InstrumentSettings.showBezel;
-            if (grpList3.Visible)
+            groupBezel.Visible = InstrumentSettings.showBezel;
+            if (groupBezel.Visible)
             {
                 bezelToolStripMenuItem.Text = "Hide";
             }
@@ -744,17 +744,17 @@ public sealed class MainForm : System.Windows.Forms.Form
             // Pressing a knob centre enlarges it by 1.3 (125 → 162.5, 87.5 → 113.75) as pressed
             // feedback. The exact resting-size check stops a second press from enlarging it again,
             // and instrumentMouseUp divides it back.
-            if (this.knob_1.Radius == 125)
+            if (this.knobCom.Radius == 125)
             {
-                this.knob_1.Radius = this.knob_1.Radius * 1.3;
+                this.knobCom.Radius = this.knobCom.Radius * 1.3;
                 this.buttonWasHeld = true;
             }
         }
         else if (String.Compare(element.Name, "vorCenterNav") == 0)
         {
-            if (this.knob_2.Radius == 87.5)
+            if (this.knobNav.Radius == 87.5)
             {
-                this.knob_2.Radius = this.knob_2.Radius * 1.3;
+                this.knobNav.Radius = this.knobNav.Radius * 1.3;
                 this.buttonWasHeld = true;
             }
         }
@@ -1133,7 +1133,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             }
             else if (InstrumentSettings.instrumentLighting == "Integral_Lighting")
             {
-                this.grpList1.Visible = (EnviroData.data.IsDark > 0) && InstrumentSettings.enableNightMode;
+                this.groupIntegralLighting.Visible = (EnviroData.data.IsDark > 0) && InstrumentSettings.enableNightMode;
             }
             #endregion
         }
@@ -1148,17 +1148,17 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void updatePowerCondition_Avionics(bool AvionicsOn, bool Battery1On, bool Battery2On)
     {
         // With both flags set, the panel needs avionics on and at least one battery. With only
-        // enableGroup, avionics alone counts; with only enableNight_cached, either battery. With
+        // needsAvionicsPower, avionics alone counts; with only needsBatteryPower, either battery. With
         // neither, the panel is unlit.
-        if (enableGroup && enableNight_cached)
+        if (needsAvionicsPower && needsBatteryPower)
         {
             instrIllumuniated = AvionicsOn && (Battery1On || Battery2On);
         }
-        else if (enableGroup)
+        else if (needsAvionicsPower)
         {
             instrIllumuniated = AvionicsOn;
         }
-        else if (enableNight_cached)
+        else if (needsBatteryPower)
         {
             instrIllumuniated = (Battery1On || Battery2On);
         }
@@ -1167,7 +1167,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             instrIllumuniated = false;
         }
 
-        grpList2.Visible = !instrIllumuniated;    // flip to hide
+        groupPowerOff.Visible = !instrIllumuniated;    // flip to hide
     }
     #endregion
 
@@ -1410,13 +1410,13 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // This undoes the 1.3 enlargement from mouseClick and runs on every mouse up. It relies on
         // the resting radii being exactly 125 and 87.5.
-        if (this.knob_1.Radius != 125)
+        if (this.knobCom.Radius != 125)
         {
-            this.knob_1.Radius = this.knob_1.Radius / 1.3;
+            this.knobCom.Radius = this.knobCom.Radius / 1.3;
         }
-        if (this.knob_2.Radius != 87.5)
+        if (this.knobNav.Radius != 87.5)
         {
-            this.knob_2.Radius = this.knob_2.Radius / 1.3;
+            this.knobNav.Radius = this.knobNav.Radius / 1.3;
         }
 
         this.Cursor = Cursors.Default;
