@@ -764,13 +764,13 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
     }
 
-    private void sendButton(string name, string secondClick)
+    private void sendButton(string name, string buttonCode)
     {
-        // Hardware presses arrive with an empty name, so only secondClick matters; mouse clicks
-        // pass an empty secondClick. The four COM1/COM2 FLT/STBY codes act on whichever radio is
+        // Hardware presses arrive with an empty name, so only buttonCode matters; mouse clicks
+        // pass an empty buttonCode. The four COM1/COM2 FLT/STBY codes act on whichever radio is
         // selected, not the one in their name. clickCOM1FLT and clickCOM1STBY send the COM knob's
         // Increase and Decrease. clickCOM2FLT and clickCOM2STBY send the NAV knob's.
-        if (secondClick == "clickCOM1FLT")
+        if (buttonCode == "clickCOM1FLT")
         {
             if (selectedRadio == "COM1")
             {
@@ -803,7 +803,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2FLT:Increase]");
             }
         }
-        else if (secondClick == "clickCOM1STBY")
+        else if (buttonCode == "clickCOM1STBY")
         {
             if (selectedRadio == "COM1")
             {
@@ -836,7 +836,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2FLT:Decrease]");
             }
         }
-        else if (secondClick == "clickCOM2FLT")
+        else if (buttonCode == "clickCOM2FLT")
         {
             if (selectedRadio == "COM1")
             {
@@ -869,7 +869,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2_1:Increase]");
             }
         }
-        else if (secondClick == "clickCOM2STBY")
+        else if (buttonCode == "clickCOM2STBY")
         {
             if (selectedRadio == "COM1")
             {
@@ -906,7 +906,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             // Selecting a radio shows exactly one of the four boxes. selectedRadio decides which
             // radio the knobs and the FLT/STBY codes tune.
-            if (String.Compare(name, "rectSelectCom1") == 0 || String.Compare(secondClick, "clickCOM1") == 0)
+            if (String.Compare(name, "rectSelectCom1") == 0 || String.Compare(buttonCode, "clickCOM1") == 0)
             {
                 selectedRadio = "COM1";
                 this.boxCom1.Visible = true;
@@ -914,7 +914,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectCom2") == 0 || String.Compare(secondClick, "clickCOM2") == 0)
+            else if (String.Compare(name, "rectSelectCom2") == 0 || String.Compare(buttonCode, "clickCOM2") == 0)
             {
                 selectedRadio = "COM2";
                 this.boxCom1.Visible = false;
@@ -922,7 +922,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectNav1") == 0 || String.Compare(secondClick, "clickNAV1") == 0)
+            else if (String.Compare(name, "rectSelectNav1") == 0 || String.Compare(buttonCode, "clickNAV1") == 0)
             {
                 selectedRadio = "NAV1";
                 this.boxCom1.Visible = false;
@@ -930,7 +930,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = true;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectNav2") == 0 || String.Compare(secondClick, "clickNAV2") == 0)
+            else if (String.Compare(name, "rectSelectNav2") == 0 || String.Compare(buttonCode, "clickNAV2") == 0)
             {
                 selectedRadio = "NAV2";
                 this.boxCom1.Visible = false;
@@ -938,31 +938,31 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = true;
             }
-            else if (String.Compare(name, "r_1_adf_ac_left") == 0 || String.Compare(secondClick, "clickADFT") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_left") == 0 || String.Compare(buttonCode, "clickADFT") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_1:Increase]");
-            else if (String.Compare(name, "r_1_adf_ac_right") == 0 || String.Compare(secondClick, "clickADFU") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_right") == 0 || String.Compare(buttonCode, "clickADFU") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_100:Increase]");
-            else if (String.Compare(name, "r_1_adf_st_left") == 0 || String.Compare(secondClick, "clickADFt") == 0)
+            else if (String.Compare(name, "r_1_adf_st_left") == 0 || String.Compare(buttonCode, "clickADFt") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_1:Increase]");
-            else if (String.Compare(name, "r_1_adf_st_right") == 0 || String.Compare(secondClick, "clickADFu") == 0)
+            else if (String.Compare(name, "r_1_adf_st_right") == 0 || String.Compare(buttonCode, "clickADFu") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_100:Increase]");
-            else if (String.Compare(name, "r_1_adf_ac_left_1") == 0 || String.Compare(secondClick, "clickADFTS") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_left_1") == 0 || String.Compare(buttonCode, "clickADFTS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_1:Decrease]");
-            else if (String.Compare(name, "r_1_adf_ac_right_1") == 0 || String.Compare(secondClick, "clickADFUS") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_right_1") == 0 || String.Compare(buttonCode, "clickADFUS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_100:Decrease]");
-            else if (String.Compare(name, "r_1_adf_st_left_1") == 0 || String.Compare(secondClick, "clickADFtS") == 0)
+            else if (String.Compare(name, "r_1_adf_st_left_1") == 0 || String.Compare(buttonCode, "clickADFtS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_1:Decrease]");
-            else if (String.Compare(name, "r_1_adf_st_right_1") == 0 || String.Compare(secondClick, "clickADFuS") == 0)
+            else if (String.Compare(name, "r_1_adf_st_right_1") == 0 || String.Compare(buttonCode, "clickADFuS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_100:Decrease]");
-            else if (String.Compare(name, "r_1_dme_ac_right") == 0 || String.Compare(secondClick, "clickDME2") == 0)
+            else if (String.Compare(name, "r_1_dme_ac_right") == 0 || String.Compare(buttonCode, "clickDME2") == 0)
                 SimulatorConnection.sendData("[RADIO:DME_1]");
-            else if (String.Compare(name, "r_1_dme_ac_left") == 0 || String.Compare(secondClick, "clickDME") == 0)
+            else if (String.Compare(name, "r_1_dme_ac_left") == 0 || String.Compare(buttonCode, "clickDME") == 0)
                 SimulatorConnection.sendData("[RADIO:DME]");
-            else if (String.Compare(name, "r_1_xpdr_ac_left") == 0 || String.Compare(secondClick, "clickXPDR") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ac_left") == 0 || String.Compare(buttonCode, "clickXPDR") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobTransponder_10000:Increase]");
-            else if (String.Compare(name, "r_1_xpdr_ac_right") == 0 || String.Compare(secondClick, "clickXPDRS") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ac_right") == 0 || String.Compare(buttonCode, "clickXPDRS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobTransponder_10000:Decrease]");
-            else if (String.Compare(name, "r_1_xpdr_ident") == 0 || String.Compare(secondClick, "clickIDENT") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ident") == 0 || String.Compare(buttonCode, "clickIDENT") == 0)
                 SimulatorConnection.sendData("[RADIO:TransponderIdent]");
         }
     }
@@ -1116,7 +1116,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             ButtonData.getButtonPress();
 
             // Only names in the array are acted on and cleared; any other press stays in
-            // ButtonData. The array lists exactly the secondClick codes that sendButton handles.
+            // ButtonData. The array lists exactly the button codes that sendButton handles.
             if (buttons.Contains(ButtonData.data.ButtonPressed))
             {
                 this.sendButton(String.Empty, ButtonData.data.ButtonPressed);
