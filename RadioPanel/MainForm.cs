@@ -971,7 +971,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// Wired to Deactivate. Position, lock and zoom are written whenever the form loses activation,
     /// which is also when a finished drag gets saved.
     /// </summary>
-    private void close_contMenu(object sender, System.EventArgs e)
+    private void saveOnDeactivate(object sender, System.EventArgs e)
     {
         this.writeIni2File();
     }
@@ -1211,11 +1211,11 @@ public sealed class MainForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Wired to MouseMove despite its name. Over a control, the widget's context menu is removed and
+    /// Wired to MouseMove. Over a control, the widget's context menu is removed and
     /// the hand cursor shown; elsewhere the menu comes back unless the panel locked the instrument.
     /// The name list must match the one in mouseClick.
     /// </summary>
-    private void indicatorWidgetC_Radio_MouseUp(object sender, MouseEventArgs e)
+    private void indicatorWidgetC_Radio_MouseMove(object sender, MouseEventArgs e)
     {
         PerpetuumSoft.Instrumentation.Model.Element element = this.indicatorWidgetC_Radio.GetElementAt(e.X, e.Y);
 
@@ -1300,7 +1300,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.indicatorWidgetC_Radio.TabIndex = 2;
         this.indicatorWidgetC_Radio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.instrumentKeyDown);
         this.indicatorWidgetC_Radio.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouseClick);
-        this.indicatorWidgetC_Radio.MouseMove += new System.Windows.Forms.MouseEventHandler(this.indicatorWidgetC_Radio_MouseUp);
+        this.indicatorWidgetC_Radio.MouseMove += new System.Windows.Forms.MouseEventHandler(this.indicatorWidgetC_Radio_MouseMove);
         this.indicatorWidgetC_Radio.MouseUp += new System.Windows.Forms.MouseEventHandler(this.instrumentMouseUp);
         // 
         // contextMenuStrip1
@@ -1398,7 +1398,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
         this.TopMost = true;
         this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
-        this.Deactivate += new System.EventHandler(this.close_contMenu);
+        this.Deactivate += new System.EventHandler(this.saveOnDeactivate);
         this.Load += new System.EventHandler(this.InstrumentStream_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.instrumentKeyDown);
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouseClick);

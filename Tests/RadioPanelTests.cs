@@ -91,7 +91,7 @@ public class RadioPanelTests
     {
         WithPanel((form, ini) =>
         {
-            Ui.Call(form, "close_contMenu", form, EventArgs.Empty);
+            Ui.Call(form, "saveOnDeactivate", form, EventArgs.Empty);
             Assert.Contains("[Position]XPos", Ui.Keys(ini));
             Assert.True(Ui.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").Available);
         });
