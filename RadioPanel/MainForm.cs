@@ -72,7 +72,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 
     double knobMaximum;
-    double currentSliderValue = (int) 0;
+    double currentSliderValue = 0;
     double currentNavSliderValue;
 
     string comUnits = "kHz";
@@ -1046,11 +1046,11 @@ public sealed class MainForm : System.Windows.Forms.Form
             {
                 // In kHz mode the stored values are hundredths, e.g. 11850 → 118.50. The 833
                 // branch uses thousandths, e.g. 118325 → 118.325.
-                this.sldr_com1_ac.Value = (double) RadioData.data.COM1 / 100.0;
-                this.sldr_com1_st_ac.Value = (double) RadioData.data.COM1STBY / 100.0;
+                this.sldr_com1_ac.Value = RadioData.data.COM1 / 100.0;
+                this.sldr_com1_st_ac.Value = RadioData.data.COM1STBY / 100.0;
 
-                this.sldr_com2_ac.Value = (double) RadioData.data.COM2 / 100.0;
-                this.sldr_com2_st_ac.Value = (double) RadioData.data.COM2STBY / 100.0;
+                this.sldr_com2_ac.Value = RadioData.data.COM2 / 100.0;
+                this.sldr_com2_st_ac.Value = RadioData.data.COM2STBY / 100.0;
             }
             else
             {
@@ -1064,12 +1064,12 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             #region Monitor NAV
             // NAV1
-            this.sldr_nav1_ac.Value = (double) RadioData.data.NAV1 / 100.0;
-            this.sldr_nav1_st_ac.Value = (double) RadioData.data.NAV1STBY / 100.0;
+            this.sldr_nav1_ac.Value = RadioData.data.NAV1 / 100.0;
+            this.sldr_nav1_st_ac.Value = RadioData.data.NAV1STBY / 100.0;
 
             // NAV2
-            this.sldr_nav2_ac.Value = (double) RadioData.data.NAV2 / 100.0;
-            this.sldr_nav2_st_ac.Value = (double) RadioData.data.NAV2STBY / 100.0;
+            this.sldr_nav2_ac.Value = RadioData.data.NAV2 / 100.0;
+            this.sldr_nav2_st_ac.Value = RadioData.data.NAV2STBY / 100.0;
             #endregion
 
             #region Monitor ADF
@@ -1104,9 +1104,9 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             #region Monitor DME
             // DME
-            this.sldr_dme1_ac.Value = (double) RadioData.data.DMEN1;
+            this.sldr_dme1_ac.Value = RadioData.data.DMEN1;
 
-            this.sldr_dme2_ac.Value = (double) RadioData.data.DMEN2;
+            this.sldr_dme2_ac.Value = RadioData.data.DMEN2;
             #endregion
 
             #region Monitor Bus Voltage
