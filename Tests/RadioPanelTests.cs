@@ -14,7 +14,7 @@ using MainForm = RadioPanel::MainForm;
 using OptionsDialog = RadioPanel::OptionsDialog;
 using SimulatorConnection = RadioPanel::SimulatorConnection;
 
-/// <summary>The radio panel (001 with 002 and 004): its window, its dialogs and its commands.</summary>
+/// <summary>The radio panel: its window, its dialogs and its commands.</summary>
 public class RadioPanelTests
 {
     private const int Port = 47101;
