@@ -13,7 +13,7 @@ internal static class Program
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        System.Windows.Forms.Application.Run(new MainForm());
+        Application.Run(new MainForm());
     }
 }
 

@@ -337,7 +337,7 @@ public class RadioPanelTests
         });
     }
 
-    /// <summary>004's dialog, opened as examples/ShowDialog opens it: OK saves its 13 keys, Cancel nothing.</summary>
+    /// <summary>InstrumentSettingsForm, opened as examples/ShowDialog opens it: OK saves its 13 keys, Cancel nothing.</summary>
     [Fact]
     public void InstrumentSettingsFormSavesOnOkOnly()
     {
