@@ -34,17 +34,17 @@ public sealed class MainForm : System.Windows.Forms.Form
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxCom2;
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxNav1;
     private PerpetuumSoft.Instrumentation.Model.Rectangle boxNav2;
-    private PerpetuumSoft.Instrumentation.Model.Joint knob_1;
+    private PerpetuumSoft.Instrumentation.Model.Joint knobCom;
     private PerpetuumSoft.Instrumentation.Model.Slider sldr_COM_freq;
-    private PerpetuumSoft.Instrumentation.Model.Joint knob_2;
+    private PerpetuumSoft.Instrumentation.Model.Joint knobNav;
     private PerpetuumSoft.Instrumentation.Model.Slider sldr_NAV_freq;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList1;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList2;
-    private PerpetuumSoft.Instrumentation.Model.Group grpList3;
+    private PerpetuumSoft.Instrumentation.Model.Group groupIntegralLighting;
+    private PerpetuumSoft.Instrumentation.Model.Group groupPowerOff;
+    private PerpetuumSoft.Instrumentation.Model.Group groupBezel;
     private PerpetuumSoft.Instrumentation.Model.Group groupNightmodeLighting;
 
-    private bool enableGroup = false;
-    private bool enableNight_cached = true;
+    private bool needsAvionicsPower = false;
+    private bool needsBatteryPower = true;
 
     private bool buttonWasHeld = false;
 
@@ -72,7 +72,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 
     double knobMaximum;
-    double currentSliderValue = (int) 0;
+    double currentSliderValue = 0;
     double currentNavSliderValue;
 
     string comUnits = "kHz";
@@ -315,20 +315,20 @@ public sealed class MainForm : System.Windows.Forms.Form
             {
                 // AvionicsPower defaults to true and BatteryPower to false when absent. They
                 // choose which power inputs updatePowerCondition_Avionics uses.
-                enableGroup = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, avionicsPowerKey));
+                needsAvionicsPower = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, avionicsPowerKey));
             }
             else
             {
-                enableGroup = true;
+                needsAvionicsPower = true;
             }
 
             if (IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey) != null)
             {
-                enableNight_cached = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey));
+                needsBatteryPower = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(settingsSection, batteryPowerKey));
             }
             else
             {
-                enableNight_cached = false;
+                needsBatteryPower = false;
             }
 
             // COM spacing
@@ -384,9 +384,9 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // Get a reference to the group
         groupNightmodeLighting = this.indicatorWidgetC_Radio.Instrument.GetObject("groupNightmodeLighting") as Group;
-        grpList1 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList1") as Group;
-        grpList2 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList2") as Group;
-        grpList3 = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList3") as Group;
+        groupIntegralLighting = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList1") as Group;
+        groupPowerOff = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList2") as Group;
+        groupBezel = this.indicatorWidgetC_Radio.Instrument.GetObject("grpList3") as Group;
 
         // Radios
         this.sldr_com1_ac = this.indicatorWidgetC_Radio.Instrument.GetObject("slider_com1_ac") as Slider;
@@ -409,9 +409,9 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.boxCom2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxCom2") as PerpetuumSoft.Instrumentation.Model.Rectangle;
         this.boxNav1 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxNav1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
         this.boxNav2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorBoxNav2") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        this.knob_1 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterCom") as Joint;
+        this.knobCom = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterCom") as Joint;
         this.sldr_COM_freq = this.indicatorWidgetC_Radio.Instrument.GetObject("sldr_COM_freq") as Slider;
-        this.knob_2 = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterNav") as Joint;
+        this.knobNav = this.indicatorWidgetC_Radio.Instrument.GetObject("vorCenterNav") as Joint;
         this.sldr_NAV_freq = this.indicatorWidgetC_Radio.Instrument.GetObject("sldr_NAV_freq") as Slider;
 
         #region Monitor Value changes
@@ -421,7 +421,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.sldr_NAV_freq.ValueChanged += new PerpetuumSoft.Framework.Model.PropertyEventHandler(sldrNAVFreqChanged);
         #endregion
 
-        // Order matters here. resetGroups needs grpList3 from above. loadSettings sets knobMaximum
+        // Order matters here. resetGroups needs groupBezel from above. loadSettings sets knobMaximum
         // before any knob change is handled. The memory maps are opened before tmrReadValue
         // starts, so the first tick can read them.
         resetGroups();
@@ -641,8 +641,8 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         if (IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey) != null)
         {
-            grpList3.Visible = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey));
-            if (!grpList3.Visible)
+            groupBezel.Visible = System.Convert.ToBoolean(IniFiles.ReadInstrumentIni(backgroundSection, backgroundKey));
+            if (!groupBezel.Visible)
             {
                 bezelToolStripMenuItem.Text = "Hide";
             }
@@ -654,8 +654,8 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            grpList3.Visible = InstrumentSettings.showBezel;
-            if (grpList3.Visible)
+            groupBezel.Visible = InstrumentSettings.showBezel;
+            if (groupBezel.Visible)
             {
                 bezelToolStripMenuItem.Text = "Hide";
             }
@@ -744,17 +744,17 @@ public sealed class MainForm : System.Windows.Forms.Form
             // Pressing a knob centre enlarges it by 1.3 (125 → 162.5, 87.5 → 113.75) as pressed
             // feedback. The exact resting-size check stops a second press from enlarging it again,
             // and instrumentMouseUp divides it back.
-            if (this.knob_1.Radius == 125)
+            if (this.knobCom.Radius == 125)
             {
-                this.knob_1.Radius = this.knob_1.Radius * 1.3;
+                this.knobCom.Radius = this.knobCom.Radius * 1.3;
                 this.buttonWasHeld = true;
             }
         }
         else if (String.Compare(element.Name, "vorCenterNav") == 0)
         {
-            if (this.knob_2.Radius == 87.5)
+            if (this.knobNav.Radius == 87.5)
             {
-                this.knob_2.Radius = this.knob_2.Radius * 1.3;
+                this.knobNav.Radius = this.knobNav.Radius * 1.3;
                 this.buttonWasHeld = true;
             }
         }
@@ -764,13 +764,13 @@ public sealed class MainForm : System.Windows.Forms.Form
         }
     }
 
-    private void sendButton(string name, string secondClick)
+    private void sendButton(string name, string buttonCode)
     {
-        // Hardware presses arrive with an empty name, so only secondClick matters; mouse clicks
-        // pass an empty secondClick. The four COM1/COM2 FLT/STBY codes act on whichever radio is
+        // Hardware presses arrive with an empty name, so only buttonCode matters; mouse clicks
+        // pass an empty buttonCode. The four COM1/COM2 FLT/STBY codes act on whichever radio is
         // selected, not the one in their name. clickCOM1FLT and clickCOM1STBY send the COM knob's
         // Increase and Decrease. clickCOM2FLT and clickCOM2STBY send the NAV knob's.
-        if (secondClick == "clickCOM1FLT")
+        if (buttonCode == "clickCOM1FLT")
         {
             if (selectedRadio == "COM1")
             {
@@ -803,7 +803,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2FLT:Increase]");
             }
         }
-        else if (secondClick == "clickCOM1STBY")
+        else if (buttonCode == "clickCOM1STBY")
         {
             if (selectedRadio == "COM1")
             {
@@ -836,7 +836,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2FLT:Decrease]");
             }
         }
-        else if (secondClick == "clickCOM2FLT")
+        else if (buttonCode == "clickCOM2FLT")
         {
             if (selectedRadio == "COM1")
             {
@@ -869,7 +869,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 SimulatorConnection.sendData("[RADIO:KnobNAV2_1:Increase]");
             }
         }
-        else if (secondClick == "clickCOM2STBY")
+        else if (buttonCode == "clickCOM2STBY")
         {
             if (selectedRadio == "COM1")
             {
@@ -906,7 +906,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         {
             // Selecting a radio shows exactly one of the four boxes. selectedRadio decides which
             // radio the knobs and the FLT/STBY codes tune.
-            if (String.Compare(name, "rectSelectCom1") == 0 || String.Compare(secondClick, "clickCOM1") == 0)
+            if (String.Compare(name, "rectSelectCom1") == 0 || String.Compare(buttonCode, "clickCOM1") == 0)
             {
                 selectedRadio = "COM1";
                 this.boxCom1.Visible = true;
@@ -914,7 +914,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectCom2") == 0 || String.Compare(secondClick, "clickCOM2") == 0)
+            else if (String.Compare(name, "rectSelectCom2") == 0 || String.Compare(buttonCode, "clickCOM2") == 0)
             {
                 selectedRadio = "COM2";
                 this.boxCom1.Visible = false;
@@ -922,7 +922,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectNav1") == 0 || String.Compare(secondClick, "clickNAV1") == 0)
+            else if (String.Compare(name, "rectSelectNav1") == 0 || String.Compare(buttonCode, "clickNAV1") == 0)
             {
                 selectedRadio = "NAV1";
                 this.boxCom1.Visible = false;
@@ -930,7 +930,7 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = true;
                 this.boxNav2.Visible = false;
             }
-            else if (String.Compare(name, "rectSelectNav2") == 0 || String.Compare(secondClick, "clickNAV2") == 0)
+            else if (String.Compare(name, "rectSelectNav2") == 0 || String.Compare(buttonCode, "clickNAV2") == 0)
             {
                 selectedRadio = "NAV2";
                 this.boxCom1.Visible = false;
@@ -938,31 +938,31 @@ public sealed class MainForm : System.Windows.Forms.Form
                 this.boxNav1.Visible = false;
                 this.boxNav2.Visible = true;
             }
-            else if (String.Compare(name, "r_1_adf_ac_left") == 0 || String.Compare(secondClick, "clickADFT") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_left") == 0 || String.Compare(buttonCode, "clickADFT") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_1:Increase]");
-            else if (String.Compare(name, "r_1_adf_ac_right") == 0 || String.Compare(secondClick, "clickADFU") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_right") == 0 || String.Compare(buttonCode, "clickADFU") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_100:Increase]");
-            else if (String.Compare(name, "r_1_adf_st_left") == 0 || String.Compare(secondClick, "clickADFt") == 0)
+            else if (String.Compare(name, "r_1_adf_st_left") == 0 || String.Compare(buttonCode, "clickADFt") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_1:Increase]");
-            else if (String.Compare(name, "r_1_adf_st_right") == 0 || String.Compare(secondClick, "clickADFu") == 0)
+            else if (String.Compare(name, "r_1_adf_st_right") == 0 || String.Compare(buttonCode, "clickADFu") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_100:Increase]");
-            else if (String.Compare(name, "r_1_adf_ac_left_1") == 0 || String.Compare(secondClick, "clickADFTS") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_left_1") == 0 || String.Compare(buttonCode, "clickADFTS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_1:Decrease]");
-            else if (String.Compare(name, "r_1_adf_ac_right_1") == 0 || String.Compare(secondClick, "clickADFUS") == 0)
+            else if (String.Compare(name, "r_1_adf_ac_right_1") == 0 || String.Compare(buttonCode, "clickADFUS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADF_100:Decrease]");
-            else if (String.Compare(name, "r_1_adf_st_left_1") == 0 || String.Compare(secondClick, "clickADFtS") == 0)
+            else if (String.Compare(name, "r_1_adf_st_left_1") == 0 || String.Compare(buttonCode, "clickADFtS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_1:Decrease]");
-            else if (String.Compare(name, "r_1_adf_st_right_1") == 0 || String.Compare(secondClick, "clickADFuS") == 0)
+            else if (String.Compare(name, "r_1_adf_st_right_1") == 0 || String.Compare(buttonCode, "clickADFuS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobADFSTBY_100:Decrease]");
-            else if (String.Compare(name, "r_1_dme_ac_right") == 0 || String.Compare(secondClick, "clickDME2") == 0)
+            else if (String.Compare(name, "r_1_dme_ac_right") == 0 || String.Compare(buttonCode, "clickDME2") == 0)
                 SimulatorConnection.sendData("[RADIO:DME_1]");
-            else if (String.Compare(name, "r_1_dme_ac_left") == 0 || String.Compare(secondClick, "clickDME") == 0)
+            else if (String.Compare(name, "r_1_dme_ac_left") == 0 || String.Compare(buttonCode, "clickDME") == 0)
                 SimulatorConnection.sendData("[RADIO:DME]");
-            else if (String.Compare(name, "r_1_xpdr_ac_left") == 0 || String.Compare(secondClick, "clickXPDR") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ac_left") == 0 || String.Compare(buttonCode, "clickXPDR") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobTransponder_10000:Increase]");
-            else if (String.Compare(name, "r_1_xpdr_ac_right") == 0 || String.Compare(secondClick, "clickXPDRS") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ac_right") == 0 || String.Compare(buttonCode, "clickXPDRS") == 0)
                 SimulatorConnection.sendData("[RADIO:KnobTransponder_10000:Decrease]");
-            else if (String.Compare(name, "r_1_xpdr_ident") == 0 || String.Compare(secondClick, "clickIDENT") == 0)
+            else if (String.Compare(name, "r_1_xpdr_ident") == 0 || String.Compare(buttonCode, "clickIDENT") == 0)
                 SimulatorConnection.sendData("[RADIO:TransponderIdent]");
         }
     }
@@ -971,7 +971,7 @@ public sealed class MainForm : System.Windows.Forms.Form
     /// Wired to Deactivate. Position, lock and zoom are written whenever the form loses activation,
     /// which is also when a finished drag gets saved.
     /// </summary>
-    private void close_contMenu(object sender, System.EventArgs e)
+    private void saveOnDeactivate(object sender, System.EventArgs e)
     {
         this.writeIni2File();
     }
@@ -1046,11 +1046,11 @@ public sealed class MainForm : System.Windows.Forms.Form
             {
                 // In kHz mode the stored values are hundredths, e.g. 11850 → 118.50. The 833
                 // branch uses thousandths, e.g. 118325 → 118.325.
-                this.sldr_com1_ac.Value = (double) RadioData.data.COM1 / 100.0;
-                this.sldr_com1_st_ac.Value = (double) RadioData.data.COM1STBY / 100.0;
+                this.sldr_com1_ac.Value = RadioData.data.COM1 / 100.0;
+                this.sldr_com1_st_ac.Value = RadioData.data.COM1STBY / 100.0;
 
-                this.sldr_com2_ac.Value = (double) RadioData.data.COM2 / 100.0;
-                this.sldr_com2_st_ac.Value = (double) RadioData.data.COM2STBY / 100.0;
+                this.sldr_com2_ac.Value = RadioData.data.COM2 / 100.0;
+                this.sldr_com2_st_ac.Value = RadioData.data.COM2STBY / 100.0;
             }
             else
             {
@@ -1064,12 +1064,12 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             #region Monitor NAV
             // NAV1
-            this.sldr_nav1_ac.Value = (double) RadioData.data.NAV1 / 100.0;
-            this.sldr_nav1_st_ac.Value = (double) RadioData.data.NAV1STBY / 100.0;
+            this.sldr_nav1_ac.Value = RadioData.data.NAV1 / 100.0;
+            this.sldr_nav1_st_ac.Value = RadioData.data.NAV1STBY / 100.0;
 
             // NAV2
-            this.sldr_nav2_ac.Value = (double) RadioData.data.NAV2 / 100.0;
-            this.sldr_nav2_st_ac.Value = (double) RadioData.data.NAV2STBY / 100.0;
+            this.sldr_nav2_ac.Value = RadioData.data.NAV2 / 100.0;
+            this.sldr_nav2_st_ac.Value = RadioData.data.NAV2STBY / 100.0;
             #endregion
 
             #region Monitor ADF
@@ -1104,9 +1104,9 @@ public sealed class MainForm : System.Windows.Forms.Form
 
             #region Monitor DME
             // DME
-            this.sldr_dme1_ac.Value = (double) RadioData.data.DMEN1;
+            this.sldr_dme1_ac.Value = RadioData.data.DMEN1;
 
-            this.sldr_dme2_ac.Value = (double) RadioData.data.DMEN2;
+            this.sldr_dme2_ac.Value = RadioData.data.DMEN2;
             #endregion
 
             #region Monitor Bus Voltage
@@ -1116,7 +1116,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             ButtonData.getButtonPress();
 
             // Only names in the array are acted on and cleared; any other press stays in
-            // ButtonData. The array lists exactly the secondClick codes that sendButton handles.
+            // ButtonData. The array lists exactly the button codes that sendButton handles.
             if (buttons.Contains(ButtonData.data.ButtonPressed))
             {
                 this.sendButton(String.Empty, ButtonData.data.ButtonPressed);
@@ -1133,7 +1133,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             }
             else if (InstrumentSettings.instrumentLighting == "Integral_Lighting")
             {
-                this.grpList1.Visible = (EnviroData.data.IsDark > 0) && InstrumentSettings.enableNightMode;
+                this.groupIntegralLighting.Visible = (EnviroData.data.IsDark > 0) && InstrumentSettings.enableNightMode;
             }
             #endregion
         }
@@ -1148,17 +1148,17 @@ public sealed class MainForm : System.Windows.Forms.Form
     private void updatePowerCondition_Avionics(bool AvionicsOn, bool Battery1On, bool Battery2On)
     {
         // With both flags set, the panel needs avionics on and at least one battery. With only
-        // enableGroup, avionics alone counts; with only enableNight_cached, either battery. With
+        // needsAvionicsPower, avionics alone counts; with only needsBatteryPower, either battery. With
         // neither, the panel is unlit.
-        if (enableGroup && enableNight_cached)
+        if (needsAvionicsPower && needsBatteryPower)
         {
             instrIllumuniated = AvionicsOn && (Battery1On || Battery2On);
         }
-        else if (enableGroup)
+        else if (needsAvionicsPower)
         {
             instrIllumuniated = AvionicsOn;
         }
-        else if (enableNight_cached)
+        else if (needsBatteryPower)
         {
             instrIllumuniated = (Battery1On || Battery2On);
         }
@@ -1167,7 +1167,7 @@ public sealed class MainForm : System.Windows.Forms.Form
             instrIllumuniated = false;
         }
 
-        grpList2.Visible = !instrIllumuniated;    // flip to hide
+        groupPowerOff.Visible = !instrIllumuniated;    // flip to hide
     }
     #endregion
 
@@ -1211,11 +1211,11 @@ public sealed class MainForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Wired to MouseMove despite its name. Over a control, the widget's context menu is removed and
+    /// Wired to MouseMove. Over a control, the widget's context menu is removed and
     /// the hand cursor shown; elsewhere the menu comes back unless the panel locked the instrument.
     /// The name list must match the one in mouseClick.
     /// </summary>
-    private void indicatorWidgetC_Radio_MouseUp(object sender, MouseEventArgs e)
+    private void indicatorWidgetC_Radio_MouseMove(object sender, MouseEventArgs e)
     {
         PerpetuumSoft.Instrumentation.Model.Element element = this.indicatorWidgetC_Radio.GetElementAt(e.X, e.Y);
 
@@ -1300,7 +1300,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.indicatorWidgetC_Radio.TabIndex = 2;
         this.indicatorWidgetC_Radio.KeyDown += new System.Windows.Forms.KeyEventHandler(this.instrumentKeyDown);
         this.indicatorWidgetC_Radio.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouseClick);
-        this.indicatorWidgetC_Radio.MouseMove += new System.Windows.Forms.MouseEventHandler(this.indicatorWidgetC_Radio_MouseUp);
+        this.indicatorWidgetC_Radio.MouseMove += new System.Windows.Forms.MouseEventHandler(this.indicatorWidgetC_Radio_MouseMove);
         this.indicatorWidgetC_Radio.MouseUp += new System.Windows.Forms.MouseEventHandler(this.instrumentMouseUp);
         // 
         // contextMenuStrip1
@@ -1398,7 +1398,7 @@ public sealed class MainForm : System.Windows.Forms.Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
         this.TopMost = true;
         this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
-        this.Deactivate += new System.EventHandler(this.close_contMenu);
+        this.Deactivate += new System.EventHandler(this.saveOnDeactivate);
         this.Load += new System.EventHandler(this.InstrumentStream_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.instrumentKeyDown);
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mouseClick);
@@ -1410,13 +1410,13 @@ public sealed class MainForm : System.Windows.Forms.Form
     {
         // This undoes the 1.3 enlargement from mouseClick and runs on every mouse up. It relies on
         // the resting radii being exactly 125 and 87.5.
-        if (this.knob_1.Radius != 125)
+        if (this.knobCom.Radius != 125)
         {
-            this.knob_1.Radius = this.knob_1.Radius / 1.3;
+            this.knobCom.Radius = this.knobCom.Radius / 1.3;
         }
-        if (this.knob_2.Radius != 87.5)
+        if (this.knobNav.Radius != 87.5)
         {
-            this.knob_2.Radius = this.knob_2.Radius / 1.3;
+            this.knobNav.Radius = this.knobNav.Radius / 1.3;
         }
 
         this.Cursor = Cursors.Default;

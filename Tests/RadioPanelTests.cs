@@ -14,7 +14,7 @@ using MainForm = RadioPanel::MainForm;
 using OptionsDialog = RadioPanel::OptionsDialog;
 using SimulatorConnection = RadioPanel::SimulatorConnection;
 
-/// <summary>The radio panel (001 with 002 and 004): its window, its dialogs and its commands.</summary>
+/// <summary>The radio panel: its window, its dialogs and its commands.</summary>
 public class RadioPanelTests
 {
     private const int Port = 47101;
@@ -91,7 +91,7 @@ public class RadioPanelTests
     {
         WithPanel((form, ini) =>
         {
-            Ui.Call(form, "close_contMenu", form, EventArgs.Empty);
+            Ui.Call(form, "saveOnDeactivate", form, EventArgs.Empty);
             Assert.Contains("[Position]XPos", Ui.Keys(ini));
             Assert.True(Ui.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").Available);
         });
@@ -337,7 +337,7 @@ public class RadioPanelTests
         });
     }
 
-    /// <summary>004's dialog, opened as examples/ShowDialog opens it: OK saves its 13 keys, Cancel nothing.</summary>
+    /// <summary>InstrumentSettingsForm, opened as examples/ShowDialog opens it: OK saves its 13 keys, Cancel nothing.</summary>
     [Fact]
     public void InstrumentSettingsFormSavesOnOkOnly()
     {
