@@ -39,16 +39,16 @@ public sealed class AirspeedTapeForm:Form
 
         double zoom = 1.0;                                       // Scaling factor
         string whichirs = "Pilot";
-        int zoomwindow = 1;
-        int nozoomwindow = 1;
-        bool allowalways = true;
-        bool fromfile = false;
+        int displayPage = 1;
+        int displayUnit = 1;
+        bool showAlways = true;
+        bool showOnDemand = false;
     int steps;
     int stepcount = InstrumentSettings.defaultStepping;
     double sliderchange = 0;
         // Units offsets and multipliers
-        double knotinc = 1.1507794857025146;
-        double mphinc = 1.8519999980926514;
+        double mphPerKnot = 1.1507794857025146;
+        double kmhPerKnot = 1.8519999980926514;
         double unitmultiplier = 1;
 
         private System.ComponentModel.IContainer components;
@@ -107,7 +107,7 @@ public sealed class AirspeedTapeForm:Form
             StartUp.parseCommandLine(commandLineArgs);
 
             //Set path for a specific simulator
-            ApplicationSettings.iniPathInstrument = @ApplicationSettings.dataFilePath + @"\Settings"
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\Settings"
                 + InstrumentSettings.panelName + StringResources.dw(-1811078280) + InstrumentSettings.instrumentNumber + @"Settings.ini";
 
             // When launched with arguments the Exit item and its separator are hidden, so the menu
@@ -122,7 +122,7 @@ public sealed class AirspeedTapeForm:Form
         else //No command line arguments
         {
             //Set the path to the saved ini for ad hoc saved settings
-            ApplicationSettings.iniPathInstrument = @ApplicationSettings.dataFilePath + @"\SimObjectsIndicatorifEFIS.ini";
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\SimObjectsIndicatorifEFIS.ini";
         }
 
         // Without a licence the instrument is hidden after ten minutes
@@ -261,7 +261,7 @@ public sealed class AirspeedTapeForm:Form
 
     }
     // Load all the data
-    private void AirspeedIndicatorSlip_Load(object sender, System.EventArgs e)
+    private void AirspeedTapeForm_Load(object sender, System.EventArgs e)
     {
         //Get pointers to all the objects
         asSlider = widget1.Instrument.GetObject("AirspeedValue") as Slider;
@@ -337,10 +337,10 @@ public sealed class AirspeedTapeForm:Form
 
         // Any value other than "Pilot" selects the copilot airspeed and altitude.
         whichirs = ReadSetting("Pilot") ?? "Pilot";
-        zoomwindow = ReadSetting(StringResources.dw(-1811077932), 1);
-        nozoomwindow = ReadSetting(StringResources.dw(-1811077946), 1);
-        allowalways = ReadSetting(StringResources.dw(-1811077957), true);
-        fromfile = ReadSetting(StringResources.dw(-1811077978), false);
+        displayPage = ReadSetting(StringResources.dw(-1811077932), 1);
+        displayUnit = ReadSetting(StringResources.dw(-1811077946), 1);
+        showAlways = ReadSetting(StringResources.dw(-1811077957), true);
+        showOnDemand = ReadSetting(StringResources.dw(-1811077978), false);
 
         // Display units
         string units = ReadSetting(StringResources.dw(-1811077754));
@@ -355,11 +355,11 @@ public sealed class AirspeedTapeForm:Form
                     unitsLabel.Text = StringResources.dw(-1811075616);
                     break;
                 case 1:
-                    unitmultiplier = knotinc;
+                    unitmultiplier = mphPerKnot;
                     unitsLabel.Text = StringResources.dw(-1811075628);
                     break;
                 case 2:
-                    unitmultiplier = mphinc;
+                    unitmultiplier = kmhPerKnot;
                     unitsLabel.Text = StringResources.dw(-1811075638);
                     break;
             }
@@ -417,21 +417,21 @@ public sealed class AirspeedTapeForm:Form
     private void MoveSliders(double shifting)
     {
         double dist = 0;
-    dist = (double)(asbound + (autobound - asbound)/ 2 - shifting);
+    dist = asbound + (autobound - asbound)/ 2 - shifting;
     // The centre y is asdbound + 45 - (value - shifting) * unittopixel. shifting is the current
     // pointer value, so a band at the current speed sits at asdbound + 45 and the bands scroll
     // against the pointer. The half-span uses integer division: 72 and 130 give 72 + 29 = 101.
     boundRectMajorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
-    dist = (double)(asdlowselect + (asdhighselect - asdlowselect) / 2 - shifting);
+    dist = asdlowselect + (asdhighselect - asdlowselect) / 2 - shifting;
     boundRect1MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
-    dist = (double)(asd2highselect + (asd3highselect - asd2highselect)/ 2 - shifting);
+    dist = asd2highselect + (asd3highselect - asd2highselect)/ 2 - shifting;
     boundRect2MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
-        dist = (double)(asmarkerbound - shifting);
+        dist = asmarkerbound - shifting;
         boundRect1.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
         // A zero or negative value hides this marker instead of placing it.
         if (nminbars > 0)
     {
-        dist = (double)(nminbars - shifting);
+        dist = nminbars - shifting;
         boundRect2.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
         boundRect2.Visible = true;
     }
@@ -441,7 +441,7 @@ public sealed class AirspeedTapeForm:Form
     }
         if (asmaxrange > 0)
     {
-        dist = (double)(asmaxrange - shifting);
+        dist = asmaxrange - shifting;
         boundRect4.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
         boundRect4.Visible = true;
     }
@@ -454,7 +454,7 @@ public sealed class AirspeedTapeForm:Form
     {
         double dist = 0;
     boundRect3.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (2000 - autosel) * unittopixel);
-    dist = (double)(autosel + (2000 - autosel) / 2 - shifting);
+    dist = autosel + (2000 - autosel) / 2 - shifting;
     boundRect3.Center = new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
     }
     private void widget1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -589,7 +589,7 @@ public sealed class AirspeedTapeForm:Form
             }
 
             //Toggle Instrument Visibility based on power state
-            bool Visi = EFISUtils.SetVisible(allowalways, fromfile, zoomwindow, nozoomwindow);
+            bool Visi = EFISUtils.SetVisible(showAlways, showOnDemand, displayPage, displayUnit);
             // Visibility is changed only on a transition, and the form is raised only when the
             // widget becomes visible.
             if (widget1.Visible != Visi)
@@ -765,7 +765,7 @@ public sealed class AirspeedTapeForm:Form
             this.TopMost = true;
             this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
             this.Deactivate += new System.EventHandler(this.AirspeedTapeForm_Deactivate);
-            this.Load += new System.EventHandler(this.AirspeedIndicatorSlip_Load);
+            this.Load += new System.EventHandler(this.AirspeedTapeForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AirspeedTapeForm_KeyDown);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.widget1_MouseDown);
             this.iascontextmenustrip.ResumeLayout(false);

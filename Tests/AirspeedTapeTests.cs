@@ -11,7 +11,7 @@ using Xunit;
 using Tape = AirspeedTape::AirspeedTapeForm;
 
 /// <summary>
-/// The airspeed tape (013), run as the program runs it. Its own section and keys are hidden names,
+/// The airspeed tape, run as the program runs it. Its own section and keys are hidden names,
 /// stored as their decimal texts (StringResources.dw), so the tests write them as a user edits the INI.
 /// </summary>
 public class AirspeedTapeTests
@@ -23,7 +23,7 @@ public class AirspeedTapeTests
     private static Tape OpenTape(params string[] settings)
     {
         string saved = ApplicationSettings.dataFilePath;
-        ApplicationSettings.dataFilePath = Path.Combine(Path.GetTempPath(), "instrument-tests", "013-" + Guid.NewGuid());
+        ApplicationSettings.dataFilePath = Path.Combine(Path.GetTempPath(), "instrument-tests", "AirspeedTape-" + Guid.NewGuid());
         Tape tape;
         try
         {
