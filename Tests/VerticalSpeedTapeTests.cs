@@ -10,7 +10,7 @@ using Xunit;
 using OptionsDialog = VerticalSpeedTape::OptionsDialog;
 using VerticalSpeedForm = VerticalSpeedTape::VerticalSpeedForm;
 
-/// <summary>The vertical speed tape (015): its window and its OptionsDialog.</summary>
+/// <summary>The vertical speed tape: its window and its OptionsDialog.</summary>
 public class VerticalSpeedTapeTests
 {
     /// <summary>The program's hidden string for an id, through its own stand-in.</summary>
@@ -148,7 +148,7 @@ public class VerticalSpeedTapeTests
     /// <summary>Clicks Settings; once the dialog is up, activates it and hands it to the user action.</summary>
     private static void Settings(VerticalSpeedForm form, Action<OptionsDialog> user)
     {
-        Ui.WhileModal(Ui.Field<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick, user);
+        Ui.WhileModal(Ui.Field<ToolStripMenuItem>(form, "menuSettings").PerformClick, user);
     }
 
     /// <summary>

@@ -19,19 +19,19 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Timer trendTimer;
     private PerpetuumSoft.Instrumentation.Windows.Forms.Widget widget;
-    string pilotOnRight = "FO";
-    int       DH = 1;
-    int       MDA = 1;
+    string side = "FO";
+    int       displayUnit = 1;
+    int       displayPage = 1;
     int      trendSteps = Utility.InstrumentSettings.defaultStepping;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+    private System.Windows.Forms.ToolStripMenuItem menuSettings;
     private System.Windows.Forms.ToolStripMenuItem menuLockPosition;
     private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
     private System.Windows.Forms.ToolStripMenuItem menuClose;
     private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
     private System.Windows.Forms.ToolStripMenuItem menuResetZoom;
-    bool SPDVIsVisible = true;
-    bool SPDIVAltIsVisible = false;
+    bool showAlways = true;
+    bool showOnDemand = false;
     private System.Windows.Forms.Timer updateTimer;
     public VerticalSpeedForm()
     {
@@ -210,49 +210,49 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
 
         if (Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), "FO") != null)
         {
-            pilotOnRight = Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), "FO");
+            side = Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), "FO");
         } else {
-            pilotOnRight = "FO";
+            side = "FO";
         }
 
         if (Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052591)) != null)
         {
-            MDA = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052591)));   //and read it
+            displayPage = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052591)));   //and read it
         }
         else
         {
-            MDA = 1;
+            displayPage = 1;
         }
 
         if (Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052601)) != null)
         {
-            DH = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052601)));   //and read it
+            displayUnit = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052601)));   //and read it
         }
         else
         {
-            DH = 1;
+            displayUnit = 1;
         }
 
         if (Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052556)) != null)
         {
-            SPDVIsVisible = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052556)));
+            showAlways = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052556)));
         }
         else
         {
-            SPDVIsVisible = true;
+            showAlways = true;
         }
 
         if (Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052569)) != null)
         {
-            SPDIVAltIsVisible = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052569)));
+            showOnDemand = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni(StringLookup.cg(-142052482), StringLookup.cg(-142052569)));
         }
         else
         {
-            SPDIVAltIsVisible = false;
+            showOnDemand = false;
         }
     }
 
-    private void widget_Load(object sender, System.EventArgs e)
+    private void MainForm_Load(object sender, System.EventArgs e)
     {
         VerticalSpeed        = widget.Instrument.GetObject("VerticalSpeedEFIS.Vertical Speed") as Slider;
         VerticalSpeedSelected = widget.Instrument.GetObject("VerticalSpeedEFIS.VS Sel") as Slider;
@@ -325,7 +325,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
     }
 
 
-    private void toolStripMenuItem1_Click(object sender, EventArgs e)
+    private void menuSettings_Click(object sender, EventArgs e)
     {
         OptionsDialog settings = new OptionsDialog();
         settings.ShowDialog();
@@ -335,7 +335,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         ReadADConfigSetting();
     }
 
-    private void toolStripStatusLabel1_Click(object sender, EventArgs e)
+    private void menuLockPosition_Click(object sender, EventArgs e)
     {
         // The lock state is written straight away, not left until the next save.
         Utility.IniFiles.WriteInstrumentIni("Position", "IsLocked", menuLockPosition.Checked.ToString());
@@ -411,7 +411,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
             MemoryMap.MiscData.read();
 
             double target = 0;
-            if (pilotOnRight == "FO")
+            if (side == "FO")
             {
                 target = MemoryMap.FlightData.data.VerticalSpeedPilot;
             }
@@ -458,7 +458,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
                 }
             }
 
-            bool show = Utility.EFISUtils.SetVisible(SPDVIsVisible, SPDIVAltIsVisible, MDA, DH);
+            bool show = Utility.EFISUtils.SetVisible(showAlways, showOnDemand, displayPage, displayUnit);
             // The gauge is brought to the front only as it reappears, so it is not stacked above
             // other windows on every tick.
             if (this.widget.Visible != show)
@@ -490,7 +490,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.trendTimer = new System.Windows.Forms.Timer(this.components);
         this.widget = new PerpetuumSoft.Instrumentation.Windows.Forms.Widget();
         this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
         this.menuLockPosition = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
         this.menuResetZoom = new System.Windows.Forms.ToolStripMenuItem();
@@ -525,7 +525,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         // 
         this.contextMenuStrip.Font = new System.Drawing.Font(StringLookup.cg(-142051575), 9F);
         this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.menuSettings,
             this.menuLockPosition,
             this.toolStripMenuItem2,
             this.menuResetZoom,
@@ -534,14 +534,14 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.contextMenuStrip.Name = StringLookup.cg(-142051528);
         this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
         // 
-        // toolStripMenuItem1
+        // menuSettings
         // 
-        this.toolStripMenuItem1.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.cg(-142051376))));
-        this.toolStripMenuItem1.Name = StringLookup.cg(-142051339);
-        this.toolStripMenuItem1.Size = new System.Drawing.Size(181, 22);
-        this.toolStripMenuItem1.Text = StringLookup.cg(-142051348);
-        this.toolStripMenuItem1.ToolTipText = StringLookup.cg(-142051450);
-        this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+        this.menuSettings.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.cg(-142051376))));
+        this.menuSettings.Name = StringLookup.cg(-142051339);
+        this.menuSettings.Size = new System.Drawing.Size(181, 22);
+        this.menuSettings.Text = StringLookup.cg(-142051348);
+        this.menuSettings.ToolTipText = StringLookup.cg(-142051450);
+        this.menuSettings.Click += new System.EventHandler(this.menuSettings_Click);
         // 
         // menuLockPosition
         // 
@@ -553,7 +553,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.menuLockPosition.Text = StringLookup.cg(-142051717);
         this.menuLockPosition.ToolTipText = StringLookup.cg(-142051809);
         this.menuLockPosition.CheckedChanged += new System.EventHandler(this.menuLockPosition_CheckedChanged);
-        this.menuLockPosition.Click += new System.EventHandler(this.toolStripStatusLabel1_Click);
+        this.menuLockPosition.Click += new System.EventHandler(this.menuLockPosition_Click);
         // 
         // toolStripMenuItem2
         // 
@@ -607,7 +607,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.TopMost = true;
         this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
         this.Deactivate += new System.EventHandler(this.MainForm_Deactivate);
-        this.Load += new System.EventHandler(this.widget_Load);
+        this.Load += new System.EventHandler(this.MainForm_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
         this.contextMenuStrip.ResumeLayout(false);
