@@ -38,7 +38,7 @@ public sealed class AirspeedTapeForm:Form
 
 
         double zoom = 1.0;                                       // Scaling factor
-        string whichirs = "Pilot";
+        string side = "Pilot";
         int displayPage = 1;
         int displayUnit = 1;
         bool showAlways = true;
@@ -78,7 +78,7 @@ public sealed class AirspeedTapeForm:Form
         Guide guide1;
 
         double unittopixel;
-        double asdbound;
+        double halfHeight;
 
         int asbound;
         int asselect;
@@ -336,7 +336,7 @@ public sealed class AirspeedTapeForm:Form
         PerpetuumSoft.Instrumentation.Model.Label unitsLabel = widget1.Instrument.GetObject(StringResources.dw(-1811075597)) as PerpetuumSoft.Instrumentation.Model.Label;
 
         // Any value other than "Pilot" selects the copilot airspeed and altitude.
-        whichirs = ReadSetting("Pilot") ?? "Pilot";
+        side = ReadSetting("Pilot") ?? "Pilot";
         displayPage = ReadSetting(StringResources.dw(-1811077932), 1);
         displayUnit = ReadSetting(StringResources.dw(-1811077946), 1);
         showAlways = ReadSetting(StringResources.dw(-1811077957), true);
@@ -390,7 +390,7 @@ public sealed class AirspeedTapeForm:Form
 
         // Pixels per unit of airspeed and half the height of the tape
         unittopixel = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 100.0;
-        asdbound = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 2.0;
+        halfHeight = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 2.0;
 
         boundRectMajorPilot.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (autobound - asbound) * unittopixel);
         boundRect1MinorPilot.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (asdhighselect - asdlowselect) * unittopixel);
@@ -418,21 +418,21 @@ public sealed class AirspeedTapeForm:Form
     {
         double dist = 0;
     dist = asbound + (autobound - asbound)/ 2 - shifting;
-    // The centre y is asdbound + 45 - (value - shifting) * unittopixel. shifting is the current
-    // pointer value, so a band at the current speed sits at asdbound + 45 and the bands scroll
+    // The centre y is halfHeight + 45 - (value - shifting) * unittopixel. shifting is the current
+    // pointer value, so a band at the current speed sits at halfHeight + 45 and the bands scroll
     // against the pointer. The half-span uses integer division: 72 and 130 give 72 + 29 = 101.
-    boundRectMajorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
+    boundRectMajorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(208, halfHeight + (45) - dist * unittopixel);
     dist = asdlowselect + (asdhighselect - asdlowselect) / 2 - shifting;
-    boundRect1MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
+    boundRect1MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, halfHeight + (45) - dist * unittopixel);
     dist = asd2highselect + (asd3highselect - asd2highselect)/ 2 - shifting;
-    boundRect2MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
+    boundRect2MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, halfHeight + (45) - dist * unittopixel);
         dist = asmarkerbound - shifting;
-        boundRect1.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+        boundRect1.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         // A zero or negative value hides this marker instead of placing it.
         if (nminbars > 0)
     {
         dist = nminbars - shifting;
-        boundRect2.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+        boundRect2.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         boundRect2.Visible = true;
     }
     else
@@ -442,7 +442,7 @@ public sealed class AirspeedTapeForm:Form
         if (asmaxrange > 0)
     {
         dist = asmaxrange - shifting;
-        boundRect4.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+        boundRect4.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         boundRect4.Visible = true;
     }
     else
@@ -455,7 +455,7 @@ public sealed class AirspeedTapeForm:Form
         double dist = 0;
     boundRect3.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (2000 - autosel) * unittopixel);
     dist = autosel + (2000 - autosel) / 2 - shifting;
-    boundRect3.Center = new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
+    boundRect3.Center = new PerpetuumSoft.Framework.Drawing.Vector(208, halfHeight + (45) - dist * unittopixel);
     }
     private void widget1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
@@ -532,7 +532,7 @@ public sealed class AirspeedTapeForm:Form
         {
             MemoryMap.FlightData.read();
             double asValue = 0.0;
-            if (whichirs == "Pilot")
+            if (side == "Pilot")
             {
                 asValue = MemoryMap.FlightData.data.IndicatedAirspeedPilot * unitmultiplier;
             }
@@ -560,7 +560,7 @@ public sealed class AirspeedTapeForm:Form
             if (setselectlimits)
             {
                 double alt = 0;
-                if (whichirs == "Pilot")
+                if (side == "Pilot")
                 {
                     alt = MemoryMap.FlightData.data.AltitudePilot;
                 }
@@ -589,12 +589,12 @@ public sealed class AirspeedTapeForm:Form
             }
 
             //Toggle Instrument Visibility based on power state
-            bool Visi = EFISUtils.SetVisible(showAlways, showOnDemand, displayPage, displayUnit);
+            bool visible = EFISUtils.SetVisible(showAlways, showOnDemand, displayPage, displayUnit);
             // Visibility is changed only on a transition, and the form is raised only when the
             // widget becomes visible.
-            if (widget1.Visible != Visi)
+            if (widget1.Visible != visible)
             {
-                widget1.Visible = Visi;
+                widget1.Visible = visible;
                 if (widget1.Visible)
                 {
                     this.BringToFront();
