@@ -26,9 +26,9 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
     private System.Windows.Forms.ToolStripMenuItem menuSettings;
     private System.Windows.Forms.ToolStripMenuItem menuLockPosition;
-    private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+    private System.Windows.Forms.ToolStripSeparator menuSeparator;
     private System.Windows.Forms.ToolStripMenuItem menuClose;
-    private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+    private System.Windows.Forms.ToolStripSeparator menuCloseSeparator;
     private System.Windows.Forms.ToolStripMenuItem menuResetZoom;
     bool showAlways = true;
     bool showOnDemand = false;
@@ -50,7 +50,7 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
                 + StringLookup.cg(-142053359);
 
             menuClose.Visible = false;
-            toolStripMenuItem3.Visible = false;
+            menuCloseSeparator.Visible = false;
 
             if (Utility.InstrumentSettings.lockInstrument)
                 widget.ContextMenu = null;
@@ -492,9 +492,9 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
         this.menuLockPosition = new System.Windows.Forms.ToolStripMenuItem();
-        this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+        this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
         this.menuResetZoom = new System.Windows.Forms.ToolStripMenuItem();
-        this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+        this.menuCloseSeparator = new System.Windows.Forms.ToolStripSeparator();
         this.menuClose = new System.Windows.Forms.ToolStripMenuItem();
         this.updateTimer = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip.SuspendLayout();
@@ -527,9 +527,9 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuSettings,
             this.menuLockPosition,
-            this.toolStripMenuItem2,
+            this.menuSeparator,
             this.menuResetZoom,
-            this.toolStripMenuItem3,
+            this.menuCloseSeparator,
             this.menuClose});
         this.contextMenuStrip.Name = StringLookup.cg(-142051528);
         this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
@@ -555,10 +555,10 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.menuLockPosition.CheckedChanged += new System.EventHandler(this.menuLockPosition_CheckedChanged);
         this.menuLockPosition.Click += new System.EventHandler(this.menuLockPosition_Click);
         // 
-        // toolStripMenuItem2
+        // menuSeparator
         // 
-        this.toolStripMenuItem2.Name = StringLookup.cg(-142051807);
-        this.toolStripMenuItem2.Size = new System.Drawing.Size(178, 6);
+        this.menuSeparator.Name = StringLookup.cg(-142051807);
+        this.menuSeparator.Size = new System.Drawing.Size(178, 6);
         // 
         // menuResetZoom
         // 
@@ -568,10 +568,10 @@ public sealed class VerticalSpeedForm : System.Windows.Forms.Form
         this.menuResetZoom.Text = StringLookup.cg(-142051607);
         this.menuResetZoom.Click += new System.EventHandler(this.menuResetZoom_Click);
         // 
-        // toolStripMenuItem3
+        // menuCloseSeparator
         // 
-        this.toolStripMenuItem3.Name = StringLookup.cg(-142051686);
-        this.toolStripMenuItem3.Size = new System.Drawing.Size(178, 6);
+        this.menuCloseSeparator.Name = StringLookup.cg(-142051686);
+        this.menuCloseSeparator.Size = new System.Drawing.Size(178, 6);
         // 
         // menuClose
         // 
