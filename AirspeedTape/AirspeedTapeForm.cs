@@ -38,17 +38,17 @@ public sealed class AirspeedTapeForm:Form
 
 
         double zoom = 1.0;                                       // Scaling factor
-        string whichirs = "Pilot";
-        int zoomwindow = 1;
-        int nozoomwindow = 1;
-        bool allowalways = true;
-        bool fromfile = false;
+        string side = "Pilot";
+        int displayPage = 1;
+        int displayUnit = 1;
+        bool showAlways = true;
+        bool showOnDemand = false;
     int steps;
     int stepcount = InstrumentSettings.defaultStepping;
     double sliderchange = 0;
         // Units offsets and multipliers
-        double knotinc = 1.1507794857025146;
-        double mphinc = 1.8519999980926514;
+        double mphPerKnot = 1.1507794857025146;
+        double kmhPerKnot = 1.8519999980926514;
         double unitmultiplier = 1;
 
         private System.ComponentModel.IContainer components;
@@ -78,7 +78,7 @@ public sealed class AirspeedTapeForm:Form
         Guide guide1;
 
         double unittopixel;
-        double asdbound;
+        double halfHeight;
 
         int asbound;
         int asselect;
@@ -107,7 +107,7 @@ public sealed class AirspeedTapeForm:Form
             StartUp.parseCommandLine(commandLineArgs);
 
             //Set path for a specific simulator
-            ApplicationSettings.iniPathInstrument = @ApplicationSettings.dataFilePath + @"\Settings"
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\Settings"
                 + InstrumentSettings.panelName + StringResources.dw(-1811078280) + InstrumentSettings.instrumentNumber + @"Settings.ini";
 
             // When launched with arguments the Exit item and its separator are hidden, so the menu
@@ -122,7 +122,7 @@ public sealed class AirspeedTapeForm:Form
         else //No command line arguments
         {
             //Set the path to the saved ini for ad hoc saved settings
-            ApplicationSettings.iniPathInstrument = @ApplicationSettings.dataFilePath + @"\SimObjectsIndicatorifEFIS.ini";
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\SimObjectsIndicatorifEFIS.ini";
         }
 
         // Without a licence the instrument is hidden after ten minutes
@@ -261,7 +261,7 @@ public sealed class AirspeedTapeForm:Form
 
     }
     // Load all the data
-    private void AirspeedIndicatorSlip_Load(object sender, System.EventArgs e)
+    private void AirspeedTapeForm_Load(object sender, System.EventArgs e)
     {
         //Get pointers to all the objects
         asSlider = widget1.Instrument.GetObject("AirspeedValue") as Slider;
@@ -336,11 +336,11 @@ public sealed class AirspeedTapeForm:Form
         PerpetuumSoft.Instrumentation.Model.Label unitsLabel = widget1.Instrument.GetObject(StringResources.dw(-1811075597)) as PerpetuumSoft.Instrumentation.Model.Label;
 
         // Any value other than "Pilot" selects the copilot airspeed and altitude.
-        whichirs = ReadSetting("Pilot") ?? "Pilot";
-        zoomwindow = ReadSetting(StringResources.dw(-1811077932), 1);
-        nozoomwindow = ReadSetting(StringResources.dw(-1811077946), 1);
-        allowalways = ReadSetting(StringResources.dw(-1811077957), true);
-        fromfile = ReadSetting(StringResources.dw(-1811077978), false);
+        side = ReadSetting("Pilot") ?? "Pilot";
+        displayPage = ReadSetting(StringResources.dw(-1811077932), 1);
+        displayUnit = ReadSetting(StringResources.dw(-1811077946), 1);
+        showAlways = ReadSetting(StringResources.dw(-1811077957), true);
+        showOnDemand = ReadSetting(StringResources.dw(-1811077978), false);
 
         // Display units
         string units = ReadSetting(StringResources.dw(-1811077754));
@@ -355,11 +355,11 @@ public sealed class AirspeedTapeForm:Form
                     unitsLabel.Text = StringResources.dw(-1811075616);
                     break;
                 case 1:
-                    unitmultiplier = knotinc;
+                    unitmultiplier = mphPerKnot;
                     unitsLabel.Text = StringResources.dw(-1811075628);
                     break;
                 case 2:
-                    unitmultiplier = mphinc;
+                    unitmultiplier = kmhPerKnot;
                     unitsLabel.Text = StringResources.dw(-1811075638);
                     break;
             }
@@ -390,7 +390,7 @@ public sealed class AirspeedTapeForm:Form
 
         // Pixels per unit of airspeed and half the height of the tape
         unittopixel = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 100.0;
-        asdbound = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 2.0;
+        halfHeight = (guide1.StartPoint.Y - guide1.EndPoint.Y) / 2.0;
 
         boundRectMajorPilot.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (autobound - asbound) * unittopixel);
         boundRect1MinorPilot.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (asdhighselect - asdlowselect) * unittopixel);
@@ -417,22 +417,22 @@ public sealed class AirspeedTapeForm:Form
     private void MoveSliders(double shifting)
     {
         double dist = 0;
-    dist = (double)(asbound + (autobound - asbound)/ 2 - shifting);
-    // The centre y is asdbound + 45 - (value - shifting) * unittopixel. shifting is the current
-    // pointer value, so a band at the current speed sits at asdbound + 45 and the bands scroll
+    dist = asbound + (autobound - asbound)/ 2 - shifting;
+    // The centre y is halfHeight + 45 - (value - shifting) * unittopixel. shifting is the current
+    // pointer value, so a band at the current speed sits at halfHeight + 45 and the bands scroll
     // against the pointer. The half-span uses integer division: 72 and 130 give 72 + 29 = 101.
-    boundRectMajorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
-    dist = (double)(asdlowselect + (asdhighselect - asdlowselect) / 2 - shifting);
-    boundRect1MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
-    dist = (double)(asd2highselect + (asd3highselect - asd2highselect)/ 2 - shifting);
-    boundRect2MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, asdbound + (45) - dist * unittopixel);
-        dist = (double)(asmarkerbound - shifting);
-        boundRect1.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+    boundRectMajorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(208, halfHeight + (45) - dist * unittopixel);
+    dist = asdlowselect + (asdhighselect - asdlowselect) / 2 - shifting;
+    boundRect1MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, halfHeight + (45) - dist * unittopixel);
+    dist = asd2highselect + (asd3highselect - asd2highselect)/ 2 - shifting;
+    boundRect2MinorPilot.Center =new PerpetuumSoft.Framework.Drawing.Vector(190, halfHeight + (45) - dist * unittopixel);
+        dist = asmarkerbound - shifting;
+        boundRect1.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         // A zero or negative value hides this marker instead of placing it.
         if (nminbars > 0)
     {
-        dist = (double)(nminbars - shifting);
-        boundRect2.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+        dist = nminbars - shifting;
+        boundRect2.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         boundRect2.Visible = true;
     }
     else
@@ -441,8 +441,8 @@ public sealed class AirspeedTapeForm:Form
     }
         if (asmaxrange > 0)
     {
-        dist = (double)(asmaxrange - shifting);
-        boundRect4.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,asdbound + (45) - dist * unittopixel);
+        dist = asmaxrange - shifting;
+        boundRect4.Center =new PerpetuumSoft.Framework.Drawing.Vector(190,halfHeight + (45) - dist * unittopixel);
         boundRect4.Visible = true;
     }
     else
@@ -454,8 +454,8 @@ public sealed class AirspeedTapeForm:Form
     {
         double dist = 0;
     boundRect3.Size = new PerpetuumSoft.Framework.Drawing.Vector(15, (2000 - autosel) * unittopixel);
-    dist = (double)(autosel + (2000 - autosel) / 2 - shifting);
-    boundRect3.Center = new PerpetuumSoft.Framework.Drawing.Vector(208, asdbound + (45) - dist * unittopixel);
+    dist = autosel + (2000 - autosel) / 2 - shifting;
+    boundRect3.Center = new PerpetuumSoft.Framework.Drawing.Vector(208, halfHeight + (45) - dist * unittopixel);
     }
     private void widget1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
@@ -532,7 +532,7 @@ public sealed class AirspeedTapeForm:Form
         {
             MemoryMap.FlightData.read();
             double asValue = 0.0;
-            if (whichirs == "Pilot")
+            if (side == "Pilot")
             {
                 asValue = MemoryMap.FlightData.data.IndicatedAirspeedPilot * unitmultiplier;
             }
@@ -560,7 +560,7 @@ public sealed class AirspeedTapeForm:Form
             if (setselectlimits)
             {
                 double alt = 0;
-                if (whichirs == "Pilot")
+                if (side == "Pilot")
                 {
                     alt = MemoryMap.FlightData.data.AltitudePilot;
                 }
@@ -589,12 +589,12 @@ public sealed class AirspeedTapeForm:Form
             }
 
             //Toggle Instrument Visibility based on power state
-            bool Visi = EFISUtils.SetVisible(allowalways, fromfile, zoomwindow, nozoomwindow);
+            bool visible = EFISUtils.SetVisible(showAlways, showOnDemand, displayPage, displayUnit);
             // Visibility is changed only on a transition, and the form is raised only when the
             // widget becomes visible.
-            if (widget1.Visible != Visi)
+            if (widget1.Visible != visible)
             {
-                widget1.Visible = Visi;
+                widget1.Visible = visible;
                 if (widget1.Visible)
                 {
                     this.BringToFront();
@@ -765,7 +765,7 @@ public sealed class AirspeedTapeForm:Form
             this.TopMost = true;
             this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
             this.Deactivate += new System.EventHandler(this.AirspeedTapeForm_Deactivate);
-            this.Load += new System.EventHandler(this.AirspeedIndicatorSlip_Load);
+            this.Load += new System.EventHandler(this.AirspeedTapeForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AirspeedTapeForm_KeyDown);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.widget1_MouseDown);
             this.iascontextmenustrip.ResumeLayout(false);
