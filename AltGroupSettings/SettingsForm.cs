@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Utility;
 
 /// <summary>
-/// Oil pressure gauge settings dialog.
+/// Instrument group settings dialog.
 /// </summary>
 public sealed class SettingsForm : Form
 {
@@ -83,15 +83,15 @@ public sealed class SettingsForm : Form
 
 	public SettingsForm()
 	{
-		toCreate();
+		InitializeComponent();
 	}
 
 	/// <summary>
 	/// Writes every field to the "AltGroup" section of the instrument settings file as the raw
-	/// control text. Keys must match the ones _LoadMasterIni reads, or a saved value comes back as
+	/// control text. Keys must match the ones LoadSettingsIni reads, or a saved value comes back as
 	/// its default.
 	/// </summary>
-	private void _WriteMasterIni()
+	private void WriteSettingsIni()
 	{
 		IniFiles.WriteInstrumentIni("AltGroup","Size", width.Text);
 
@@ -109,7 +109,7 @@ public sealed class SettingsForm : Form
 		IniFiles.WriteInstrumentIni("AltGroup","MinorDivision",indexMinorDivision.Text);
 		IniFiles.WriteInstrumentIni("AltGroup","IndexStart",indexStart.Text);
 		IniFiles.WriteInstrumentIni("AltGroup","IndexEnd",indexEnd.Text);
-		// bool.ToString gives "True" or "False", which Convert.ToBoolean in _LoadMasterIni reads
+		// bool.ToString gives "True" or "False", which Convert.ToBoolean in LoadSettingsIni reads
 		// back.
 		IniFiles.WriteInstrumentIni("AltGroup","RedLineDirMinMax",redlineDirMinMax.Checked.ToString());
 		IniFiles.WriteInstrumentIni("AltGroup","RedLineDirMaxMin",redlineDirMaxMin.Checked.ToString());
@@ -120,7 +120,7 @@ public sealed class SettingsForm : Form
 	/// Fills each control from the "AltGroup" section. A key that reads back null gets the default
 	/// given here. Each key is read twice, once for the null test and once for the value.
 	/// </summary>
-	private void _LoadMasterIni()
+	private void LoadSettingsIni()
 	{
 		// width, checkInterval, checkType, indexStart and indexEnd are DropDownList combos.
 		// Setting Text on one only changes the selection when the string matches one of its items,
@@ -212,7 +212,7 @@ public sealed class SettingsForm : Form
 	/// </summary>
 	private void OkButton_Click(object sender, System.EventArgs e)
 	{
-		_WriteMasterIni();
+		WriteSettingsIni();
 		Close();
 	}
 
@@ -231,7 +231,7 @@ public sealed class SettingsForm : Form
 	private void SettingsForm_Activated(object sender, System.EventArgs e)
 	{
 		this.Activated -= new System.EventHandler(this.SettingsForm_Activated);
-		_LoadMasterIni();
+		LoadSettingsIni();
 	}
 
 	/// <summary>
@@ -255,7 +255,7 @@ public sealed class SettingsForm : Form
 	/// are added and positioned, then resumed in the same groups at the end to avoid repeated
 	/// relayout.
 	/// </summary>
-	private void toCreate()
+	private void InitializeComponent()
 	{
 		this.OK_Button = new System.Windows.Forms.Button();
 		this.cancelButton = new System.Windows.Forms.Button();
