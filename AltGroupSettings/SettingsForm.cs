@@ -23,7 +23,7 @@ public sealed class SettingsForm : Form
 
 	private ComboBox width;
 
-	private GroupBox actualLabel;
+	private GroupBox rangesGroup;
 
 	private Label gapLabel;
 
@@ -69,7 +69,7 @@ public sealed class SettingsForm : Form
 
 	private Label indexStepLabel;
 
-	private GroupBox checkGroup;
+	private GroupBox scaleGroup;
 
 	private ComboBox checkInterval;
 
@@ -265,7 +265,7 @@ public sealed class SettingsForm : Form
 		this.checkWidth = new System.Windows.Forms.TextBox();
 		this.width = new System.Windows.Forms.ComboBox();
 		this.widthLabel = new System.Windows.Forms.Label();
-		this.actualLabel = new System.Windows.Forms.GroupBox();
+		this.rangesGroup = new System.Windows.Forms.GroupBox();
 		this.gapLabel = new System.Windows.Forms.Label();
 		this.actualRangeMin = new System.Windows.Forms.TextBox();
 		this.actualRangeMax = new System.Windows.Forms.TextBox();
@@ -282,7 +282,7 @@ public sealed class SettingsForm : Form
 		this.indexStartLabel = new System.Windows.Forms.Label();
 		this.indexEnd = new System.Windows.Forms.ComboBox();
 		this.indexStart = new System.Windows.Forms.ComboBox();
-		this.checkGroup = new System.Windows.Forms.GroupBox();
+		this.scaleGroup = new System.Windows.Forms.GroupBox();
 		this.indexStep = new System.Windows.Forms.TextBox();
 		this.indexStepLabel = new System.Windows.Forms.Label();
 		this.indexInterval = new System.Windows.Forms.TextBox();
@@ -292,10 +292,10 @@ public sealed class SettingsForm : Form
 		this.checkType = new System.Windows.Forms.ComboBox();
 		this.label6 = new System.Windows.Forms.Label();
 		this.sizeGroup.SuspendLayout();
-		this.actualLabel.SuspendLayout();
+		this.rangesGroup.SuspendLayout();
 		this.rTypeGroup.SuspendLayout();
 		this.indexGroup.SuspendLayout();
-		this.checkGroup.SuspendLayout();
+		this.scaleGroup.SuspendLayout();
 		this.SuspendLayout();
 		// 
 		// OK_Button
@@ -396,20 +396,20 @@ public sealed class SettingsForm : Form
 		// 
 		// actualLabel
 		// 
-		this.actualLabel.Controls.Add(this.gapLabel);
-		this.actualLabel.Controls.Add(this.actualRangeMin);
-		this.actualLabel.Controls.Add(this.actualRangeMax);
-		this.actualLabel.Controls.Add(this.factLabel);
-		this.actualLabel.Controls.Add(this.scaleGapLabel);
-		this.actualLabel.Controls.Add(this.scaleRangeMin);
-		this.actualLabel.Controls.Add(this.scaleRangeMax);
-		this.actualLabel.Controls.Add(this.scaleLabel);
-		this.actualLabel.Location = new System.Drawing.Point(16, 141);
-		this.actualLabel.Name = "actualLabel";
-		this.actualLabel.Size = new System.Drawing.Size(279, 91);
-		this.actualLabel.TabIndex = 7;
-		this.actualLabel.TabStop = false;
-		this.actualLabel.Text = "Диапазоны";
+		this.rangesGroup.Controls.Add(this.gapLabel);
+		this.rangesGroup.Controls.Add(this.actualRangeMin);
+		this.rangesGroup.Controls.Add(this.actualRangeMax);
+		this.rangesGroup.Controls.Add(this.factLabel);
+		this.rangesGroup.Controls.Add(this.scaleGapLabel);
+		this.rangesGroup.Controls.Add(this.scaleRangeMin);
+		this.rangesGroup.Controls.Add(this.scaleRangeMax);
+		this.rangesGroup.Controls.Add(this.scaleLabel);
+		this.rangesGroup.Location = new System.Drawing.Point(16, 141);
+		this.rangesGroup.Name = "actualLabel";
+		this.rangesGroup.Size = new System.Drawing.Size(279, 91);
+		this.rangesGroup.TabIndex = 7;
+		this.rangesGroup.TabStop = false;
+		this.rangesGroup.Text = "Диапазоны";
 		// 
 		// gapLabel
 		// 
@@ -598,18 +598,18 @@ public sealed class SettingsForm : Form
 		// 
 		// checkGroup
 		// 
-		this.checkGroup.Controls.Add(this.indexStep);
-		this.checkGroup.Controls.Add(this.indexStepLabel);
-		this.checkGroup.Controls.Add(this.indexInterval);
-		this.checkGroup.Controls.Add(this.indexIntervalLabel);
-		this.checkGroup.Controls.Add(this.indexMinorDivision);
-		this.checkGroup.Controls.Add(this.label13);
-		this.checkGroup.Location = new System.Drawing.Point(15, 247);
-		this.checkGroup.Name = "checkGroup";
-		this.checkGroup.Size = new System.Drawing.Size(279, 82);
-		this.checkGroup.TabIndex = 27;
-		this.checkGroup.TabStop = false;
-		this.checkGroup.Text = "Шкала";
+		this.scaleGroup.Controls.Add(this.indexStep);
+		this.scaleGroup.Controls.Add(this.indexStepLabel);
+		this.scaleGroup.Controls.Add(this.indexInterval);
+		this.scaleGroup.Controls.Add(this.indexIntervalLabel);
+		this.scaleGroup.Controls.Add(this.indexMinorDivision);
+		this.scaleGroup.Controls.Add(this.label13);
+		this.scaleGroup.Location = new System.Drawing.Point(15, 247);
+		this.scaleGroup.Name = "checkGroup";
+		this.scaleGroup.Size = new System.Drawing.Size(279, 82);
+		this.scaleGroup.TabIndex = 27;
+		this.scaleGroup.TabStop = false;
+		this.scaleGroup.Text = "Шкала";
 		// 
 		// indexStep
 		// 
@@ -697,10 +697,10 @@ public sealed class SettingsForm : Form
 		// With no control box, the caption close button is hidden, so the two buttons and Esc are
 		// the only ways to close.
 		this.ControlBox = false;
-		this.Controls.Add(this.checkGroup);
+		this.Controls.Add(this.scaleGroup);
 		this.Controls.Add(this.rTypeGroup);
 		this.Controls.Add(this.indexGroup);
-		this.Controls.Add(this.actualLabel);
+		this.Controls.Add(this.rangesGroup);
 		this.Controls.Add(this.sizeGroup);
 		this.Controls.Add(this.cancelButton);
 		this.Controls.Add(this.OK_Button);
@@ -722,14 +722,14 @@ public sealed class SettingsForm : Form
 		this.Activated += new System.EventHandler(this.SettingsForm_Activated);
 		this.sizeGroup.ResumeLayout(false);
 		this.sizeGroup.PerformLayout();
-		this.actualLabel.ResumeLayout(false);
-		this.actualLabel.PerformLayout();
+		this.rangesGroup.ResumeLayout(false);
+		this.rangesGroup.PerformLayout();
 		this.rTypeGroup.ResumeLayout(false);
 		this.rTypeGroup.PerformLayout();
 		this.indexGroup.ResumeLayout(false);
 		this.indexGroup.PerformLayout();
-		this.checkGroup.ResumeLayout(false);
-		this.checkGroup.PerformLayout();
+		this.scaleGroup.ResumeLayout(false);
+		this.scaleGroup.PerformLayout();
 		this.ResumeLayout(false);
 	}
 }
