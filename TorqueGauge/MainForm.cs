@@ -35,7 +35,7 @@ public sealed class MainForm : Form
     string unitType = "E-Force Torque";
     double maximumValue = 3000d;
 
-    double lastValue;
+    double limitStart;
     string torqueText = "ft.Lbs";
 
     int power = 1;
@@ -285,15 +285,15 @@ public sealed class MainForm : Form
         if (IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM") != null)
         {
             rpmMarked = int.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
-            // lastValue and gaugeMaximum set the bounds Tears uses for the warning. gaugeMaximum
+            // limitStart and gaugeMaximum set the bounds of the limit warning. gaugeMaximum
             // is taken after the scale maximum is loaded above.
-            lastValue = double.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
+            limitStart = double.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
             gaugeMaximum = gaugeScale.Maximum;
         }
         else
         {
             rpmMarked = 1300;
-            lastValue = 1300;
+            limitStart = 1300;
             gaugeMaximum = gaugeScale.Maximum;
         }
 
@@ -510,11 +510,11 @@ public sealed class MainForm : Form
         Close();
     }
 
-    private void Tears(double torqueReading)
+    private void ShowLimitWarning(double torqueReading)
     {
         // Red only while the value is between the limit-band start and the gauge maximum,
         // inclusive. Values above the maximum show green again.
-        if ((torqueReading >= lastValue) && (torqueReading <= gaugeMaximum))
+        if ((torqueReading >= limitStart) && (torqueReading <= gaugeMaximum))
         {
             outOfLimit.Visible = true;
             torqueValue.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Red);
@@ -624,7 +624,7 @@ public sealed class MainForm : Form
             indicator.Value = indicator.Value + delta;
             // The warning is checked on every animated step, so it follows the needle rather than
             // the raw reading.
-            Tears(indicator.Value);
+            ShowLimitWarning(indicator.Value);
             changes--;
         }
     }
