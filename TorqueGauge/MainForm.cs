@@ -26,7 +26,7 @@ public sealed class MainForm : Form
     bool locked = false;
 
     private Slider indicator;
-    private bool stopped;
+    private bool showAlways;
 
     private PerpetuumSoft.Instrumentation.Model.Rectangle outOfLimit;
     private PerpetuumSoft.Instrumentation.Model.Label torqueValue;
@@ -398,14 +398,14 @@ public sealed class MainForm : Form
             rpm = 1;
         }
 
-        // load Red Warning Parameters
+        // load whether the gauge always shows, whatever the power state
         if (IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable") != null)
         {
-            stopped = Convert.ToBoolean(IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable"));
+            showAlways = Convert.ToBoolean(IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable"));
         }
         else
         {
-            stopped = false;
+            showAlways = false;
         }
 
         // loads if Indicator is to be fixed on top of other active windows
@@ -603,7 +603,7 @@ public sealed class MainForm : Form
                 delta = 0;
             }
 
-            bool visible = EFISUtils.SetVisible(stopped, fixedOnTop, power, rpm);
+            bool visible = EFISUtils.SetVisible(showAlways, fixedOnTop, power, rpm);
             if (instrument.Visible != visible)
             {
                 instrument.Visible = visible;
