@@ -82,7 +82,7 @@ public sealed class MainForm : Form
         }
         else
         {
-            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\Perpetuum E-Force 3.0 Instrument #1.ini"; ;
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\Perpetuum E-Force 3.0 Instrument #1.ini";
         }
 
         // Make updates once static data read.
@@ -121,10 +121,8 @@ public sealed class MainForm : Form
     {
         if (locked == false)
         {
-            // get the delta size
-            double temp = (double)e.Delta / 1000.0d / 16.0d;
-            // change the zoom scale
-            zoomScale += temp;
+            // change the zoom scale by the wheel delta
+            zoomScale += e.Delta / 1000.0d / 16.0d;
             // adjust the size
             SetZoomScale(zoomScale);
             // persist the value
@@ -157,12 +155,10 @@ public sealed class MainForm : Form
         int screenNumber = Array.IndexOf(Screen.AllScreens, instrScreen);
         System.Drawing.Rectangle bounds = instrScreen.Bounds;
         int screenX = bounds.X, screenY = bounds.Y;
-        System.Drawing.Point l = Location;
         // The position is stored relative to its screen's origin, so it survives a change in how
         // the monitors are arranged.
-        int left = l.X - screenX;
-        l = Location;
-        int top = l.Y - screenY;
+        int left = Location.X - screenX;
+        int top = Location.Y - screenY;
         IniFiles.WriteInstrumentIni("Window", "Screen", screenNumber.ToString());
         IniFiles.WriteInstrumentIni("Window", "Left", left.ToString());
         IniFiles.WriteInstrumentIni("Window", "Top", top.ToString());
