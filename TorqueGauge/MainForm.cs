@@ -230,7 +230,7 @@ public sealed class MainForm : Form
         ScaleLabels gaugeLabels = indicator.Instrument.GetObject("torqueLabel") as ScaleLabels;
         gaugeTicks = indicator.Instrument.GetObject("tickMarks") as Ticks;
 
-        Slider newIndicator = indicator.Instrument.GetObject("valueIndicator") as Slider;
+        Slider valueIndicator = indicator.Instrument.GetObject("valueIndicator") as Slider;
 
         powerRing = indicator.Instrument.GetObject("powerRing") as RingSector;
         rpmRing = indicator.Instrument.GetObject("rpmRing") as RingSector;
@@ -311,7 +311,7 @@ public sealed class MainForm : Form
         {
             indicatorValue = 100;
         }
-        newIndicator.Value = indicatorValue;
+        valueIndicator.Value = indicatorValue;
 
         // load gauge step
         if (IniFiles.ReadInstrumentIni("Indicators", "GaugeStep") != null)
