@@ -15,7 +15,7 @@ using Xunit;
 using Gauge = TorqueGauge::MainForm;
 using SettingsDialog = TorqueGauge::InstrumentSettingsForm;
 
-/// <summary>The torque gauge (007) started on its own, driven as a user and the simulator drive it.</summary>
+/// <summary>The torque gauge started on its own, driven as a user and the simulator drive it.</summary>
 public class TorqueGaugeTests
 {
     /// <summary>
