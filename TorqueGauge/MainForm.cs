@@ -26,7 +26,7 @@ public sealed class MainForm : Form
     bool locked = false;
 
     private Slider indicator;
-    private bool stopped;
+    private bool showAlways;
 
     private PerpetuumSoft.Instrumentation.Model.Rectangle outOfLimit;
     private PerpetuumSoft.Instrumentation.Model.Label torqueValue;
@@ -35,7 +35,7 @@ public sealed class MainForm : Form
     string unitType = "E-Force Torque";
     double maximumValue = 3000d;
 
-    double lastValue;
+    double limitStart;
     string torqueText = "ft.Lbs";
 
     int power = 1;
@@ -82,7 +82,7 @@ public sealed class MainForm : Form
         }
         else
         {
-            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\Perpetuum E-Force 3.0 Instrument #1.ini"; ;
+            ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\Perpetuum E-Force 3.0 Instrument #1.ini";
         }
 
         // Make updates once static data read.
@@ -121,10 +121,8 @@ public sealed class MainForm : Form
     {
         if (locked == false)
         {
-            // get the delta size
-            double temp = (double)e.Delta / 1000.0d / 16.0d;
-            // change the zoom scale
-            zoomScale += temp;
+            // change the zoom scale by the wheel delta
+            zoomScale += e.Delta / 1000.0d / 16.0d;
             // adjust the size
             SetZoomScale(zoomScale);
             // persist the value
@@ -157,12 +155,10 @@ public sealed class MainForm : Form
         int screenNumber = Array.IndexOf(Screen.AllScreens, instrScreen);
         System.Drawing.Rectangle bounds = instrScreen.Bounds;
         int screenX = bounds.X, screenY = bounds.Y;
-        System.Drawing.Point l = Location;
         // The position is stored relative to its screen's origin, so it survives a change in how
         // the monitors are arranged.
-        int left = l.X - screenX;
-        l = Location;
-        int top = l.Y - screenY;
+        int left = Location.X - screenX;
+        int top = Location.Y - screenY;
         IniFiles.WriteInstrumentIni("Window", "Screen", screenNumber.ToString());
         IniFiles.WriteInstrumentIni("Window", "Left", left.ToString());
         IniFiles.WriteInstrumentIni("Window", "Top", top.ToString());
@@ -234,7 +230,7 @@ public sealed class MainForm : Form
         ScaleLabels gaugeLabels = indicator.Instrument.GetObject("torqueLabel") as ScaleLabels;
         gaugeTicks = indicator.Instrument.GetObject("tickMarks") as Ticks;
 
-        Slider newIndicator = indicator.Instrument.GetObject("valueIndicator") as Slider;
+        Slider valueIndicator = indicator.Instrument.GetObject("valueIndicator") as Slider;
 
         powerRing = indicator.Instrument.GetObject("powerRing") as RingSector;
         rpmRing = indicator.Instrument.GetObject("rpmRing") as RingSector;
@@ -285,15 +281,15 @@ public sealed class MainForm : Form
         if (IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM") != null)
         {
             rpmMarked = int.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
-            // lastValue and gaugeMaximum set the bounds Tears uses for the warning. gaugeMaximum
+            // limitStart and gaugeMaximum set the bounds of the limit warning. gaugeMaximum
             // is taken after the scale maximum is loaded above.
-            lastValue = double.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
+            limitStart = double.Parse(IniFiles.ReadInstrumentIni("Indicators", "MinValueRPM"));
             gaugeMaximum = gaugeScale.Maximum;
         }
         else
         {
             rpmMarked = 1300;
-            lastValue = 1300;
+            limitStart = 1300;
             gaugeMaximum = gaugeScale.Maximum;
         }
 
@@ -315,7 +311,7 @@ public sealed class MainForm : Form
         {
             indicatorValue = 100;
         }
-        newIndicator.Value = indicatorValue;
+        valueIndicator.Value = indicatorValue;
 
         // load gauge step
         if (IniFiles.ReadInstrumentIni("Indicators", "GaugeStep") != null)
@@ -398,14 +394,14 @@ public sealed class MainForm : Form
             rpm = 1;
         }
 
-        // load Red Warning Parameters
+        // load whether the gauge always shows, whatever the power state
         if (IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable") != null)
         {
-            stopped = Convert.ToBoolean(IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable"));
+            showAlways = Convert.ToBoolean(IniFiles.ReadInstrumentIni("Indicators", "WarnLightEnable"));
         }
         else
         {
-            stopped = false;
+            showAlways = false;
         }
 
         // loads if Indicator is to be fixed on top of other active windows
@@ -510,11 +506,11 @@ public sealed class MainForm : Form
         Close();
     }
 
-    private void Tears(double torqueReading)
+    private void ShowLimitWarning(double torqueReading)
     {
         // Red only while the value is between the limit-band start and the gauge maximum,
         // inclusive. Values above the maximum show green again.
-        if ((torqueReading >= lastValue) && (torqueReading <= gaugeMaximum))
+        if ((torqueReading >= limitStart) && (torqueReading <= gaugeMaximum))
         {
             outOfLimit.Visible = true;
             torqueValue.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Red);
@@ -603,7 +599,7 @@ public sealed class MainForm : Form
                 delta = 0;
             }
 
-            bool visible = EFISUtils.SetVisible(stopped, fixedOnTop, power, rpm);
+            bool visible = EFISUtils.SetVisible(showAlways, fixedOnTop, power, rpm);
             if (instrument.Visible != visible)
             {
                 instrument.Visible = visible;
@@ -624,7 +620,7 @@ public sealed class MainForm : Form
             indicator.Value = indicator.Value + delta;
             // The warning is checked on every animated step, so it follows the needle rather than
             // the raw reading.
-            Tears(indicator.Value);
+            ShowLimitWarning(indicator.Value);
             changes--;
         }
     }
