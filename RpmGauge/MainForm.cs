@@ -22,7 +22,7 @@ public sealed class MainForm : Form
 
     public string[] commandLineArgs = Environment.GetCommandLineArgs();
 
-    bool unLocked = false;
+    bool locked = false;
 
     PerpetuumSoft.Instrumentation.Model.Slider sliderIndicatorValue;
     PerpetuumSoft.Instrumentation.Model.Rectangle rectLedGreen;
@@ -131,7 +131,7 @@ public sealed class MainForm : Form
 
     private void MainForm_MouseWheel(object sender, MouseEventArgs e)
     {
-        if (!unLocked)
+        if (!locked)
         {
             // One standard wheel notch (delta 120) gives 120 / 1000 / 16 = 0.0075, the same step
             // as the + and - keys. Each step is saved immediately.
@@ -144,7 +144,7 @@ public sealed class MainForm : Form
 
     private void MainForm_KeyDown(object sender, KeyEventArgs e)
     {
-        if (unLocked)
+        if (locked)
             return;
         double value = 0;
 
@@ -204,13 +204,13 @@ public sealed class MainForm : Form
             {
                 // The instrument-wide lock from the command line forces the locked state even when
                 // the file says unlocked.
-                unLocked = Boolean.Parse(IniFiles.ReadInstrumentIni("Position", "locked")) || InstrumentSettings.lockInstrument;
+                locked = Boolean.Parse(IniFiles.ReadInstrumentIni("Position", "locked")) || InstrumentSettings.lockInstrument;
             }
             else
             {
-                unLocked = false;
+                locked = false;
             }
-            menuItem1.Checked = unLocked;
+            menuItem1.Checked = locked;
             if (IniFiles.ReadInstrumentIni("settings", "scale") != null)
             {
                 ScaleZoom = Double.Parse(IniFiles.ReadInstrumentIni("settings", "scale"));
@@ -519,8 +519,8 @@ public sealed class MainForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             indicatorWidget_DualRedLine.ContextMenuStrip = null;
-            unLocked = true;
-            menuItem1.Checked = unLocked;
+            locked = true;
+            menuItem1.Checked = locked;
         }
 
         timerAdjustValues.Enabled = true;
@@ -542,9 +542,9 @@ public sealed class MainForm : Form
     {
         if (indicatorWidget_DualRedLine.Visible && e.Button == MouseButtons.Left)
         {
-            // When unLocked is true, which mirrors the checked "Lock position" item, dragging is
+            // When locked is true, which mirrors the checked "Lock position" item, dragging is
             // refused and only the cursor changes.
-            if (unLocked == true)
+            if (locked == true)
             {
                 Cursor.Current = Cursors.No;
                 return;
@@ -578,7 +578,7 @@ public sealed class MainForm : Form
     private void menuItem1_Click(object sender, EventArgs e)
     {
         IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
-        unLocked = menuItem1.Checked;
+        locked = menuItem1.Checked;
     }
 
     private void menuItem4_Click(object sender, EventArgs e)
