@@ -64,11 +64,11 @@ public sealed class MainForm : Form
     private System.Windows.Forms.Timer timerAdjustValues;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
     private System.Windows.Forms.ToolStripMenuItem menuItemSettings;
-    private System.Windows.Forms.ToolStripMenuItem menuItem1;
+    private System.Windows.Forms.ToolStripMenuItem menuItemLock;
     private System.Windows.Forms.ToolStripSeparator menuSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem menuItem4;
+    private System.Windows.Forms.ToolStripMenuItem menuItemOriginalSize;
     private System.Windows.Forms.ToolStripSeparator menuSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem menuItem5;
+    private System.Windows.Forms.ToolStripMenuItem menuItemClose;
     
     // Constructor
     public MainForm()
@@ -85,7 +85,7 @@ public sealed class MainForm : Form
 
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\" + InstrumentSettings.panelName + @"_Gauge_" + InstrumentSettings.instrumentNumber + ".ini";
 
-            menuItem5.Visible = false;
+            menuItemClose.Visible = false;
             menuSeparator2.Visible = false;
 
             if (InstrumentSettings.lockInstrument)
@@ -173,7 +173,7 @@ public sealed class MainForm : Form
         IniFiles.WriteInstrumentIni("Position", "screen", screenNumber.ToString());
         IniFiles.WriteInstrumentIni("Position", "Left", left.ToString());
         IniFiles.WriteInstrumentIni("Position", "Top", top.ToString());
-        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItemLock.Checked.ToString());
         IniFiles.WriteInstrumentIni("settings", "scale", ScaleZoom.ToString());
     }
 
@@ -210,7 +210,7 @@ public sealed class MainForm : Form
             {
                 locked = false;
             }
-            menuItem1.Checked = locked;
+            menuItemLock.Checked = locked;
             if (IniFiles.ReadInstrumentIni("settings", "scale") != null)
             {
                 ScaleZoom = Double.Parse(IniFiles.ReadInstrumentIni("settings", "scale"));
@@ -520,7 +520,7 @@ public sealed class MainForm : Form
         {
             indicatorWidget_DualRedLine.ContextMenuStrip = null;
             locked = true;
-            menuItem1.Checked = locked;
+            menuItemLock.Checked = locked;
         }
 
         timerAdjustValues.Enabled = true;
@@ -575,13 +575,13 @@ public sealed class MainForm : Form
         this.Cursor = Cursors.Default;
     }
 
-    private void menuItem1_Click(object sender, EventArgs e)
+    private void menuItemLock_Click(object sender, EventArgs e)
     {
-        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
-        locked = menuItem1.Checked;
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItemLock.Checked.ToString());
+        locked = menuItemLock.Checked;
     }
 
-    private void menuItem4_Click(object sender, EventArgs e)
+    private void menuItemOriginalSize_Click(object sender, EventArgs e)
     {
         // The reset size is not saved here. It is persisted by the next wheel or key resize or
         // when the form loses focus.
@@ -589,7 +589,7 @@ public sealed class MainForm : Form
         beginPosition(ScaleZoom);
     }
 
-    private void menuItem5_Click(object sender, EventArgs e)
+    private void menuItemClose_Click(object sender, EventArgs e)
     {
         Close();
     }
@@ -620,7 +620,7 @@ public sealed class MainForm : Form
 
     }
 
-    private void timer1_Tick(object sender, EventArgs e)
+    private void timerDataRead_Tick(object sender, EventArgs e)
     {
         try
         {
@@ -709,13 +709,13 @@ public sealed class MainForm : Form
         }
     }
 
-    private void menuItem3_Popup(object sender, EventArgs e)
+    private void contextMenuStrip_Opening(object sender, EventArgs e)
     {
         // Resetting to the original size is blocked while the position is locked.
-        menuItem4.Enabled = !menuItem1.Checked;
+        menuItemOriginalSize.Enabled = !menuItemLock.Checked;
     }
 
-    private void menuItem1_Click_1(object sender, EventArgs e)
+    private void menuItemSettings_Click(object sender, EventArgs e)
     {
         InstrumentSettingsForm frmDialogue = new InstrumentSettingsForm();
         frmDialogue.ShowDialog();
@@ -743,11 +743,11 @@ public sealed class MainForm : Form
         this.indicatorWidget_DualRedLine = new PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget();
         this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.menuItemSettings = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemLock = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemOriginalSize = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemClose = new System.Windows.Forms.ToolStripMenuItem();
         this.timerDataRead = new System.Windows.Forms.Timer(this.components);
         this.timerAdjustValues = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip.SuspendLayout();
@@ -775,14 +775,14 @@ public sealed class MainForm : Form
         this.contextMenuStrip.Font = new System.Drawing.Font("Segoe UI", 9F);
         this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.menuItemSettings,
-        this.menuItem1,
+        this.menuItemLock,
         this.menuSeparator1,
-        this.menuItem4,
+        this.menuItemOriginalSize,
         this.menuSeparator2,
-        this.menuItem5});
+        this.menuItemClose});
         this.contextMenuStrip.Name = "contextMenuStrip";
         this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
-        this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.menuItem3_Popup);
+        this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
         // 
         // menuItemSettings
         // 
@@ -791,49 +791,49 @@ public sealed class MainForm : Form
         this.menuItemSettings.Size = new System.Drawing.Size(181, 22);
         this.menuItemSettings.Text = "Settings";
         this.menuItemSettings.ToolTipText = "Change the instrument settings";
-        this.menuItemSettings.Click += new System.EventHandler(this.menuItem1_Click_1);
+        this.menuItemSettings.Click += new System.EventHandler(this.menuItemSettings_Click);
         // 
-        // menuItem1
+        // menuItemLock
         // 
-        this.menuItem1.CheckOnClick = true;
-        this.menuItem1.Image = ((System.Drawing.Image)(resources.GetObject("menuItem1.Image")));
-        this.menuItem1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        this.menuItem1.Name = "menuItem1";
-        this.menuItem1.Size = new System.Drawing.Size(181, 22);
-        this.menuItem1.Text = "Lock position";
-        this.menuItem1.ToolTipText = "Lock the instrument in place";
-        this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+        this.menuItemLock.CheckOnClick = true;
+        this.menuItemLock.Image = ((System.Drawing.Image)(resources.GetObject("menuItem1.Image")));
+        this.menuItemLock.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.menuItemLock.Name = "menuItem1";
+        this.menuItemLock.Size = new System.Drawing.Size(181, 22);
+        this.menuItemLock.Text = "Lock position";
+        this.menuItemLock.ToolTipText = "Lock the instrument in place";
+        this.menuItemLock.Click += new System.EventHandler(this.menuItemLock_Click);
         // 
         // menuSeparator1
         // 
         this.menuSeparator1.Name = "menuSeparator1";
         this.menuSeparator1.Size = new System.Drawing.Size(178, 6);
         // 
-        // menuItem4
+        // menuItemOriginalSize
         // 
-        this.menuItem4.Image = ((System.Drawing.Image)(resources.GetObject("menuItem4.Image")));
-        this.menuItem4.Name = "menuItem4";
-        this.menuItem4.Size = new System.Drawing.Size(181, 22);
-        this.menuItem4.Text = "Original size";
-        this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+        this.menuItemOriginalSize.Image = ((System.Drawing.Image)(resources.GetObject("menuItem4.Image")));
+        this.menuItemOriginalSize.Name = "menuItem4";
+        this.menuItemOriginalSize.Size = new System.Drawing.Size(181, 22);
+        this.menuItemOriginalSize.Text = "Original size";
+        this.menuItemOriginalSize.Click += new System.EventHandler(this.menuItemOriginalSize_Click);
         // 
         // menuSeparator2
         // 
         this.menuSeparator2.Name = "menuSeparator2";
         this.menuSeparator2.Size = new System.Drawing.Size(178, 6);
         // 
-        // menuItem5
+        // menuItemClose
         // 
-        this.menuItem5.Image = ((System.Drawing.Image)(resources.GetObject("menuItem5.Image")));
-        this.menuItem5.Name = "menuItem5";
-        this.menuItem5.Size = new System.Drawing.Size(181, 22);
-        this.menuItem5.Text = "Close";
-        this.menuItem5.ToolTipText = "Close the instrument";
-        this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+        this.menuItemClose.Image = ((System.Drawing.Image)(resources.GetObject("menuItem5.Image")));
+        this.menuItemClose.Name = "menuItem5";
+        this.menuItemClose.Size = new System.Drawing.Size(181, 22);
+        this.menuItemClose.Text = "Close";
+        this.menuItemClose.ToolTipText = "Close the instrument";
+        this.menuItemClose.Click += new System.EventHandler(this.menuItemClose_Click);
         // 
         // timerDataRead
         // 
-        this.timerDataRead.Tick += new System.EventHandler(this.timer1_Tick);
+        this.timerDataRead.Tick += new System.EventHandler(this.timerDataRead_Tick);
         // 
         // timerAdjustValues
         // 

@@ -58,7 +58,7 @@ public class RpmGaugeTests
     {
         EngineData.data = values;
         EngineData.write();
-        Ui.Call(gauge, "timer1_Tick", null, EventArgs.Empty);
+        Ui.Call(gauge, "timerDataRead_Tick", null, EventArgs.Empty);
         for (int i = 0; i < easingTicks; i++)
         {
             Ui.Call(gauge, "timerAdjustValues_Tick", null, EventArgs.Empty);
@@ -246,7 +246,7 @@ public class RpmGaugeTests
     /// <summary>Opens the Settings menu's dialog, lets <paramref name="use"/> work in it while it is shown.</summary>
     private static void WithSettingsDialog(Gauge gauge, Action<Form> use)
     {
-        Ui.WhileModal<RpmGauge::InstrumentSettingsForm>(() => Ui.Call(gauge, "menuItem1_Click_1", null, EventArgs.Empty), use);
+        Ui.WhileModal<RpmGauge::InstrumentSettingsForm>(() => Ui.Call(gauge, "menuItemSettings_Click", null, EventArgs.Empty), use);
     }
 
     /// <summary>The dialog saves its 20 keys under its own (hidden) section and shows them again.</summary>
@@ -282,25 +282,25 @@ public class RpmGaugeTests
         using (gauge)
         {
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(gauge, "contextMenuStrip");
-            Ui.Menu(gauge, "menuItem1");
+            Ui.Menu(gauge, "menuItemLock");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Position", "locked"));
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
-            Assert.False(Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").Enabled);
+            Assert.False(Ui.Field<ToolStripMenuItem>(gauge, "menuItemOriginalSize").Enabled);
             menu.Close();
             Ui.Call(gauge, "MainForm_MouseWheel", Widget(gauge), new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Menu(gauge, "menuItem1");
+            Ui.Menu(gauge, "menuItemLock");
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
-            Assert.True(Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").Enabled);
+            Assert.True(Ui.Field<ToolStripMenuItem>(gauge, "menuItemOriginalSize").Enabled);
             menu.Close();
             Ui.Call(gauge, "MainForm_KeyDown", Widget(gauge), new KeyEventArgs(Keys.Add));
-            Ui.Menu(gauge, "menuItem4");
+            Ui.Menu(gauge, "menuItemOriginalSize");
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Menu(gauge, "menuItem5");
+            Ui.Menu(gauge, "menuItemClose");
             Assert.True(gauge.IsDisposed);
         }
     }
