@@ -32,19 +32,19 @@ public sealed class MainForm : Form
     Boolean FlashLow = false;
     double ScaleZoom = 1.00f;
 
-    double Yellow1LowerValue = 0;
-    double Yellow1UpperValue = 0;
+    double Mark1BandLow = 0;
+    double YellowBandLow = 0;
 
     Boolean flashing = false;
 
-    double Yellow2LowerValue = 0;
-    double Yellow2UpperValue = 0;
+    double YellowBandHigh = 0;
+    double Mark1BandHigh = 0;
 
-    double Red1LowerValue = 0;
-    double Red1UpperValue = 0;
+    double Mark2BandLow = 0;
+    double RedBandLow = 0;
     
-    double Red2LowerValue = 0;
-    double Red2UpperValue = 0;
+    double RedBandHigh = 0;
+    double Mark2BandHigh = 0;
 
     string engine = "1";
     string parameter = "RPM";
@@ -315,45 +315,45 @@ public sealed class MainForm : Form
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart) != null)
         {
             YellowArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
-            Yellow1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
+            YellowBandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
         }
         else
         {
             YellowArcStart = 2400;
-            Yellow1UpperValue = 2400;
+            YellowBandLow = 2400;
         }
         double YellowArcEnd;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd) != null)
         {
             YellowArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
-            Yellow2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
+            YellowBandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
         }
         else
         {
             YellowArcEnd = 2700;
-            Yellow2LowerValue = 2700;
+            YellowBandHigh = 2700;
         }
         double RedArcStart;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart) != null)
         {
             RedArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
-            Red1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
+            RedBandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
         }
         else
         {
             RedArcStart = 0;
-            Red1UpperValue = 0;
+            RedBandLow = 0;
         }
         double RedArcEnd;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd) != null)
         {
             RedArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
-            Red2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
+            RedBandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
         }
         else
         {
             RedArcEnd = 0;
-            Red2LowerValue = 0;
+            RedBandHigh = 0;
         }
 
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strDualRedArcStart) != null)
@@ -381,49 +381,49 @@ public sealed class MainForm : Form
             // Otherwise it becomes value - 3 to value, so 2700 gives 2697 to 2700.
             if (Double.Parse(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) < 3)
             {
-                Yellow1LowerValue = 0;
-                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) + 3;
+                Mark1BandLow = 0;
+                Mark1BandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) + 3;
             }
             else
             {
-                Yellow1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) - 3;
-                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
+                Mark1BandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) - 3;
+                Mark1BandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
             }
             OffsetFromRedArc = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
         }
         else
         {
-            Yellow1LowerValue = 2000;
+            Mark1BandLow = 2000;
             OffsetFromRedArc = 2000;
-            Yellow2UpperValue = 0;
+            Mark1BandHigh = 0;
         }
 
         double OffsetFromRedValue;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue) != null)
         {
-            Red1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
-            Red2UpperValue = Red1LowerValue + 3;
+            Mark2BandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
+            Mark2BandHigh = Mark2BandLow + 3;
             OffsetFromRedValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
         }
         else
         {
-            Red1LowerValue = 2700;
+            Mark2BandLow = 2700;
             OffsetFromRedValue = 2700;
-            Red2UpperValue = 3500;
+            Mark2BandHigh = 3500;
         }
 
         // With FlashLow, the band is stretched down to zero. For 2700 the band becomes 0 to 2697.
         // This must run after the band above is computed, because it reuses its lower edge.
         if (OffsetFromRedArc > 0 && FlashLow)
         {
-            Yellow2UpperValue = Yellow1LowerValue;
-            Yellow1LowerValue = 0;
+            Mark1BandHigh = Mark1BandLow;
+            Mark1BandLow = 0;
         }
         // With flashing, the band for the second mark extends up to the scale maximum. For
         // example, 2700 to 3500 instead of 2700 to 2703.
         if (OffsetFromRedValue > 0 && flashing)
         {
-            Red2UpperValue = maximum;
+            Mark2BandHigh = maximum;
         }
         // Maps a scale value to degrees over a 220-degree dial whose zero sits at 140 degrees.
         // With maximum 3500, a value of 2000 starts at 220 * 2000 / 3500 + 140 ≈ 265.7 degrees. A
@@ -447,8 +447,8 @@ public sealed class MainForm : Form
         }
         else
         {
-            Yellow2UpperValue = 0;
-            Yellow1LowerValue = 0;
+            Mark1BandHigh = 0;
+            Mark1BandLow = 0;
             arcMark1.Visible = false;
         }
 
@@ -460,8 +460,8 @@ public sealed class MainForm : Form
         }
         else
         {
-            Red2UpperValue = 0;
-            Red1LowerValue = 0;
+            Mark2BandHigh = 0;
+            Mark2BandLow = 0;
             arcMark2.Visible = false;
         }
 
@@ -599,13 +599,13 @@ public sealed class MainForm : Form
         // The mark bands are tested first, so a value inside both a mark band and an arc band
         // shows the mark state. A band only counts when its upper bound exceeds its lower bound,
         // so a band zeroed in initSettings (0 to 0) never matches.
-        if ((Yellow2UpperValue > Yellow1LowerValue && (value >= Yellow1LowerValue) && (value <= Yellow2UpperValue)) || (Red2UpperValue > Red1LowerValue && (value >= Red1LowerValue) && (value <= Red2UpperValue)))
+        if ((Mark1BandHigh > Mark1BandLow && (value >= Mark1BandLow) && (value <= Mark1BandHigh)) || (Mark2BandHigh > Mark2BandLow && (value >= Mark2BandLow) && (value <= Mark2BandHigh)))
         {
             rectLedGreen.Visible = true;
             rectLedAmber.Visible = false;
             textDisplay.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Red);
         }
-        else if ((Yellow2LowerValue > Yellow1UpperValue && (value >= Yellow1UpperValue) && (value <= Yellow2LowerValue)) || (Red2LowerValue > Red1UpperValue && (value >= Red1UpperValue) && (value <= Red2LowerValue)))
+        else if ((YellowBandHigh > YellowBandLow && (value >= YellowBandLow) && (value <= YellowBandHigh)) || (RedBandHigh > RedBandLow && (value >= RedBandLow) && (value <= RedBandHigh)))
         {
             rectLedAmber.Visible = true;
             rectLedGreen.Visible = false;
