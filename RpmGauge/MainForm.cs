@@ -120,7 +120,7 @@ public sealed class MainForm : Form
         indicatorWidget_DualRedLine.Visible = false;
     }
 
-    private void beginPosition(double factor)
+    private void applyScale(double factor)
     {
         // The 164 x 144 base size matches the designer size, so a factor of 1 restores the
         // original layout. For example, a factor of 1.5 gives 246 x 216.
@@ -137,7 +137,7 @@ public sealed class MainForm : Form
             // as the + and - keys. Each step is saved immediately.
             double value = e.Delta / 1000.0 / 16;
             ScaleZoom += value;
-            beginPosition(ScaleZoom);
+            applyScale(ScaleZoom);
             this.saveINI();
         }
     }
@@ -155,7 +155,7 @@ public sealed class MainForm : Form
 
         // Any other key adds 0, but it still re-applies the size and rewrites the settings file.
         ScaleZoom += value;
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
         this.saveINI();
     }
 
@@ -218,7 +218,7 @@ public sealed class MainForm : Form
         }
         // The size is applied even when no position is stored, so a first run still uses the
         // current ScaleZoom.
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
     }
 
     private void initSettings()
@@ -565,7 +565,7 @@ public sealed class MainForm : Form
         saveINI();
     }
 
-    private String intToString(Double value)
+    private String doubleToString(Double value)
     {
         return value.ToString();
     }
@@ -586,7 +586,7 @@ public sealed class MainForm : Form
         // The reset size is not saved here. It is persisted by the next wheel or key resize or
         // when the form loses focus.
         ScaleZoom = 1;
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
     }
 
     private void menuItemClose_Click(object sender, EventArgs e)
