@@ -224,20 +224,20 @@ public sealed class MainForm : Form
     private void initSettings()
     {
 
-        PerpetuumSoft.Instrumentation.Model.Scale indicatorScale = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Scale") as PerpetuumSoft.Instrumentation.Model.Scale;
+        PerpetuumSoft.Instrumentation.Model.Scale indicatorScale = indicatorWidget_DualRedLine.Instrument.GetObject("Scale") as PerpetuumSoft.Instrumentation.Model.Scale;
 
-        PerpetuumSoft.Instrumentation.Model.RingSector arcGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcGreen") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcYellow = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcYellow") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcRed = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcRed") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcGreen = indicatorWidget_DualRedLine.Instrument.GetObject("ArcGreen") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcYellow = indicatorWidget_DualRedLine.Instrument.GetObject("ArcYellow") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcRed = indicatorWidget_DualRedLine.Instrument.GetObject("ArcRed") as PerpetuumSoft.Instrumentation.Model.RingSector;
 
-        PerpetuumSoft.Instrumentation.Model.RingSector arcMark1 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue1") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcMark2 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue2") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark1 = indicatorWidget_DualRedLine.Instrument.GetObject("RedValue1") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark2 = indicatorWidget_DualRedLine.Instrument.GetObject("RedValue2") as PerpetuumSoft.Instrumentation.Model.RingSector;
 
-        PerpetuumSoft.Instrumentation.Model.Label txtUnits = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Units") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label txtUnits = indicatorWidget_DualRedLine.Instrument.GetObject("Units") as PerpetuumSoft.Instrumentation.Model.Label;
 
-        PerpetuumSoft.Instrumentation.Model.Ticks ticks = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Ticks") as PerpetuumSoft.Instrumentation.Model.Ticks;
+        PerpetuumSoft.Instrumentation.Model.Ticks ticks = indicatorWidget_DualRedLine.Instrument.GetObject("Ticks") as PerpetuumSoft.Instrumentation.Model.Ticks;
 
-        PerpetuumSoft.Instrumentation.Model.ScaleLabels labels = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ScaleLabels") as PerpetuumSoft.Instrumentation.Model.ScaleLabels;
+        PerpetuumSoft.Instrumentation.Model.ScaleLabels labels = indicatorWidget_DualRedLine.Instrument.GetObject("ScaleLabels") as PerpetuumSoft.Instrumentation.Model.ScaleLabels;
 
 
         // Configure from settings
@@ -271,27 +271,27 @@ public sealed class MainForm : Form
 
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep) != null)
         {
-            (ticks.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep));
+            ticks.Step = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep));
         }
         else
         {
-            (ticks.Step) = 1000;
+            ticks.Step = 1000;
         }
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv) != null)
         {
-            (ticks.SubDivisions) = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv));
+            ticks.SubDivisions = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv));
         }
         else
         {
-            (ticks.SubDivisions) = 10;
+            ticks.SubDivisions = 10;
         }
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep) != null)
         {
-            (labels.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep));
+            labels.Step = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep));
         }
         else
         {
-            (labels.Step) = 1000;
+            labels.Step = 1000;
         }
         double GreenArcStart;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcStart) != null)
@@ -505,10 +505,10 @@ public sealed class MainForm : Form
     private void MainForm_Load(object sender, EventArgs e)
     {
 
-        sliderIndicatorValue = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("indValue") as PerpetuumSoft.Instrumentation.Model.Slider;
-        rectLedGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Green") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        rectLedAmber = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Amber") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        textDisplay = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Display") as PerpetuumSoft.Instrumentation.Model.Label;
+        sliderIndicatorValue = indicatorWidget_DualRedLine.Instrument.GetObject("indValue") as PerpetuumSoft.Instrumentation.Model.Slider;
+        rectLedGreen = indicatorWidget_DualRedLine.Instrument.GetObject("LED_Green") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        rectLedAmber = indicatorWidget_DualRedLine.Instrument.GetObject("LED_Amber") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        textDisplay = indicatorWidget_DualRedLine.Instrument.GetObject("Display") as PerpetuumSoft.Instrumentation.Model.Label;
 
         // The order matters. initSettings needs the model objects looked up above, readINI then
         // applies the position and scale, and the timers start only after shared memory is opened.
