@@ -15,7 +15,7 @@ using Utility;
 using Xunit;
 using Gauge = RpmGauge::MainForm;
 
-/// <summary>006 RPM gauge (started by 014's Program) and 014's SettingsForm, driven as a user would.</summary>
+/// <summary>The RPM gauge (started by its Program) and its SettingsForm, driven as a user would.</summary>
 public class RpmGaugeTests
 {
     /// <summary>
@@ -274,7 +274,7 @@ public class RpmGaugeTests
         }
     }
 
-    /// <summary>Lock is saved, stops wheel zoom and (the mended popup) disables Original size; Close closes.</summary>
+    /// <summary>Lock is saved, stops wheel zoom and disables Original size in the opening menu; Close closes.</summary>
     [Fact]
     public void MenuLockOriginalSizeAndClose()
     {
@@ -354,11 +354,11 @@ public class RpmGaugeTests
     }
 
     /// <summary>
-    /// 014's dialog, as the example opens it: shows the defaults; OK writes its 12 keys; opening
+    /// The setup dialog, as the example opens it: shows the defaults; OK writes its 12 keys; opening
     /// again shows what was saved; Cancel leaves the file as it was.
     /// </summary>
     [Fact]
-    public void SetupDialogOf014LoadsSavesAndCancels()
+    public void SetupDialogLoadsSavesAndCancels()
     {
         string ini = Ui.NewIni();
         using (Form dialog = Ui.Open(new RpmGauge::SettingsForm()))
