@@ -22,7 +22,7 @@ public sealed class MainForm : Form
 
     public string[] commandLineArgs = Environment.GetCommandLineArgs();
 
-    bool unLocked = false;
+    bool locked = false;
 
     PerpetuumSoft.Instrumentation.Model.Slider sliderIndicatorValue;
     PerpetuumSoft.Instrumentation.Model.Rectangle rectLedGreen;
@@ -32,19 +32,19 @@ public sealed class MainForm : Form
     Boolean FlashLow = false;
     double ScaleZoom = 1.00f;
 
-    double Yellow1LowerValue = 0;
-    double Yellow1UpperValue = 0;
+    double Mark1BandLow = 0;
+    double YellowBandLow = 0;
 
     Boolean flashing = false;
 
-    double Yellow2LowerValue = 0;
-    double Yellow2UpperValue = 0;
+    double YellowBandHigh = 0;
+    double Mark1BandHigh = 0;
 
-    double Red1LowerValue = 0;
-    double Red1UpperValue = 0;
+    double Mark2BandLow = 0;
+    double RedBandLow = 0;
     
-    double Red2LowerValue = 0;
-    double Red2UpperValue = 0;
+    double RedBandHigh = 0;
+    double Mark2BandHigh = 0;
 
     string engine = "1";
     string parameter = "RPM";
@@ -64,11 +64,11 @@ public sealed class MainForm : Form
     private System.Windows.Forms.Timer timerAdjustValues;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
     private System.Windows.Forms.ToolStripMenuItem menuItemSettings;
-    private System.Windows.Forms.ToolStripMenuItem menuItem1;
+    private System.Windows.Forms.ToolStripMenuItem menuItemLock;
     private System.Windows.Forms.ToolStripSeparator menuSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem menuItem4;
+    private System.Windows.Forms.ToolStripMenuItem menuItemOriginalSize;
     private System.Windows.Forms.ToolStripSeparator menuSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem menuItem5;
+    private System.Windows.Forms.ToolStripMenuItem menuItemClose;
     
     // Constructor
     public MainForm()
@@ -85,7 +85,7 @@ public sealed class MainForm : Form
 
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + @"\" + InstrumentSettings.panelName + @"_Gauge_" + InstrumentSettings.instrumentNumber + ".ini";
 
-            menuItem5.Visible = false;
+            menuItemClose.Visible = false;
             menuSeparator2.Visible = false;
 
             if (InstrumentSettings.lockInstrument)
@@ -120,7 +120,7 @@ public sealed class MainForm : Form
         indicatorWidget_DualRedLine.Visible = false;
     }
 
-    private void beginPosition(double factor)
+    private void applyScale(double factor)
     {
         // The 164 x 144 base size matches the designer size, so a factor of 1 restores the
         // original layout. For example, a factor of 1.5 gives 246 x 216.
@@ -131,20 +131,20 @@ public sealed class MainForm : Form
 
     private void MainForm_MouseWheel(object sender, MouseEventArgs e)
     {
-        if (!unLocked)
+        if (!locked)
         {
             // One standard wheel notch (delta 120) gives 120 / 1000 / 16 = 0.0075, the same step
             // as the + and - keys. Each step is saved immediately.
             double value = e.Delta / 1000.0 / 16;
             ScaleZoom += value;
-            beginPosition(ScaleZoom);
+            applyScale(ScaleZoom);
             this.saveINI();
         }
     }
 
     private void MainForm_KeyDown(object sender, KeyEventArgs e)
     {
-        if (unLocked)
+        if (locked)
             return;
         double value = 0;
 
@@ -155,7 +155,7 @@ public sealed class MainForm : Form
 
         // Any other key adds 0, but it still re-applies the size and rewrites the settings file.
         ScaleZoom += value;
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
         this.saveINI();
     }
 
@@ -173,7 +173,7 @@ public sealed class MainForm : Form
         IniFiles.WriteInstrumentIni("Position", "screen", screenNumber.ToString());
         IniFiles.WriteInstrumentIni("Position", "Left", left.ToString());
         IniFiles.WriteInstrumentIni("Position", "Top", top.ToString());
-        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItemLock.Checked.ToString());
         IniFiles.WriteInstrumentIni("settings", "scale", ScaleZoom.ToString());
     }
 
@@ -204,13 +204,13 @@ public sealed class MainForm : Form
             {
                 // The instrument-wide lock from the command line forces the locked state even when
                 // the file says unlocked.
-                unLocked = Boolean.Parse(IniFiles.ReadInstrumentIni("Position", "locked")) || InstrumentSettings.lockInstrument;
+                locked = Boolean.Parse(IniFiles.ReadInstrumentIni("Position", "locked")) || InstrumentSettings.lockInstrument;
             }
             else
             {
-                unLocked = false;
+                locked = false;
             }
-            menuItem1.Checked = unLocked;
+            menuItemLock.Checked = locked;
             if (IniFiles.ReadInstrumentIni("settings", "scale") != null)
             {
                 ScaleZoom = Double.Parse(IniFiles.ReadInstrumentIni("settings", "scale"));
@@ -218,26 +218,26 @@ public sealed class MainForm : Form
         }
         // The size is applied even when no position is stored, so a first run still uses the
         // current ScaleZoom.
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
     }
 
     private void initSettings()
     {
 
-        PerpetuumSoft.Instrumentation.Model.Scale indicatorScale = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Scale") as PerpetuumSoft.Instrumentation.Model.Scale;
+        PerpetuumSoft.Instrumentation.Model.Scale indicatorScale = indicatorWidget_DualRedLine.Instrument.GetObject("Scale") as PerpetuumSoft.Instrumentation.Model.Scale;
 
-        PerpetuumSoft.Instrumentation.Model.RingSector arcGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcGreen") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcYellow = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcYellow") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcRed = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ArcRed") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcGreen = indicatorWidget_DualRedLine.Instrument.GetObject("ArcGreen") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcYellow = indicatorWidget_DualRedLine.Instrument.GetObject("ArcYellow") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcRed = indicatorWidget_DualRedLine.Instrument.GetObject("ArcRed") as PerpetuumSoft.Instrumentation.Model.RingSector;
 
-        PerpetuumSoft.Instrumentation.Model.RingSector arcMark1 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue1") as PerpetuumSoft.Instrumentation.Model.RingSector;
-        PerpetuumSoft.Instrumentation.Model.RingSector arcMark2 = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("RedValue2") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark1 = indicatorWidget_DualRedLine.Instrument.GetObject("RedValue1") as PerpetuumSoft.Instrumentation.Model.RingSector;
+        PerpetuumSoft.Instrumentation.Model.RingSector arcMark2 = indicatorWidget_DualRedLine.Instrument.GetObject("RedValue2") as PerpetuumSoft.Instrumentation.Model.RingSector;
 
-        PerpetuumSoft.Instrumentation.Model.Label txtUnits = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Units") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label txtUnits = indicatorWidget_DualRedLine.Instrument.GetObject("Units") as PerpetuumSoft.Instrumentation.Model.Label;
 
-        PerpetuumSoft.Instrumentation.Model.Ticks ticks = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Ticks") as PerpetuumSoft.Instrumentation.Model.Ticks;
+        PerpetuumSoft.Instrumentation.Model.Ticks ticks = indicatorWidget_DualRedLine.Instrument.GetObject("Ticks") as PerpetuumSoft.Instrumentation.Model.Ticks;
 
-        PerpetuumSoft.Instrumentation.Model.ScaleLabels labels = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("ScaleLabels") as PerpetuumSoft.Instrumentation.Model.ScaleLabels;
+        PerpetuumSoft.Instrumentation.Model.ScaleLabels labels = indicatorWidget_DualRedLine.Instrument.GetObject("ScaleLabels") as PerpetuumSoft.Instrumentation.Model.ScaleLabels;
 
 
         // Configure from settings
@@ -271,27 +271,27 @@ public sealed class MainForm : Form
 
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep) != null)
         {
-            (ticks.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep));
+            ticks.Step = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorStep));
         }
         else
         {
-            (ticks.Step) = 1000;
+            ticks.Step = 1000;
         }
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv) != null)
         {
-            (ticks.SubDivisions) = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv));
+            ticks.SubDivisions = Convert.ToInt32(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMinorDiv));
         }
         else
         {
-            (ticks.SubDivisions) = 10;
+            ticks.SubDivisions = 10;
         }
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep) != null)
         {
-            (labels.Step) = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep));
+            labels.Step = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strMajorStep));
         }
         else
         {
-            (labels.Step) = 1000;
+            labels.Step = 1000;
         }
         double GreenArcStart;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strGreenArcStart) != null)
@@ -315,45 +315,45 @@ public sealed class MainForm : Form
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart) != null)
         {
             YellowArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
-            Yellow1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
+            YellowBandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcStart));
         }
         else
         {
             YellowArcStart = 2400;
-            Yellow1UpperValue = 2400;
+            YellowBandLow = 2400;
         }
         double YellowArcEnd;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd) != null)
         {
             YellowArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
-            Yellow2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
+            YellowBandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strYellowArcEnd));
         }
         else
         {
             YellowArcEnd = 2700;
-            Yellow2LowerValue = 2700;
+            YellowBandHigh = 2700;
         }
         double RedArcStart;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart) != null)
         {
             RedArcStart = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
-            Red1UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
+            RedBandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcStart));
         }
         else
         {
             RedArcStart = 0;
-            Red1UpperValue = 0;
+            RedBandLow = 0;
         }
         double RedArcEnd;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd) != null)
         {
             RedArcEnd = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
-            Red2LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
+            RedBandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strRedArcEnd));
         }
         else
         {
             RedArcEnd = 0;
-            Red2LowerValue = 0;
+            RedBandHigh = 0;
         }
 
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strDualRedArcStart) != null)
@@ -381,49 +381,49 @@ public sealed class MainForm : Form
             // Otherwise it becomes value - 3 to value, so 2700 gives 2697 to 2700.
             if (Double.Parse(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) < 3)
             {
-                Yellow1LowerValue = 0;
-                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) + 3;
+                Mark1BandLow = 0;
+                Mark1BandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) + 3;
             }
             else
             {
-                Yellow1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) - 3;
-                Yellow2UpperValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
+                Mark1BandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc)) - 3;
+                Mark1BandHigh = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
             }
             OffsetFromRedArc = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedArc));
         }
         else
         {
-            Yellow1LowerValue = 2000;
+            Mark1BandLow = 2000;
             OffsetFromRedArc = 2000;
-            Yellow2UpperValue = 0;
+            Mark1BandHigh = 0;
         }
 
         double OffsetFromRedValue;
         if (IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue) != null)
         {
-            Red1LowerValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
-            Red2UpperValue = Red1LowerValue + 3;
+            Mark2BandLow = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
+            Mark2BandHigh = Mark2BandLow + 3;
             OffsetFromRedValue = Convert.ToDouble(IniFiles.ReadInstrumentIni(InstrumentSettings.strMeterSettings, InstrumentSettings.strOffsetFromRedValue));
         }
         else
         {
-            Red1LowerValue = 2700;
+            Mark2BandLow = 2700;
             OffsetFromRedValue = 2700;
-            Red2UpperValue = 3500;
+            Mark2BandHigh = 3500;
         }
 
         // With FlashLow, the band is stretched down to zero. For 2700 the band becomes 0 to 2697.
         // This must run after the band above is computed, because it reuses its lower edge.
         if (OffsetFromRedArc > 0 && FlashLow)
         {
-            Yellow2UpperValue = Yellow1LowerValue;
-            Yellow1LowerValue = 0;
+            Mark1BandHigh = Mark1BandLow;
+            Mark1BandLow = 0;
         }
         // With flashing, the band for the second mark extends up to the scale maximum. For
         // example, 2700 to 3500 instead of 2700 to 2703.
         if (OffsetFromRedValue > 0 && flashing)
         {
-            Red2UpperValue = maximum;
+            Mark2BandHigh = maximum;
         }
         // Maps a scale value to degrees over a 220-degree dial whose zero sits at 140 degrees.
         // With maximum 3500, a value of 2000 starts at 220 * 2000 / 3500 + 140 ≈ 265.7 degrees. A
@@ -447,8 +447,8 @@ public sealed class MainForm : Form
         }
         else
         {
-            Yellow2UpperValue = 0;
-            Yellow1LowerValue = 0;
+            Mark1BandHigh = 0;
+            Mark1BandLow = 0;
             arcMark1.Visible = false;
         }
 
@@ -460,8 +460,8 @@ public sealed class MainForm : Form
         }
         else
         {
-            Red2UpperValue = 0;
-            Red1LowerValue = 0;
+            Mark2BandHigh = 0;
+            Mark2BandLow = 0;
             arcMark2.Visible = false;
         }
 
@@ -505,10 +505,10 @@ public sealed class MainForm : Form
     private void MainForm_Load(object sender, EventArgs e)
     {
 
-        sliderIndicatorValue = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("indValue") as PerpetuumSoft.Instrumentation.Model.Slider;
-        rectLedGreen = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Green") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        rectLedAmber = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("LED_Amber") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        textDisplay = ((Element)indicatorWidget_DualRedLine.Instrument).GetObject("Display") as PerpetuumSoft.Instrumentation.Model.Label;
+        sliderIndicatorValue = indicatorWidget_DualRedLine.Instrument.GetObject("indValue") as PerpetuumSoft.Instrumentation.Model.Slider;
+        rectLedGreen = indicatorWidget_DualRedLine.Instrument.GetObject("LED_Green") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        rectLedAmber = indicatorWidget_DualRedLine.Instrument.GetObject("LED_Amber") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        textDisplay = indicatorWidget_DualRedLine.Instrument.GetObject("Display") as PerpetuumSoft.Instrumentation.Model.Label;
 
         // The order matters. initSettings needs the model objects looked up above, readINI then
         // applies the position and scale, and the timers start only after shared memory is opened.
@@ -519,8 +519,8 @@ public sealed class MainForm : Form
         if (InstrumentSettings.lockInstrument)
         {
             indicatorWidget_DualRedLine.ContextMenuStrip = null;
-            unLocked = true;
-            menuItem1.Checked = unLocked;
+            locked = true;
+            menuItemLock.Checked = locked;
         }
 
         timerAdjustValues.Enabled = true;
@@ -542,9 +542,9 @@ public sealed class MainForm : Form
     {
         if (indicatorWidget_DualRedLine.Visible && e.Button == MouseButtons.Left)
         {
-            // When unLocked is true, which mirrors the checked "Lock position" item, dragging is
+            // When locked is true, which mirrors the checked "Lock position" item, dragging is
             // refused and only the cursor changes.
-            if (unLocked == true)
+            if (locked == true)
             {
                 Cursor.Current = Cursors.No;
                 return;
@@ -565,7 +565,7 @@ public sealed class MainForm : Form
         saveINI();
     }
 
-    private String intToString(Double value)
+    private String doubleToString(Double value)
     {
         return value.ToString();
     }
@@ -575,21 +575,21 @@ public sealed class MainForm : Form
         this.Cursor = Cursors.Default;
     }
 
-    private void menuItem1_Click(object sender, EventArgs e)
+    private void menuItemLock_Click(object sender, EventArgs e)
     {
-        IniFiles.WriteInstrumentIni("Position", "locked", menuItem1.Checked.ToString());
-        unLocked = menuItem1.Checked;
+        IniFiles.WriteInstrumentIni("Position", "locked", menuItemLock.Checked.ToString());
+        locked = menuItemLock.Checked;
     }
 
-    private void menuItem4_Click(object sender, EventArgs e)
+    private void menuItemOriginalSize_Click(object sender, EventArgs e)
     {
         // The reset size is not saved here. It is persisted by the next wheel or key resize or
         // when the form loses focus.
         ScaleZoom = 1;
-        beginPosition(ScaleZoom);
+        applyScale(ScaleZoom);
     }
 
-    private void menuItem5_Click(object sender, EventArgs e)
+    private void menuItemClose_Click(object sender, EventArgs e)
     {
         Close();
     }
@@ -599,13 +599,13 @@ public sealed class MainForm : Form
         // The mark bands are tested first, so a value inside both a mark band and an arc band
         // shows the mark state. A band only counts when its upper bound exceeds its lower bound,
         // so a band zeroed in initSettings (0 to 0) never matches.
-        if ((Yellow2UpperValue > Yellow1LowerValue && (value >= Yellow1LowerValue) && (value <= Yellow2UpperValue)) || (Red2UpperValue > Red1LowerValue && (value >= Red1LowerValue) && (value <= Red2UpperValue)))
+        if ((Mark1BandHigh > Mark1BandLow && (value >= Mark1BandLow) && (value <= Mark1BandHigh)) || (Mark2BandHigh > Mark2BandLow && (value >= Mark2BandLow) && (value <= Mark2BandHigh)))
         {
             rectLedGreen.Visible = true;
             rectLedAmber.Visible = false;
             textDisplay.Fill = new PerpetuumSoft.Framework.Drawing.SolidFill(Color.Red);
         }
-        else if ((Yellow2LowerValue > Yellow1UpperValue && (value >= Yellow1UpperValue) && (value <= Yellow2LowerValue)) || (Red2LowerValue > Red1UpperValue && (value >= Red1UpperValue) && (value <= Red2LowerValue)))
+        else if ((YellowBandHigh > YellowBandLow && (value >= YellowBandLow) && (value <= YellowBandHigh)) || (RedBandHigh > RedBandLow && (value >= RedBandLow) && (value <= RedBandHigh)))
         {
             rectLedAmber.Visible = true;
             rectLedGreen.Visible = false;
@@ -620,7 +620,7 @@ public sealed class MainForm : Form
 
     }
 
-    private void timer1_Tick(object sender, EventArgs e)
+    private void timerDataRead_Tick(object sender, EventArgs e)
     {
         try
         {
@@ -709,13 +709,13 @@ public sealed class MainForm : Form
         }
     }
 
-    private void menuItem3_Popup(object sender, EventArgs e)
+    private void contextMenuStrip_Opening(object sender, EventArgs e)
     {
         // Resetting to the original size is blocked while the position is locked.
-        menuItem4.Enabled = !menuItem1.Checked;
+        menuItemOriginalSize.Enabled = !menuItemLock.Checked;
     }
 
-    private void menuItem1_Click_1(object sender, EventArgs e)
+    private void menuItemSettings_Click(object sender, EventArgs e)
     {
         InstrumentSettingsForm frmDialogue = new InstrumentSettingsForm();
         frmDialogue.ShowDialog();
@@ -743,11 +743,11 @@ public sealed class MainForm : Form
         this.indicatorWidget_DualRedLine = new PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget();
         this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.menuItemSettings = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemLock = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemOriginalSize = new System.Windows.Forms.ToolStripMenuItem();
         this.menuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemClose = new System.Windows.Forms.ToolStripMenuItem();
         this.timerDataRead = new System.Windows.Forms.Timer(this.components);
         this.timerAdjustValues = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip.SuspendLayout();
@@ -775,14 +775,14 @@ public sealed class MainForm : Form
         this.contextMenuStrip.Font = new System.Drawing.Font("Segoe UI", 9F);
         this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.menuItemSettings,
-        this.menuItem1,
+        this.menuItemLock,
         this.menuSeparator1,
-        this.menuItem4,
+        this.menuItemOriginalSize,
         this.menuSeparator2,
-        this.menuItem5});
+        this.menuItemClose});
         this.contextMenuStrip.Name = "contextMenuStrip";
         this.contextMenuStrip.Size = new System.Drawing.Size(182, 104);
-        this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.menuItem3_Popup);
+        this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
         // 
         // menuItemSettings
         // 
@@ -791,49 +791,49 @@ public sealed class MainForm : Form
         this.menuItemSettings.Size = new System.Drawing.Size(181, 22);
         this.menuItemSettings.Text = "Settings";
         this.menuItemSettings.ToolTipText = "Change the instrument settings";
-        this.menuItemSettings.Click += new System.EventHandler(this.menuItem1_Click_1);
+        this.menuItemSettings.Click += new System.EventHandler(this.menuItemSettings_Click);
         // 
-        // menuItem1
+        // menuItemLock
         // 
-        this.menuItem1.CheckOnClick = true;
-        this.menuItem1.Image = ((System.Drawing.Image)(resources.GetObject("menuItem1.Image")));
-        this.menuItem1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        this.menuItem1.Name = "menuItem1";
-        this.menuItem1.Size = new System.Drawing.Size(181, 22);
-        this.menuItem1.Text = "Lock position";
-        this.menuItem1.ToolTipText = "Lock the instrument in place";
-        this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+        this.menuItemLock.CheckOnClick = true;
+        this.menuItemLock.Image = ((System.Drawing.Image)(resources.GetObject("menuItem1.Image")));
+        this.menuItemLock.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.menuItemLock.Name = "menuItem1";
+        this.menuItemLock.Size = new System.Drawing.Size(181, 22);
+        this.menuItemLock.Text = "Lock position";
+        this.menuItemLock.ToolTipText = "Lock the instrument in place";
+        this.menuItemLock.Click += new System.EventHandler(this.menuItemLock_Click);
         // 
         // menuSeparator1
         // 
         this.menuSeparator1.Name = "menuSeparator1";
         this.menuSeparator1.Size = new System.Drawing.Size(178, 6);
         // 
-        // menuItem4
+        // menuItemOriginalSize
         // 
-        this.menuItem4.Image = ((System.Drawing.Image)(resources.GetObject("menuItem4.Image")));
-        this.menuItem4.Name = "menuItem4";
-        this.menuItem4.Size = new System.Drawing.Size(181, 22);
-        this.menuItem4.Text = "Original size";
-        this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+        this.menuItemOriginalSize.Image = ((System.Drawing.Image)(resources.GetObject("menuItem4.Image")));
+        this.menuItemOriginalSize.Name = "menuItem4";
+        this.menuItemOriginalSize.Size = new System.Drawing.Size(181, 22);
+        this.menuItemOriginalSize.Text = "Original size";
+        this.menuItemOriginalSize.Click += new System.EventHandler(this.menuItemOriginalSize_Click);
         // 
         // menuSeparator2
         // 
         this.menuSeparator2.Name = "menuSeparator2";
         this.menuSeparator2.Size = new System.Drawing.Size(178, 6);
         // 
-        // menuItem5
+        // menuItemClose
         // 
-        this.menuItem5.Image = ((System.Drawing.Image)(resources.GetObject("menuItem5.Image")));
-        this.menuItem5.Name = "menuItem5";
-        this.menuItem5.Size = new System.Drawing.Size(181, 22);
-        this.menuItem5.Text = "Close";
-        this.menuItem5.ToolTipText = "Close the instrument";
-        this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+        this.menuItemClose.Image = ((System.Drawing.Image)(resources.GetObject("menuItem5.Image")));
+        this.menuItemClose.Name = "menuItem5";
+        this.menuItemClose.Size = new System.Drawing.Size(181, 22);
+        this.menuItemClose.Text = "Close";
+        this.menuItemClose.ToolTipText = "Close the instrument";
+        this.menuItemClose.Click += new System.EventHandler(this.menuItemClose_Click);
         // 
         // timerDataRead
         // 
-        this.timerDataRead.Tick += new System.EventHandler(this.timer1_Tick);
+        this.timerDataRead.Tick += new System.EventHandler(this.timerDataRead_Tick);
         // 
         // timerAdjustValues
         // 

@@ -15,7 +15,7 @@ using Utility;
 using Xunit;
 using Gauge = RpmGauge::MainForm;
 
-/// <summary>006 RPM gauge (started by 014's Program) and 014's SettingsForm, driven as a user would.</summary>
+/// <summary>The RPM gauge (started by its Program) and its SettingsForm, driven as a user would.</summary>
 public class RpmGaugeTests
 {
     /// <summary>
@@ -58,7 +58,7 @@ public class RpmGaugeTests
     {
         EngineData.data = values;
         EngineData.write();
-        Ui.Call(gauge, "timer1_Tick", null, EventArgs.Empty);
+        Ui.Call(gauge, "timerDataRead_Tick", null, EventArgs.Empty);
         for (int i = 0; i < easingTicks; i++)
         {
             Ui.Call(gauge, "timerAdjustValues_Tick", null, EventArgs.Empty);
@@ -246,7 +246,7 @@ public class RpmGaugeTests
     /// <summary>Opens the Settings menu's dialog, lets <paramref name="use"/> work in it while it is shown.</summary>
     private static void WithSettingsDialog(Gauge gauge, Action<Form> use)
     {
-        Ui.WhileModal<RpmGauge::InstrumentSettingsForm>(() => Ui.Call(gauge, "menuItem1_Click_1", null, EventArgs.Empty), use);
+        Ui.WhileModal<RpmGauge::InstrumentSettingsForm>(() => Ui.Call(gauge, "menuItemSettings_Click", null, EventArgs.Empty), use);
     }
 
     /// <summary>The dialog saves its 20 keys under its own (hidden) section and shows them again.</summary>
@@ -274,7 +274,7 @@ public class RpmGaugeTests
         }
     }
 
-    /// <summary>Lock is saved, stops wheel zoom and (the mended popup) disables Original size; Close closes.</summary>
+    /// <summary>Lock is saved, stops wheel zoom and disables Original size in the opening menu; Close closes.</summary>
     [Fact]
     public void MenuLockOriginalSizeAndClose()
     {
@@ -282,25 +282,25 @@ public class RpmGaugeTests
         using (gauge)
         {
             ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(gauge, "contextMenuStrip");
-            Ui.Menu(gauge, "menuItem1");
+            Ui.Menu(gauge, "menuItemLock");
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Position", "locked"));
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
-            Assert.False(Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").Enabled);
+            Assert.False(Ui.Field<ToolStripMenuItem>(gauge, "menuItemOriginalSize").Enabled);
             menu.Close();
             Ui.Call(gauge, "MainForm_MouseWheel", Widget(gauge), new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Menu(gauge, "menuItem1");
+            Ui.Menu(gauge, "menuItemLock");
             menu.Show(Widget(gauge), new Point(10, 10));
             Application.DoEvents();
-            Assert.True(Ui.Field<ToolStripMenuItem>(gauge, "menuItem4").Enabled);
+            Assert.True(Ui.Field<ToolStripMenuItem>(gauge, "menuItemOriginalSize").Enabled);
             menu.Close();
             Ui.Call(gauge, "MainForm_KeyDown", Widget(gauge), new KeyEventArgs(Keys.Add));
-            Ui.Menu(gauge, "menuItem4");
+            Ui.Menu(gauge, "menuItemOriginalSize");
             Assert.Equal(new Size(164, 144), gauge.Size);
 
-            Ui.Menu(gauge, "menuItem5");
+            Ui.Menu(gauge, "menuItemClose");
             Assert.True(gauge.IsDisposed);
         }
     }
@@ -354,11 +354,11 @@ public class RpmGaugeTests
     }
 
     /// <summary>
-    /// 014's dialog, as the example opens it: shows the defaults; OK writes its 12 keys; opening
+    /// The setup dialog, as the example opens it: shows the defaults; OK writes its 12 keys; opening
     /// again shows what was saved; Cancel leaves the file as it was.
     /// </summary>
     [Fact]
-    public void SetupDialogOf014LoadsSavesAndCancels()
+    public void SetupDialogLoadsSavesAndCancels()
     {
         string ini = Ui.NewIni();
         using (Form dialog = Ui.Open(new RpmGauge::SettingsForm()))
