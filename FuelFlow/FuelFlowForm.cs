@@ -56,7 +56,7 @@ public sealed class FuelFlowForm : Form
             // The ini path must be set before FuelFlowForm_Load runs configure and readIni,
             // because both read from this file.
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\" + InstrumentSettings.panelName + "Instrument" + InstrumentSettings.instrumentNumber + ".ini";
-            saveToolStripMenuItem.Visible = false;
+            closeToolStripMenuItem.Visible = false;
             toolStripSeparator2.Visible = false;
             if (InstrumentSettings.lockInstrument)
             {
@@ -438,7 +438,7 @@ public sealed class FuelFlowForm : Form
     /// Resetting to the default size does not write the ini. The reset zoom is saved on the next
     /// deactivate or zoom change.
     /// </summary>
-    private void defaultToolStripMenuItem1_Click(object sender, EventArgs e)
+    private void defaultSizeToolStripMenuItem_Click(object sender, EventArgs e)
     {
         fZoom = 1.0;
 
@@ -994,12 +994,12 @@ public sealed class FuelFlowForm : Form
     /// <summary>
     /// Runs when the Lock item's check changes: a locked instrument cannot be reset to the default size.
     /// </summary>
-    private void toolStripShowOld_Click(object sender, EventArgs e)
+    private void lockToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
     {
-        settingsToolStripMenuItem.Enabled = !lockToolStripMenuItem.Checked;
+        defaultSizeToolStripMenuItem.Enabled = !lockToolStripMenuItem.Checked;
     }
 
-    private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+    private void configureToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // The dialog writes its choices to the ini, and configure then applies them. The dialog is
         // disposed before configure runs.
@@ -1019,9 +1019,9 @@ public sealed class FuelFlowForm : Form
     private System.Windows.Forms.ToolStripMenuItem configureToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem lockToolStripMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem defaultSizeToolStripMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
 
     protected override void Dispose(bool disposing)
     {
@@ -1041,9 +1041,9 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.lockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.defaultSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.updateTimer = new System.Windows.Forms.Timer(this.components);
         this.closeTimer = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip1.SuspendLayout();
@@ -1073,9 +1073,9 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem,
         this.lockToolStripMenuItem,
         this.toolStripSeparator1,
-        this.settingsToolStripMenuItem,
+        this.defaultSizeToolStripMenuItem,
         this.toolStripSeparator2,
-        this.saveToolStripMenuItem});
+        this.closeToolStripMenuItem});
         this.contextMenuStrip1.Name = "contextMenuStrip1";
         this.contextMenuStrip1.Size = new System.Drawing.Size(182, 104);
         // 
@@ -1086,7 +1086,7 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
         this.configureToolStripMenuItem.Text = "Configure...";
         this.configureToolStripMenuItem.ToolTipText = "Configure the instrument";
-        this.configureToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+        this.configureToolStripMenuItem.Click += new System.EventHandler(this.configureToolStripMenuItem_Click);
         // 
         // lockToolStripMenuItem
         // 
@@ -1098,34 +1098,34 @@ public sealed class FuelFlowForm : Form
         this.lockToolStripMenuItem.Text = "Lock";
         this.lockToolStripMenuItem.ToolTipText = "Lock the instrument position";
         this.lockToolStripMenuItem.Click += new System.EventHandler(this.lockToolStripMenuItem_Click);
-        this.lockToolStripMenuItem.CheckedChanged += new System.EventHandler(this.toolStripShowOld_Click);
+        this.lockToolStripMenuItem.CheckedChanged += new System.EventHandler(this.lockToolStripMenuItem_CheckedChanged);
         // 
         // toolStripSeparator1
         // 
         this.toolStripSeparator1.Name = "toolStripSeparator1";
         this.toolStripSeparator1.Size = new System.Drawing.Size(178, 6);
         // 
-        // settingsToolStripMenuItem
+        // defaultSizeToolStripMenuItem
         // 
-        this.settingsToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("settingsToolStripMenuItem.Image")));
-        this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-        this.settingsToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
-        this.settingsToolStripMenuItem.Text = "Default Size";
-        this.settingsToolStripMenuItem.Click += new System.EventHandler(this.defaultToolStripMenuItem1_Click);
+        this.defaultSizeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("settingsToolStripMenuItem.Image")));
+        this.defaultSizeToolStripMenuItem.Name = "settingsToolStripMenuItem";
+        this.defaultSizeToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
+        this.defaultSizeToolStripMenuItem.Text = "Default Size";
+        this.defaultSizeToolStripMenuItem.Click += new System.EventHandler(this.defaultSizeToolStripMenuItem_Click);
         // 
         // toolStripSeparator2
         // 
         this.toolStripSeparator2.Name = "toolStripSeparator2";
         this.toolStripSeparator2.Size = new System.Drawing.Size(178, 6);
         // 
-        // saveToolStripMenuItem
+        // closeToolStripMenuItem
         // 
-        this.saveToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("saveToolStripMenuItem.Image")));
-        this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
-        this.saveToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
-        this.saveToolStripMenuItem.Text = "Close";
-        this.saveToolStripMenuItem.ToolTipText = "Close the instrument";
-        this.saveToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+        this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("saveToolStripMenuItem.Image")));
+        this.closeToolStripMenuItem.Name = "saveToolStripMenuItem";
+        this.closeToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
+        this.closeToolStripMenuItem.Text = "Close";
+        this.closeToolStripMenuItem.ToolTipText = "Close the instrument";
+        this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
         // 
         // updateTimer
         // 

@@ -78,7 +78,7 @@ public class FuelFlowTests
             Assert.Equal("Average GPH", ((PerpetuumSoft.Instrumentation.Model.Label)Widget(form).Instrument.GetObject("Value")).Text);
             Assert.True(((Slider)Widget(form).Instrument.GetObject("FuelFlow1")).Visible);
             Assert.False(((Slider)Widget(form).Instrument.GetObject("FuelFlow2")).Visible);
-            Assert.True(Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").Available);
+            Assert.True(Ui.Field<ToolStripMenuItem>(form, "closeToolStripMenuItem").Available);
         });
     }
 
@@ -208,7 +208,7 @@ public class FuelFlowTests
         {
             Wheel(form, 4);
             Assert.NotEqual(new Size(166, 56), form.Size);
-            ToolStripMenuItem defaultSize = Ui.Field<ToolStripMenuItem>(form, "settingsToolStripMenuItem");
+            ToolStripMenuItem defaultSize = Ui.Field<ToolStripMenuItem>(form, "defaultSizeToolStripMenuItem");
             defaultSize.PerformClick();
             Assert.Equal(new Size(166, 56), form.Size);
 
@@ -218,7 +218,7 @@ public class FuelFlowTests
             Wheel(form, 4);
             Assert.Equal(new Size(166, 56), form.Size);
 
-            Ui.Menu(form, "saveToolStripMenuItem");
+            Ui.Menu(form, "closeToolStripMenuItem");
             Assert.True(form.IsDisposed);
         });
     }
