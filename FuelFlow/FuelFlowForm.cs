@@ -376,8 +376,8 @@ public sealed class FuelFlowForm : Form
             lockToolStripMenuItem.Checked = lockScreen;
         }
 
-        closeTimer.Enabled = true;
-        // updateTimer computes new targets at the configured read interval, while closeTimer
+        animationTimer.Enabled = true;
+        // updateTimer computes new targets at the configured read interval, while animationTimer
         // animates toward them every 50 ms. The number of animation steps is the stepping value.
         updateTimer.Interval = InstrumentSettings.valueReadInterval;
         updateTimer.Enabled = true;
@@ -686,7 +686,7 @@ public sealed class FuelFlowForm : Form
 
 
                 // Easing toward the new reading. The gap to the target is split into `steps` equal
-                // increments that closeTimer adds one per 50 ms tick. Example: with the needle at
+                // increments that animationTimer adds one per 50 ms tick. Example: with the needle at
                 // 10, a target of 14 and steps = 4, fuel1Diff is 1.0, and the needle reads 11, 12,
                 // 13, 14 over about 200 ms. A new update tick recomputes the increment from
                 // wherever the needle is at that moment, so a reading that changes mid-ease
@@ -971,10 +971,10 @@ public sealed class FuelFlowForm : Form
     }
 
     /// <summary>
-    /// Despite its name, this timer only advances the needle ease, one increment per tick at 50 ms.
-    /// The ease stops when the step counter reaches zero.
+    /// Advances the needle ease, one increment per tick at 50 ms. The ease stops when the step
+    /// counter reaches zero.
     /// </summary>
-    private void closeTimer_Tick(object sender, EventArgs e)
+    private void animationTimer_Tick(object sender, EventArgs e)
     {
         // slider1 and slider2 are dereferenced here without a null check. A step count above zero
         // is only ever set when the matching option is not "None".
@@ -1014,7 +1014,7 @@ public sealed class FuelFlowForm : Form
     private System.ComponentModel.IContainer components = null;
     private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget indicatorWidget;
     private System.Windows.Forms.Timer updateTimer;
-    private System.Windows.Forms.Timer closeTimer;
+    private System.Windows.Forms.Timer animationTimer;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
     private System.Windows.Forms.ToolStripMenuItem configureToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem lockToolStripMenuItem;
@@ -1045,7 +1045,7 @@ public sealed class FuelFlowForm : Form
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
         this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.updateTimer = new System.Windows.Forms.Timer(this.components);
-        this.closeTimer = new System.Windows.Forms.Timer(this.components);
+        this.animationTimer = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -1131,10 +1131,10 @@ public sealed class FuelFlowForm : Form
         // 
         this.updateTimer.Tick += new System.EventHandler(this.updateTimer_Tick);
         // 
-        // closeTimer
+        // animationTimer
         // 
-        this.closeTimer.Interval = 50;
-        this.closeTimer.Tick += new System.EventHandler(this.closeTimer_Tick);
+        this.animationTimer.Interval = 50;
+        this.animationTimer.Tick += new System.EventHandler(this.animationTimer_Tick);
         // 
         // FuelFlowForm
         // 

@@ -27,7 +27,7 @@ public class FuelFlowTests
             using (FuelFlowForm form = Ui.Open(new FuelFlowForm()))
             {
                 Ui.Field<Timer>(form, "updateTimer").Enabled = false;
-                Ui.Field<Timer>(form, "closeTimer").Enabled = false;
+                Ui.Field<Timer>(form, "animationTimer").Enabled = false;
                 body(form, iniPath);
             }
         });
@@ -54,7 +54,7 @@ public class FuelFlowTests
         Ui.Call(form, "updateTimer_Tick", null, EventArgs.Empty);
         for (int i = 0; i < InstrumentSettings.defaultStepping; i++)
         {
-            Ui.Call(form, "closeTimer_Tick", null, EventArgs.Empty);
+            Ui.Call(form, "animationTimer_Tick", null, EventArgs.Empty);
         }
         return ((Slider)Widget(form).Instrument.GetObject(needle)).Value;
     }
