@@ -105,9 +105,9 @@ public sealed class FuelFlowForm : Form
         {
             // One standard wheel notch (Delta 120) changes the zoom by 120 / 1000 / 16 = 0.0075,
             // the same step as the + and - keys.
-            double y = e.Delta / 1000.0 / (double)16;
+            double zoomChange = e.Delta / 1000.0 / 16;
 
-            fZoom = fZoom + y;
+            fZoom = fZoom + zoomChange;
 
             resizeForm(fZoom);
 
@@ -123,18 +123,18 @@ public sealed class FuelFlowForm : Form
     {
         if (this.lockScreen)
             return;
-        double y = 0.0;
+        double zoomChange = 0.0;
 
         if (e.KeyCode == Keys.Add)
         {
-            y = 0.0075;
+            zoomChange = 0.0075;
         }
         else if (e.KeyCode == Keys.Subtract)
         {
-            y = -0.0075;
+            zoomChange = -0.0075;
         }
 
-        fZoom = fZoom + y;
+        fZoom = fZoom + zoomChange;
 
         resizeForm(fZoom);
 
@@ -459,7 +459,7 @@ public sealed class FuelFlowForm : Form
             double conv;
             double fuelVal;
 
-            bool res;
+            bool isVisible;
 
             MemoryMap.MiscData.read();
 
@@ -953,13 +953,13 @@ public sealed class FuelFlowForm : Form
             // Visibility follows the EFIS state once per update tick. The fuel values above are
             // still computed while the widget is hidden, so the needles already hold current
             // values when it reappears.
-            res = EFISUtils.SetVisible(invert, noEFISSignal, fuelDec, oilDec);
+            isVisible = EFISUtils.SetVisible(invert, noEFISSignal, fuelDec, oilDec);
 
             // The visibility is assigned only when it changes. Without this check, BringToFront
             // would run on every tick and keep pulling the overlay above other windows.
-            if (this.indicatorWidget.Visible != res)
+            if (this.indicatorWidget.Visible != isVisible)
             {
-                this.indicatorWidget.Visible = res;
+                this.indicatorWidget.Visible = isVisible;
                 if (this.indicatorWidget.Visible)
                 {
                     this.BringToFront();
@@ -1003,10 +1003,10 @@ public sealed class FuelFlowForm : Form
     {
         // The dialog writes its choices to the ini, and configure then applies them. The dialog is
         // disposed before configure runs.
-        PopupDialog ffront = new PopupDialog();
+        PopupDialog dialog = new PopupDialog();
 
-        ffront.ShowDialog();
-        ffront.Dispose();
+        dialog.ShowDialog();
+        dialog.Dispose();
 
         configure();
     }
