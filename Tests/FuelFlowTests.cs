@@ -11,7 +11,7 @@ using Xunit;
 using FuelFlowForm = FuelFlow::FuelFlowForm;
 using PopupDialog = FuelFlow::PopupDialog;
 
-/// <summary>The fuel flow gauge (008): its window, its PopupDialog and its conversions.</summary>
+/// <summary>The fuel flow gauge: its window, its PopupDialog and its conversions.</summary>
 public class FuelFlowTests
 {
     private const string Config = "Instrument Configuration";
