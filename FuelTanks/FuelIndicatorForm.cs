@@ -20,7 +20,7 @@ public sealed class FuelIndicatorForm : Form
     private int rightStepsRemaining;
 
     [System.Runtime.InteropServices.DllImport("user32.dll")]
-    public static extern int SendMessage(IntPtr p0, int p1, int p2, int p3);
+    public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
     [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern bool ReleaseCapture();
@@ -115,11 +115,11 @@ public sealed class FuelIndicatorForm : Form
     /// The base size is 244 by 112, and the widget is kept the same size as the form. For example,
     /// a zoom of 1.5 gives 366 by 168, with both results rounded to whole pixels.
     /// </summary>
-    private void ApplyZoom(double num)
+    private void ApplyZoom(double zoom)
     {
-        this.Size = new Size((int)Math.Round(244 * num), (int)Math.Round(112 * num));
+        this.Size = new Size((int)Math.Round(244 * zoom), (int)Math.Round(112 * zoom));
         this.indicatorWidget.Size = this.Size;
-        this.indicatorWidget.ZoomScale = num;
+        this.indicatorWidget.ZoomScale = zoom;
     }
 
     /// <summary>
@@ -131,8 +131,8 @@ public sealed class FuelIndicatorForm : Form
     {
         if (!isLocked)
         {
-            var num = (double)e.Delta / 1000 / 16;
-            zoomFactor = zoomFactor + num;
+            var zoomChange = (double)e.Delta / 1000 / 16;
+            zoomFactor = zoomFactor + zoomChange;
             ApplyZoom(zoomFactor);
             SaveLocation();
         }
@@ -145,16 +145,16 @@ public sealed class FuelIndicatorForm : Form
     {
         if (isLocked)
             return;
-        var num = 0.0;
+        var zoomChange = 0.0;
         if (e.KeyCode == Keys.Add)
         {
-            num = 0.0075;
+            zoomChange = 0.0075;
         }
         else if (e.KeyCode == Keys.Subtract)
         {
-            num = -0.0075;
+            zoomChange = -0.0075;
         }
-        zoomFactor = zoomFactor + num;
+        zoomFactor = zoomFactor + zoomChange;
         ApplyZoom(zoomFactor);
         SaveLocation();
     }
@@ -167,16 +167,14 @@ public sealed class FuelIndicatorForm : Form
     private void SaveLocation()
     {
         var screen = Screen.FromControl(this);
-        int index1 = Array.IndexOf(Screen.AllScreens, screen);
+        int screenIndex = Array.IndexOf(Screen.AllScreens, screen);
         int X = screen.Bounds.X;
         int Y = screen.Bounds.Y;
-        Point localInstrument = this.Location;
         // For example, a form at X 2020 on a screen whose bounds start at 1920 stores an offset of
         // 100.
-        int screenLocationX = localInstrument.X - X;
-        localInstrument = this.Location;
-        int screenLocationY = localInstrument.Y - Y;
-        IniFiles.WriteInstrumentIni("PanelLocation", "PanelScrel", index1.ToString());
+        int screenLocationX = this.Location.X - X;
+        int screenLocationY = this.Location.Y - Y;
+        IniFiles.WriteInstrumentIni("PanelLocation", "PanelScrel", screenIndex.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "PanelXPosl", screenLocationX.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "PanelYPosl", screenLocationY.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "InstrumentLock", this.lockMenuItem.Checked.ToString());
@@ -192,18 +190,18 @@ public sealed class FuelIndicatorForm : Form
     {
         if (IniFiles.ReadInstrumentIni("PanelLocation", "PanelXPosl") != null)
         {
-            int index1 = 0;
+            int screenIndex = 0;
             if (IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel") != null)
             {
-                index1 = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel"));
+                screenIndex = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel"));
             }
             // A saved screen index beyond the monitors present falls back to screen 0. The offsets
             // are then added to that screen's origin.
-            if (index1 > Screen.AllScreens.Count() - 1)
+            if (screenIndex > Screen.AllScreens.Count() - 1)
             {
-                index1 = 0;
+                screenIndex = 0;
             }
-            Screen screen = Screen.AllScreens[index1];
+            Screen screen = Screen.AllScreens[screenIndex];
             int x = screen.Bounds.X;
             int y = screen.Bounds.Y;
             int screenLocationX = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelXPosl")) + x;
