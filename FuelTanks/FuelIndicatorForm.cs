@@ -233,14 +233,10 @@ public sealed class FuelIndicatorForm : Form
     /// </summary>
     private void LoadSettings()
     {
-        PerpetuumSoft.Instrumentation.Model.Label object1 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object2 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object3 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object4 = null;
-        object1 = this.indicatorWidget.Instrument.GetObject("ULeft") as PerpetuumSoft.Instrumentation.Model.Label;
-        object2 = this.indicatorWidget.Instrument.GetObject("URight") as PerpetuumSoft.Instrumentation.Model.Label;
-        object3 = this.indicatorWidget.Instrument.GetObject("LLeft") as PerpetuumSoft.Instrumentation.Model.Label;
-        object4 = this.indicatorWidget.Instrument.GetObject("LRight") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label upperLeftLabel = this.indicatorWidget.Instrument.GetObject("ULeft") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label upperRightLabel = this.indicatorWidget.Instrument.GetObject("URight") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label lowerLeftLabel = this.indicatorWidget.Instrument.GetObject("LLeft") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label lowerRightLabel = this.indicatorWidget.Instrument.GetObject("LRight") as PerpetuumSoft.Instrumentation.Model.Label;
         if (IniFiles.ReadInstrumentIni("Settings", "TankUpper") != null)
         {
             this.upperTank = IniFiles.ReadInstrumentIni("Settings", "TankUpper");
@@ -260,12 +256,12 @@ public sealed class FuelIndicatorForm : Form
         if (IniFiles.ReadInstrumentIni("Settings", "Units") != null)
         {
             // The ULeft label shows the raw units string from the ini.
-            object1.Text = IniFiles.ReadInstrumentIni("Settings", "Units");
+            upperLeftLabel.Text = IniFiles.ReadInstrumentIni("Settings", "Units");
             this.units = IniFiles.ReadInstrumentIni("Settings", "Units");
         }
         else
         {
-            object1.Text = "LB_GALLONS";
+            upperLeftLabel.Text = "LB_GALLONS";
             this.units = "LB_GALLONS";
         }
         // A tank set to UNITS_1 counts as no tank, and its needle is hidden.
@@ -289,24 +285,24 @@ public sealed class FuelIndicatorForm : Form
         // hidden. When both or neither are shown, the labels are centred and URight is shown.
         if (this.upperTank != "AVIATION_FUEL_QUANTITY_UNITS_1" && this.lowerTank == "AVIATION_FUEL_QUANTITY_UNITS_1")
         {
-            object1.TextAlign = ContentAlignment.MiddleLeft;
-            object3.TextAlign = ContentAlignment.MiddleLeft;
-            object4.TextAlign = ContentAlignment.MiddleLeft;
-            object2.Visible = false;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleLeft;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleLeft;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleLeft;
+            upperRightLabel.Visible = false;
         }
         else if (this.upperTank == "AVIATION_FUEL_QUANTITY_UNITS_1" && this.lowerTank != "AVIATION_FUEL_QUANTITY_UNITS_1")
         {
-            object1.TextAlign = ContentAlignment.MiddleRight;
-            object3.TextAlign = ContentAlignment.MiddleRight;
-            object4.TextAlign = ContentAlignment.MiddleRight;
-            object2.Visible = false;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleRight;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleRight;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleRight;
+            upperRightLabel.Visible = false;
         }
         else
         {
-            object1.TextAlign = ContentAlignment.MiddleCenter;
-            object3.TextAlign = ContentAlignment.MiddleCenter;
-            object4.TextAlign = ContentAlignment.MiddleCenter;
-            object2.Visible = true;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleCenter;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleCenter;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleCenter;
+            upperRightLabel.Visible = true;
         }
         if (IniFiles.ReadInstrumentIni("Settings", "Event1") != null)
         {
