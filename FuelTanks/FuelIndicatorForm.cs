@@ -699,8 +699,7 @@ public sealed class FuelIndicatorForm : Form
             ovalue = 0.0;
             nvalue = 0.0;
             // Same mapping as the upper tank, but it drives the right-hand needle. The lower tank
-            // is always read after the upper one, so simValue, ovalue and nvalue were reset just
-            // above.
+            // is always read after the upper one, so simValue and ovalue were reset just above.
             if (this.lowerTank == "AVIATION_FUEL_QUANTITY_UNITS_2")
             {
                 if (MiscData.data.Simulator == "MSFS" && this.units == "LB_GALLONS")
