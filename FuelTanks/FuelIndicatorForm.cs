@@ -1090,11 +1090,11 @@ public sealed class FuelIndicatorForm : Form
         this.closeMenuItem.ToolTipText = "Closes the instrument";
         this.closeMenuItem.Click += new System.EventHandler(this.CloseMenuItem_Click);
         // 
-        // timerSimConnect
+        // readTimer
         // 
         this.readTimer.Tick += new System.EventHandler(this.ReadTimer_Tick);
         // 
-        // timerMouseCap
+        // animationTimer
         // 
         this.animationTimer.Interval = 50;
         this.animationTimer.Tick += new System.EventHandler(this.AnimationTimer_Tick);
