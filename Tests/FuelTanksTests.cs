@@ -10,7 +10,7 @@ using Xunit;
 using FuelIndicatorForm = FuelTanks::FuelIndicatorForm;
 using SettingsDialog = FuelTanks::SettingsDialog;
 
-/// <summary>The fuel tanks gauge (010): its window, its SettingsDialog and its conversions.</summary>
+/// <summary>The fuel tanks gauge: its window, its SettingsDialog and its conversions.</summary>
 public class FuelTanksTests
 {
     private const string Tank = "AVIATION_FUEL_QUANTITY_UNITS_";
