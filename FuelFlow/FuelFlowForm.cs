@@ -56,7 +56,7 @@ public sealed class FuelFlowForm : Form
             // The ini path must be set before FuelFlowForm_Load runs configure and readIni,
             // because both read from this file.
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + "\\" + InstrumentSettings.panelName + "Instrument" + InstrumentSettings.instrumentNumber + ".ini";
-            saveToolStripMenuItem.Visible = false;
+            closeToolStripMenuItem.Visible = false;
             toolStripSeparator2.Visible = false;
             if (InstrumentSettings.lockInstrument)
             {
@@ -105,9 +105,9 @@ public sealed class FuelFlowForm : Form
         {
             // One standard wheel notch (Delta 120) changes the zoom by 120 / 1000 / 16 = 0.0075,
             // the same step as the + and - keys.
-            double y = e.Delta / 1000.0 / (double)16;
+            double zoomChange = e.Delta / 1000.0 / 16;
 
-            fZoom = fZoom + y;
+            fZoom = fZoom + zoomChange;
 
             resizeForm(fZoom);
 
@@ -123,18 +123,18 @@ public sealed class FuelFlowForm : Form
     {
         if (this.lockScreen)
             return;
-        double y = 0.0;
+        double zoomChange = 0.0;
 
         if (e.KeyCode == Keys.Add)
         {
-            y = 0.0075;
+            zoomChange = 0.0075;
         }
         else if (e.KeyCode == Keys.Subtract)
         {
-            y = -0.0075;
+            zoomChange = -0.0075;
         }
 
-        fZoom = fZoom + y;
+        fZoom = fZoom + zoomChange;
 
         resizeForm(fZoom);
 
@@ -376,8 +376,8 @@ public sealed class FuelFlowForm : Form
             lockToolStripMenuItem.Checked = lockScreen;
         }
 
-        closeTimer.Enabled = true;
-        // updateTimer computes new targets at the configured read interval, while closeTimer
+        animationTimer.Enabled = true;
+        // updateTimer computes new targets at the configured read interval, while animationTimer
         // animates toward them every 50 ms. The number of animation steps is the stepping value.
         updateTimer.Interval = InstrumentSettings.valueReadInterval;
         updateTimer.Enabled = true;
@@ -438,7 +438,7 @@ public sealed class FuelFlowForm : Form
     /// Resetting to the default size does not write the ini. The reset zoom is saved on the next
     /// deactivate or zoom change.
     /// </summary>
-    private void defaultToolStripMenuItem1_Click(object sender, EventArgs e)
+    private void defaultSizeToolStripMenuItem_Click(object sender, EventArgs e)
     {
         fZoom = 1.0;
 
@@ -459,7 +459,7 @@ public sealed class FuelFlowForm : Form
             double conv;
             double fuelVal;
 
-            bool res;
+            bool isVisible;
 
             MemoryMap.MiscData.read();
 
@@ -686,7 +686,7 @@ public sealed class FuelFlowForm : Form
 
 
                 // Easing toward the new reading. The gap to the target is split into `steps` equal
-                // increments that closeTimer adds one per 50 ms tick. Example: with the needle at
+                // increments that animationTimer adds one per 50 ms tick. Example: with the needle at
                 // 10, a target of 14 and steps = 4, fuel1Diff is 1.0, and the needle reads 11, 12,
                 // 13, 14 over about 200 ms. A new update tick recomputes the increment from
                 // wherever the needle is at that moment, so a reading that changes mid-ease
@@ -953,13 +953,13 @@ public sealed class FuelFlowForm : Form
             // Visibility follows the EFIS state once per update tick. The fuel values above are
             // still computed while the widget is hidden, so the needles already hold current
             // values when it reappears.
-            res = EFISUtils.SetVisible(invert, noEFISSignal, fuelDec, oilDec);
+            isVisible = EFISUtils.SetVisible(invert, noEFISSignal, fuelDec, oilDec);
 
             // The visibility is assigned only when it changes. Without this check, BringToFront
             // would run on every tick and keep pulling the overlay above other windows.
-            if (this.indicatorWidget.Visible != res)
+            if (this.indicatorWidget.Visible != isVisible)
             {
-                this.indicatorWidget.Visible = res;
+                this.indicatorWidget.Visible = isVisible;
                 if (this.indicatorWidget.Visible)
                 {
                     this.BringToFront();
@@ -971,10 +971,10 @@ public sealed class FuelFlowForm : Form
     }
 
     /// <summary>
-    /// Despite its name, this timer only advances the needle ease, one increment per tick at 50 ms.
-    /// The ease stops when the step counter reaches zero.
+    /// Advances the needle ease, one increment per tick at 50 ms. The ease stops when the step
+    /// counter reaches zero.
     /// </summary>
-    private void closeTimer_Tick(object sender, EventArgs e)
+    private void animationTimer_Tick(object sender, EventArgs e)
     {
         // slider1 and slider2 are dereferenced here without a null check. A step count above zero
         // is only ever set when the matching option is not "None".
@@ -994,19 +994,19 @@ public sealed class FuelFlowForm : Form
     /// <summary>
     /// Runs when the Lock item's check changes: a locked instrument cannot be reset to the default size.
     /// </summary>
-    private void toolStripShowOld_Click(object sender, EventArgs e)
+    private void lockToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
     {
-        settingsToolStripMenuItem.Enabled = !lockToolStripMenuItem.Checked;
+        defaultSizeToolStripMenuItem.Enabled = !lockToolStripMenuItem.Checked;
     }
 
-    private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+    private void configureToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // The dialog writes its choices to the ini, and configure then applies them. The dialog is
         // disposed before configure runs.
-        PopupDialog ffront = new PopupDialog();
+        PopupDialog dialog = new PopupDialog();
 
-        ffront.ShowDialog();
-        ffront.Dispose();
+        dialog.ShowDialog();
+        dialog.Dispose();
 
         configure();
     }
@@ -1014,14 +1014,14 @@ public sealed class FuelFlowForm : Form
     private System.ComponentModel.IContainer components = null;
     private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget indicatorWidget;
     private System.Windows.Forms.Timer updateTimer;
-    private System.Windows.Forms.Timer closeTimer;
+    private System.Windows.Forms.Timer animationTimer;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
     private System.Windows.Forms.ToolStripMenuItem configureToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem lockToolStripMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem defaultSizeToolStripMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
 
     protected override void Dispose(bool disposing)
     {
@@ -1041,11 +1041,11 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.lockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-        this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.defaultSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-        this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.updateTimer = new System.Windows.Forms.Timer(this.components);
-        this.closeTimer = new System.Windows.Forms.Timer(this.components);
+        this.animationTimer = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -1073,9 +1073,9 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem,
         this.lockToolStripMenuItem,
         this.toolStripSeparator1,
-        this.settingsToolStripMenuItem,
+        this.defaultSizeToolStripMenuItem,
         this.toolStripSeparator2,
-        this.saveToolStripMenuItem});
+        this.closeToolStripMenuItem});
         this.contextMenuStrip1.Name = "contextMenuStrip1";
         this.contextMenuStrip1.Size = new System.Drawing.Size(182, 104);
         // 
@@ -1086,7 +1086,7 @@ public sealed class FuelFlowForm : Form
         this.configureToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
         this.configureToolStripMenuItem.Text = "Configure...";
         this.configureToolStripMenuItem.ToolTipText = "Configure the instrument";
-        this.configureToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+        this.configureToolStripMenuItem.Click += new System.EventHandler(this.configureToolStripMenuItem_Click);
         // 
         // lockToolStripMenuItem
         // 
@@ -1098,43 +1098,43 @@ public sealed class FuelFlowForm : Form
         this.lockToolStripMenuItem.Text = "Lock";
         this.lockToolStripMenuItem.ToolTipText = "Lock the instrument position";
         this.lockToolStripMenuItem.Click += new System.EventHandler(this.lockToolStripMenuItem_Click);
-        this.lockToolStripMenuItem.CheckedChanged += new System.EventHandler(this.toolStripShowOld_Click);
+        this.lockToolStripMenuItem.CheckedChanged += new System.EventHandler(this.lockToolStripMenuItem_CheckedChanged);
         // 
         // toolStripSeparator1
         // 
         this.toolStripSeparator1.Name = "toolStripSeparator1";
         this.toolStripSeparator1.Size = new System.Drawing.Size(178, 6);
         // 
-        // settingsToolStripMenuItem
+        // defaultSizeToolStripMenuItem
         // 
-        this.settingsToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("settingsToolStripMenuItem.Image")));
-        this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-        this.settingsToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
-        this.settingsToolStripMenuItem.Text = "Default Size";
-        this.settingsToolStripMenuItem.Click += new System.EventHandler(this.defaultToolStripMenuItem1_Click);
+        this.defaultSizeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("settingsToolStripMenuItem.Image")));
+        this.defaultSizeToolStripMenuItem.Name = "settingsToolStripMenuItem";
+        this.defaultSizeToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
+        this.defaultSizeToolStripMenuItem.Text = "Default Size";
+        this.defaultSizeToolStripMenuItem.Click += new System.EventHandler(this.defaultSizeToolStripMenuItem_Click);
         // 
         // toolStripSeparator2
         // 
         this.toolStripSeparator2.Name = "toolStripSeparator2";
         this.toolStripSeparator2.Size = new System.Drawing.Size(178, 6);
         // 
-        // saveToolStripMenuItem
+        // closeToolStripMenuItem
         // 
-        this.saveToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("saveToolStripMenuItem.Image")));
-        this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
-        this.saveToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
-        this.saveToolStripMenuItem.Text = "Close";
-        this.saveToolStripMenuItem.ToolTipText = "Close the instrument";
-        this.saveToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+        this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("saveToolStripMenuItem.Image")));
+        this.closeToolStripMenuItem.Name = "saveToolStripMenuItem";
+        this.closeToolStripMenuItem.Size = new System.Drawing.Size(181, 22);
+        this.closeToolStripMenuItem.Text = "Close";
+        this.closeToolStripMenuItem.ToolTipText = "Close the instrument";
+        this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
         // 
         // updateTimer
         // 
         this.updateTimer.Tick += new System.EventHandler(this.updateTimer_Tick);
         // 
-        // closeTimer
+        // animationTimer
         // 
-        this.closeTimer.Interval = 50;
-        this.closeTimer.Tick += new System.EventHandler(this.closeTimer_Tick);
+        this.animationTimer.Interval = 50;
+        this.animationTimer.Tick += new System.EventHandler(this.animationTimer_Tick);
         // 
         // FuelFlowForm
         // 

@@ -20,7 +20,7 @@ public sealed class FuelIndicatorForm : Form
     private int rightStepsRemaining;
 
     [System.Runtime.InteropServices.DllImport("user32.dll")]
-    public static extern int SendMessage(IntPtr p0, int p1, int p2, int p3);
+    public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
     [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern bool ReleaseCapture();
@@ -115,11 +115,11 @@ public sealed class FuelIndicatorForm : Form
     /// The base size is 244 by 112, and the widget is kept the same size as the form. For example,
     /// a zoom of 1.5 gives 366 by 168, with both results rounded to whole pixels.
     /// </summary>
-    private void ApplyZoom(double num)
+    private void ApplyZoom(double zoom)
     {
-        this.Size = new Size((int)Math.Round(244 * num), (int)Math.Round(112 * num));
+        this.Size = new Size((int)Math.Round(244 * zoom), (int)Math.Round(112 * zoom));
         this.indicatorWidget.Size = this.Size;
-        this.indicatorWidget.ZoomScale = num;
+        this.indicatorWidget.ZoomScale = zoom;
     }
 
     /// <summary>
@@ -131,8 +131,8 @@ public sealed class FuelIndicatorForm : Form
     {
         if (!isLocked)
         {
-            var num = (double)e.Delta / 1000 / 16;
-            zoomFactor = zoomFactor + num;
+            var zoomChange = (double)e.Delta / 1000 / 16;
+            zoomFactor = zoomFactor + zoomChange;
             ApplyZoom(zoomFactor);
             SaveLocation();
         }
@@ -145,16 +145,16 @@ public sealed class FuelIndicatorForm : Form
     {
         if (isLocked)
             return;
-        var num = 0.0;
+        var zoomChange = 0.0;
         if (e.KeyCode == Keys.Add)
         {
-            num = 0.0075;
+            zoomChange = 0.0075;
         }
         else if (e.KeyCode == Keys.Subtract)
         {
-            num = -0.0075;
+            zoomChange = -0.0075;
         }
-        zoomFactor = zoomFactor + num;
+        zoomFactor = zoomFactor + zoomChange;
         ApplyZoom(zoomFactor);
         SaveLocation();
     }
@@ -167,16 +167,14 @@ public sealed class FuelIndicatorForm : Form
     private void SaveLocation()
     {
         var screen = Screen.FromControl(this);
-        int index1 = Array.IndexOf(Screen.AllScreens, screen);
+        int screenIndex = Array.IndexOf(Screen.AllScreens, screen);
         int X = screen.Bounds.X;
         int Y = screen.Bounds.Y;
-        Point localInstrument = this.Location;
         // For example, a form at X 2020 on a screen whose bounds start at 1920 stores an offset of
         // 100.
-        int screenLocationX = localInstrument.X - X;
-        localInstrument = this.Location;
-        int screenLocationY = localInstrument.Y - Y;
-        IniFiles.WriteInstrumentIni("PanelLocation", "PanelScrel", index1.ToString());
+        int screenLocationX = this.Location.X - X;
+        int screenLocationY = this.Location.Y - Y;
+        IniFiles.WriteInstrumentIni("PanelLocation", "PanelScrel", screenIndex.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "PanelXPosl", screenLocationX.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "PanelYPosl", screenLocationY.ToString());
         IniFiles.WriteInstrumentIni("PanelLocation", "InstrumentLock", this.lockMenuItem.Checked.ToString());
@@ -192,18 +190,18 @@ public sealed class FuelIndicatorForm : Form
     {
         if (IniFiles.ReadInstrumentIni("PanelLocation", "PanelXPosl") != null)
         {
-            int index1 = 0;
+            int screenIndex = 0;
             if (IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel") != null)
             {
-                index1 = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel"));
+                screenIndex = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelScrel"));
             }
             // A saved screen index beyond the monitors present falls back to screen 0. The offsets
             // are then added to that screen's origin.
-            if (index1 > Screen.AllScreens.Count() - 1)
+            if (screenIndex > Screen.AllScreens.Count() - 1)
             {
-                index1 = 0;
+                screenIndex = 0;
             }
-            Screen screen = Screen.AllScreens[index1];
+            Screen screen = Screen.AllScreens[screenIndex];
             int x = screen.Bounds.X;
             int y = screen.Bounds.Y;
             int screenLocationX = int.Parse(IniFiles.ReadInstrumentIni("PanelLocation", "PanelXPosl")) + x;
@@ -235,14 +233,10 @@ public sealed class FuelIndicatorForm : Form
     /// </summary>
     private void LoadSettings()
     {
-        PerpetuumSoft.Instrumentation.Model.Label object1 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object2 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object3 = null;
-        PerpetuumSoft.Instrumentation.Model.Label object4 = null;
-        object1 = this.indicatorWidget.Instrument.GetObject("ULeft") as PerpetuumSoft.Instrumentation.Model.Label;
-        object2 = this.indicatorWidget.Instrument.GetObject("URight") as PerpetuumSoft.Instrumentation.Model.Label;
-        object3 = this.indicatorWidget.Instrument.GetObject("LLeft") as PerpetuumSoft.Instrumentation.Model.Label;
-        object4 = this.indicatorWidget.Instrument.GetObject("LRight") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label upperLeftLabel = this.indicatorWidget.Instrument.GetObject("ULeft") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label upperRightLabel = this.indicatorWidget.Instrument.GetObject("URight") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label lowerLeftLabel = this.indicatorWidget.Instrument.GetObject("LLeft") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label lowerRightLabel = this.indicatorWidget.Instrument.GetObject("LRight") as PerpetuumSoft.Instrumentation.Model.Label;
         if (IniFiles.ReadInstrumentIni("Settings", "TankUpper") != null)
         {
             this.upperTank = IniFiles.ReadInstrumentIni("Settings", "TankUpper");
@@ -262,12 +256,12 @@ public sealed class FuelIndicatorForm : Form
         if (IniFiles.ReadInstrumentIni("Settings", "Units") != null)
         {
             // The ULeft label shows the raw units string from the ini.
-            object1.Text = IniFiles.ReadInstrumentIni("Settings", "Units");
+            upperLeftLabel.Text = IniFiles.ReadInstrumentIni("Settings", "Units");
             this.units = IniFiles.ReadInstrumentIni("Settings", "Units");
         }
         else
         {
-            object1.Text = "LB_GALLONS";
+            upperLeftLabel.Text = "LB_GALLONS";
             this.units = "LB_GALLONS";
         }
         // A tank set to UNITS_1 counts as no tank, and its needle is hidden.
@@ -291,24 +285,24 @@ public sealed class FuelIndicatorForm : Form
         // hidden. When both or neither are shown, the labels are centred and URight is shown.
         if (this.upperTank != "AVIATION_FUEL_QUANTITY_UNITS_1" && this.lowerTank == "AVIATION_FUEL_QUANTITY_UNITS_1")
         {
-            object1.TextAlign = ContentAlignment.MiddleLeft;
-            object3.TextAlign = ContentAlignment.MiddleLeft;
-            object4.TextAlign = ContentAlignment.MiddleLeft;
-            object2.Visible = false;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleLeft;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleLeft;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleLeft;
+            upperRightLabel.Visible = false;
         }
         else if (this.upperTank == "AVIATION_FUEL_QUANTITY_UNITS_1" && this.lowerTank != "AVIATION_FUEL_QUANTITY_UNITS_1")
         {
-            object1.TextAlign = ContentAlignment.MiddleRight;
-            object3.TextAlign = ContentAlignment.MiddleRight;
-            object4.TextAlign = ContentAlignment.MiddleRight;
-            object2.Visible = false;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleRight;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleRight;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleRight;
+            upperRightLabel.Visible = false;
         }
         else
         {
-            object1.TextAlign = ContentAlignment.MiddleCenter;
-            object3.TextAlign = ContentAlignment.MiddleCenter;
-            object4.TextAlign = ContentAlignment.MiddleCenter;
-            object2.Visible = true;
+            upperLeftLabel.TextAlign = ContentAlignment.MiddleCenter;
+            lowerLeftLabel.TextAlign = ContentAlignment.MiddleCenter;
+            lowerRightLabel.TextAlign = ContentAlignment.MiddleCenter;
+            upperRightLabel.Visible = true;
         }
         if (IniFiles.ReadInstrumentIni("Settings", "Event1") != null)
         {
@@ -705,8 +699,7 @@ public sealed class FuelIndicatorForm : Form
             ovalue = 0.0;
             nvalue = 0.0;
             // Same mapping as the upper tank, but it drives the right-hand needle. The lower tank
-            // is always read after the upper one, so simValue, ovalue and nvalue were reset just
-            // above.
+            // is always read after the upper one, so simValue and ovalue were reset just above.
             if (this.lowerTank == "AVIATION_FUEL_QUANTITY_UNITS_2")
             {
                 if (MiscData.data.Simulator == "MSFS" && this.units == "LB_GALLONS")
@@ -1097,11 +1090,11 @@ public sealed class FuelIndicatorForm : Form
         this.closeMenuItem.ToolTipText = "Closes the instrument";
         this.closeMenuItem.Click += new System.EventHandler(this.CloseMenuItem_Click);
         // 
-        // timerSimConnect
+        // readTimer
         // 
         this.readTimer.Tick += new System.EventHandler(this.ReadTimer_Tick);
         // 
-        // timerMouseCap
+        // animationTimer
         // 
         this.animationTimer.Interval = 50;
         this.animationTimer.Tick += new System.EventHandler(this.AnimationTimer_Tick);

@@ -11,7 +11,7 @@ using Xunit;
 using FuelFlowForm = FuelFlow::FuelFlowForm;
 using PopupDialog = FuelFlow::PopupDialog;
 
-/// <summary>The fuel flow gauge (008): its window, its PopupDialog and its conversions.</summary>
+/// <summary>The fuel flow gauge: its window, its PopupDialog and its conversions.</summary>
 public class FuelFlowTests
 {
     private const string Config = "Instrument Configuration";
@@ -27,7 +27,7 @@ public class FuelFlowTests
             using (FuelFlowForm form = Ui.Open(new FuelFlowForm()))
             {
                 Ui.Field<Timer>(form, "updateTimer").Enabled = false;
-                Ui.Field<Timer>(form, "closeTimer").Enabled = false;
+                Ui.Field<Timer>(form, "animationTimer").Enabled = false;
                 body(form, iniPath);
             }
         });
@@ -54,7 +54,7 @@ public class FuelFlowTests
         Ui.Call(form, "updateTimer_Tick", null, EventArgs.Empty);
         for (int i = 0; i < InstrumentSettings.defaultStepping; i++)
         {
-            Ui.Call(form, "closeTimer_Tick", null, EventArgs.Empty);
+            Ui.Call(form, "animationTimer_Tick", null, EventArgs.Empty);
         }
         return ((Slider)Widget(form).Instrument.GetObject(needle)).Value;
     }
@@ -78,7 +78,7 @@ public class FuelFlowTests
             Assert.Equal("Average GPH", ((PerpetuumSoft.Instrumentation.Model.Label)Widget(form).Instrument.GetObject("Value")).Text);
             Assert.True(((Slider)Widget(form).Instrument.GetObject("FuelFlow1")).Visible);
             Assert.False(((Slider)Widget(form).Instrument.GetObject("FuelFlow2")).Visible);
-            Assert.True(Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").Available);
+            Assert.True(Ui.Field<ToolStripMenuItem>(form, "closeToolStripMenuItem").Available);
         });
     }
 
@@ -208,7 +208,7 @@ public class FuelFlowTests
         {
             Wheel(form, 4);
             Assert.NotEqual(new Size(166, 56), form.Size);
-            ToolStripMenuItem defaultSize = Ui.Field<ToolStripMenuItem>(form, "settingsToolStripMenuItem");
+            ToolStripMenuItem defaultSize = Ui.Field<ToolStripMenuItem>(form, "defaultSizeToolStripMenuItem");
             defaultSize.PerformClick();
             Assert.Equal(new Size(166, 56), form.Size);
 
@@ -218,7 +218,7 @@ public class FuelFlowTests
             Wheel(form, 4);
             Assert.Equal(new Size(166, 56), form.Size);
 
-            Ui.Menu(form, "saveToolStripMenuItem");
+            Ui.Menu(form, "closeToolStripMenuItem");
             Assert.True(form.IsDisposed);
         });
     }
