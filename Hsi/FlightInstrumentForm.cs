@@ -18,7 +18,7 @@ public sealed class FlightInstrumentForm : Form
     /// Zoom scale, not window opacity. A value of 1 is the base 250 by 280 size, and it is saved
     /// under OPACITY.
     /// </summary>
-    private double opactity = 1;
+    private double zoomScale = 1;
     private bool Locked;
     /// <summary>
     /// Number of timerCalc ticks each animated change is spread over.
@@ -171,8 +171,8 @@ public sealed class FlightInstrumentForm : Form
             // step as a keypad press. Scrolling down shrinks the window. The new scale is saved at
             // once.
             double wheel = (double)args.Delta / 1000 / 16;
-            opactity = opactity + wheel;
-            resizeWindow(opactity);
+            zoomScale = zoomScale + wheel;
+            resizeWindow(zoomScale);
             PositionWrite();
         }
 
@@ -194,8 +194,8 @@ public sealed class FlightInstrumentForm : Form
         {
             keyPress = -0.0075;
         }
-        opactity = opactity + keyPress;
-        resizeWindow(opactity);
+        zoomScale = zoomScale + keyPress;
+        resizeWindow(zoomScale);
         PositionWrite();
     }
 
@@ -216,7 +216,7 @@ public sealed class FlightInstrumentForm : Form
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "X", locationX.ToString());
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "Y", locationY.ToString());
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "Locked", menuItemLockPosition.Checked.ToString());
-        IniFiles.WriteInstrumentIni("WIDGET_OPTIONS", "OPACITY", opactity.ToString());
+        IniFiles.WriteInstrumentIni("WIDGET_OPTIONS", "OPACITY", zoomScale.ToString());
     }
 
 
@@ -262,14 +262,14 @@ public sealed class FlightInstrumentForm : Form
 
             if (IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY") != null)
             {
-                opactity = double.Parse(IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY"));
+                zoomScale = double.Parse(IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY"));
             }
 
         }
 
         // Applied even with no saved position, so the window always gets its scaled size. Without
         // a saved zoom the scale stays 1.
-        resizeWindow(opactity);
+        resizeWindow(zoomScale);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -1727,8 +1727,8 @@ public sealed class FlightInstrumentForm : Form
     private void dotDistance_Click(object sender, EventArgs e)
     {
         // Back to scale 1, which is 250 by 280. Nothing is saved until the next position write.
-        opactity = 1;
-        resizeWindow(opactity);
+        zoomScale = 1;
+        resizeWindow(zoomScale);
     }
 
     private void menuItemExit_Click(object sender, EventArgs e)
