@@ -1724,7 +1724,7 @@ public sealed class FlightInstrumentForm : Form
     }
 
 
-    private void dotDistance_Click(object sender, EventArgs e)
+    private void menuItemDefaultZoom_Click(object sender, EventArgs e)
     {
         // Back to scale 1, which is 250 by 280. Nothing is saved until the next position write.
         zoomScale = 1;
@@ -1836,7 +1836,7 @@ public sealed class FlightInstrumentForm : Form
         this.menuItemDefaultZoom.Name = "menuItemDefaultZoom";
         this.menuItemDefaultZoom.Size = new System.Drawing.Size(181, 22);
         this.menuItemDefaultZoom.Text = "Default Size / Zoom";
-        this.menuItemDefaultZoom.Click += new System.EventHandler(this.dotDistance_Click);
+        this.menuItemDefaultZoom.Click += new System.EventHandler(this.menuItemDefaultZoom_Click);
         // 
         // menuItemSeparator2
         // 
