@@ -87,7 +87,7 @@ public sealed class FlightInstrumentForm : Form
     private Widget widgetEFIS;
     private System.Windows.Forms.Timer timerRead;
     private ContextMenuStrip contextMenuEFIS;
-    private ToolStripMenuItem menuItemWidgetPosition;
+    private ToolStripMenuItem menuItemWidgetOptions;
     private ToolStripMenuItem menuItemLockPosition;
     private ToolStripSeparator menuItemSeparator1;
     private ToolStripMenuItem menuItemDefaultZoom;
@@ -1761,7 +1761,7 @@ public sealed class FlightInstrumentForm : Form
         this.timerCalc = new System.Windows.Forms.Timer(this.components);
         this.widgetEFIS = new PerpetuumSoft.Instrumentation.Windows.Forms.Widget();
         this.contextMenuEFIS = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.menuItemWidgetPosition = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemWidgetOptions = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemLockPosition = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemSeparator1 = new System.Windows.Forms.ToolStripSeparator();
         this.menuItemDefaultZoom = new System.Windows.Forms.ToolStripMenuItem();
@@ -1795,7 +1795,7 @@ public sealed class FlightInstrumentForm : Form
         // 
         this.contextMenuEFIS.Font = new System.Drawing.Font("Franklin Gothic Book", 9F);
         this.contextMenuEFIS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemWidgetPosition,
+            this.menuItemWidgetOptions,
             this.menuItemLockPosition,
             this.menuItemSeparator1,
             this.menuItemDefaultZoom,
@@ -1806,12 +1806,12 @@ public sealed class FlightInstrumentForm : Form
         // 
         // menuItemWidgetPosition
         // 
-        this.menuItemWidgetPosition.Image = ((System.Drawing.Image)(resources.GetObject("menuItemWidgetPosition.Image")));
-        this.menuItemWidgetPosition.Name = "menuItemWidgetPosition";
-        this.menuItemWidgetPosition.Size = new System.Drawing.Size(181, 22);
-        this.menuItemWidgetPosition.Text = "Widget Options";
-        this.menuItemWidgetPosition.ToolTipText = "Displays Shortcut Menu";
-        this.menuItemWidgetPosition.Click += new System.EventHandler(this.menuItemWidgetOptions_Click);
+        this.menuItemWidgetOptions.Image = ((System.Drawing.Image)(resources.GetObject("menuItemWidgetPosition.Image")));
+        this.menuItemWidgetOptions.Name = "menuItemWidgetPosition";
+        this.menuItemWidgetOptions.Size = new System.Drawing.Size(181, 22);
+        this.menuItemWidgetOptions.Text = "Widget Options";
+        this.menuItemWidgetOptions.ToolTipText = "Displays Shortcut Menu";
+        this.menuItemWidgetOptions.Click += new System.EventHandler(this.menuItemWidgetOptions_Click);
         // 
         // menuItemLockPosition
         // 
