@@ -208,8 +208,8 @@ public sealed class FlightInstrumentForm : Form
     {
         var screen = Screen.FromControl(this);
         int i = Array.IndexOf(Screen.AllScreens, screen);
-        int boundX = (screen.Bounds).X;
-        int boundY = (screen.Bounds).Y;
+        int boundX = screen.Bounds.X;
+        int boundY = screen.Bounds.Y;
         int locationX = this.Location.X - boundX;
         int locationY = this.Location.Y - boundY;
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "SCREEN", i.ToString());
@@ -241,9 +241,9 @@ public sealed class FlightInstrumentForm : Form
             {
                 i = 0;
             }
-            var Screens = Screen.AllScreens[i];
-            int boundX = (Screens.Bounds).X;
-            int boundY = (Screens.Bounds).Y;
+            var screen = Screen.AllScreens[i];
+            int boundX = screen.Bounds.X;
+            int boundY = screen.Bounds.Y;
             int locationX = int.Parse(IniFiles.ReadInstrumentIni("WINDOW_POSITION", "X")) + boundX;
             int locationY = int.Parse(IniFiles.ReadInstrumentIni("WINDOW_POSITION", "Y")) + boundY;
             Location = new Point(locationX, locationY);
@@ -689,8 +689,8 @@ public sealed class FlightInstrumentForm : Form
 
         double datavalueDouble;
         bool ShowEFIS;
-        string[] ButtonPressedCA = { "AP_P_INC_TO", "AP_P_INC", "HDG_INC", "HDG_DEC", "AP_I_INC_TO", "NDL_DEC_TO" };
-        string[] ButtonPressedOA = { "AP_I_INC_TO", "AP_I_INC", "HDG_BUG_INC", "HDG_BUG_DEC", "NDL_INC_TO", "AP_I_DEC_TO" };
+        string[] pilotButtons = { "AP_P_INC_TO", "AP_P_INC", "HDG_INC", "HDG_DEC", "AP_I_INC_TO", "NDL_DEC_TO" };
+        string[] copilotButtons = { "AP_I_INC_TO", "AP_I_INC", "HDG_BUG_INC", "HDG_BUG_DEC", "NDL_INC_TO", "AP_I_DEC_TO" };
         // Any failure skips the rest of the tick, which can leave readouts partly updated. The
         // next tick starts over from a fresh read.
         try
@@ -1467,12 +1467,12 @@ public sealed class FlightInstrumentForm : Form
             // Only the buttons listed for this side are handled and removed. Other presses are
             // left in shared memory.
             ButtonData.getButtonPress();
-            if (ButtonPressedCA.Contains(ButtonData.data.ButtonPressed) && PanelSide == "PILOT")
+            if (pilotButtons.Contains(ButtonData.data.ButtonPressed) && PanelSide == "PILOT")
             {
                 ButtonSwitch(ButtonData.data.ButtonPressed);
                 ButtonData.removeButtonPress();
             }
-            else if (ButtonPressedOA.Contains(ButtonData.data.ButtonPressed) && PanelSide == "COPILOT")
+            else if (copilotButtons.Contains(ButtonData.data.ButtonPressed) && PanelSide == "COPILOT")
             {
                 ButtonSwitch(ButtonData.data.ButtonPressed);
                 ButtonData.removeButtonPress();
