@@ -1096,12 +1096,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)HSIData.data.TFPilot);
+                    SetToFrom(HSIData.data.TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)HSIData.data.TFCopilot);
+                    SetToFrom(HSIData.data.TFCopilot);
                 }
             }
 
@@ -1109,12 +1109,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N1TFPilot);
+                    SetToFrom(NavigationData.data.N1TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N1TFCopilot);
+                    SetToFrom(NavigationData.data.N1TFCopilot);
                 }
             }
 
@@ -1122,12 +1122,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N2TFPilot);
+                    SetToFrom(NavigationData.data.N2TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N2TFCopilot);
+                    SetToFrom(NavigationData.data.N2TFCopilot);
                 }
             }
 
@@ -1151,7 +1151,7 @@ public sealed class FlightInstrumentForm : Form
                     }
                     else
                     {
-                        GlideSlopeFlag.Value = (double)HSIData.data.GSPilot;
+                        GlideSlopeFlag.Value = HSIData.data.GSPilot;
                     }
                 }
 
@@ -1170,7 +1170,7 @@ public sealed class FlightInstrumentForm : Form
                     }
                     else
                     {
-                        GlideSlopeFlag.Value = (double)HSIData.data.GSCopilot;
+                        GlideSlopeFlag.Value = HSIData.data.GSCopilot;
                     }
                 }
             }
@@ -1190,7 +1190,7 @@ public sealed class FlightInstrumentForm : Form
                 }
                 else
                 {
-                    GlideSlopeFlag.Value = (double)NavigationData.data.N1GS;
+                    GlideSlopeFlag.Value = NavigationData.data.N1GS;
                 }
             }
 
@@ -1209,7 +1209,7 @@ public sealed class FlightInstrumentForm : Form
                 }
                 else
                 {
-                    GlideSlopeFlag.Value = (double)NavigationData.data.N2GS;
+                    GlideSlopeFlag.Value = NavigationData.data.N2GS;
                 }
             }
 
@@ -1219,12 +1219,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    VORType.Value = (double)HSIData.data.SRCPilot;
+                    VORType.Value = HSIData.data.SRCPilot;
 
                 }
                 else if (PanelSide == "COPILOT")
                 {
-                    VORType.Value = (double)HSIData.data.SRCCopilot;
+                    VORType.Value = HSIData.data.SRCCopilot;
                 }
             }
 
@@ -1249,24 +1249,24 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    DMEIndicator.Value = (double)HSIData.data.DMEPilot;
+                    DMEIndicator.Value = HSIData.data.DMEPilot;
 
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    DMEIndicator.Value = (double)HSIData.data.DMECopilot;
+                    DMEIndicator.Value = HSIData.data.DMECopilot;
                 }
             }
 
             else if (NavSource == "VOR2")
             {
-                DMEIndicator.Value = (double)NavigationData.data.N1DME;
+                DMEIndicator.Value = NavigationData.data.N1DME;
             }
 
             else if (NavSource == "VOR3")
             {
-                DMEIndicator.Value = (double)NavigationData.data.N2DME;
+                DMEIndicator.Value = NavigationData.data.N2DME;
             }
 
             if (NavSource == "VOR1")
