@@ -491,7 +491,7 @@ public sealed class FlightInstrumentForm : Form
                     // caption hit-test lets Windows drag the borderless window as if by its title
                     // bar. The move ends when the button is released.
                     SendMessage(this.Handle, 0xA1, 0x2, 0);
-                };
+                }
             }
         }
 
@@ -513,10 +513,8 @@ public sealed class FlightInstrumentForm : Form
 
     private void OnformMouseUp_ChangePointer(object sender, MouseEventArgs e)
     {
-        {
-            // Restores the arrow after the hand or no-entry cursor set on mouse down.
-            Cursor.Current = Cursors.Default; // The arrow shape
-        };
+        // Restores the arrow after the hand or no-entry cursor set on mouse down.
+        Cursor.Current = Cursors.Default; // The arrow shape
     }
 
     private void menuItemWidgetOptions_Click(object sender, EventArgs e)
@@ -1298,7 +1296,7 @@ public sealed class FlightInstrumentForm : Form
                 {
                     // Distance is capped before time to station is computed, so the time uses the
                     // distance shown.
-                    DMEDistance.Value = LimitValue(HSIData.data.DISPilot); ;
+                    DMEDistance.Value = LimitValue(HSIData.data.DISPilot);
                     SetTimeToStation(DMESpeed.Value, DMEDistance.Value);
                 }
 
