@@ -14,7 +14,7 @@ using FlightInstrumentForm = Hsi::FlightInstrumentForm;
 using Label = PerpetuumSoft.Instrumentation.Model.Label;
 using Timer = System.Windows.Forms.Timer;
 
-/// <summary>The HSI (012): its start, readings, buttons, menu and licence timer.</summary>
+/// <summary>The HSI: its start, readings, buttons, menu and licence timer.</summary>
 public class HsiTests
 {
     /// <summary>
