@@ -38,10 +38,10 @@ public sealed class FlightInstrumentForm : Form
     private int GlideSlopeStep;
     private double LocalizerDiff;
     private int LocalizerStep;
-    private double ADFBugDiff;
-    private int ADFBugStep;
-    private double ADFDiff;
-    private int ADFStep;
+    private double bearing2Diff;
+    private int bearing2Step;
+    private double bearing1Diff;
+    private int bearing1Step;
     private double turnrateDiff;
     private int turnrateStep;
     /// <summary>
@@ -589,16 +589,16 @@ public sealed class FlightInstrumentForm : Form
             LocalizerStep--;
         }
 
-        if (ADFBugStep > 0)
+        if (bearing2Step > 0)
         {
-            Bearing2Needle.Value = WrapDegrees(Bearing2Needle.Value + ADFBugDiff);
-            ADFBugStep--;
+            Bearing2Needle.Value = WrapDegrees(Bearing2Needle.Value + bearing2Diff);
+            bearing2Step--;
         }
 
-        if (ADFStep > 0)
+        if (bearing1Step > 0)
         {
-            Bearing1Needle.Value = WrapDegrees(Bearing1Needle.Value + ADFDiff);
-            ADFStep--;
+            Bearing1Needle.Value = WrapDegrees(Bearing1Needle.Value + bearing1Diff);
+            bearing1Step--;
         }
 
         if (turnrateStep > 0)
@@ -1351,42 +1351,42 @@ public sealed class FlightInstrumentForm : Form
 
                 if (datavalueDouble != datavalueForDiff)
                 {
-                    ADFStep = stepping;
+                    bearing1Step = stepping;
                     if (datavalueDouble > datavalueForDiff)
                     {
                         if ((datavalueDouble - datavalueForDiff) > 200)
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff - 360) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff - 360) / bearing1Step;
                         }
                         else
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff) / bearing1Step;
                         }
                     }
                     else
                     {
                         if ((datavalueForDiff - datavalueDouble) > 200)
                         {
-                            ADFDiff = (datavalueDouble + 360 - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble + 360 - datavalueForDiff) / bearing1Step;
                         }
                         else
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff) / bearing1Step;
                         }
                     }
                 }
                 else
                 {
-                    ADFStep = 0;
-                    ADFDiff = 0;
+                    bearing1Step = 0;
+                    bearing1Diff = 0;
                 }
             }
 
             else
             {
                 Bearing1Label.Text = string.Empty;
-                ADFStep = 0;
-                ADFDiff = 0;
+                bearing1Step = 0;
+                bearing1Diff = 0;
             }
 
             if (Bearing2Source != "OFF")
@@ -1419,42 +1419,42 @@ public sealed class FlightInstrumentForm : Form
 
                 if (datavalueDouble != datavalueForDiff)
                 {
-                    ADFBugStep = stepping;
+                    bearing2Step = stepping;
                     if (datavalueDouble > datavalueForDiff)
                     {
                         if ((datavalueDouble - datavalueForDiff) > 200)
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff - 360) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff - 360) / bearing2Step;
                         }
                         else
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff) / bearing2Step;
                         }
                     }
                     else
                     {
                         if ((datavalueForDiff - datavalueDouble) > 200)
                         {
-                            ADFBugDiff = (datavalueDouble + 360 - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble + 360 - datavalueForDiff) / bearing2Step;
                         }
                         else
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff) / bearing2Step;
                         }
                     }
                 }
                 else
                 {
-                    ADFBugStep = 0;
-                    ADFBugDiff = 0;
+                    bearing2Step = 0;
+                    bearing2Diff = 0;
                 }
             }
 
             else
             {
                 Bearing2Label.Text = string.Empty;
-                ADFBugStep = 0;
-                ADFBugDiff = 0;
+                bearing2Step = 0;
+                bearing2Diff = 0;
             }
 
             if (GPSData.data.NAVID != gpsIdent)
