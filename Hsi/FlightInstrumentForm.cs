@@ -18,7 +18,7 @@ public sealed class FlightInstrumentForm : Form
     /// Zoom scale, not window opacity. A value of 1 is the base 250 by 280 size, and it is saved
     /// under OPACITY.
     /// </summary>
-    private double opactity = 1;
+    private double zoomScale = 1;
     private bool Locked;
     /// <summary>
     /// Number of timerCalc ticks each animated change is spread over.
@@ -38,10 +38,10 @@ public sealed class FlightInstrumentForm : Form
     private int GlideSlopeStep;
     private double LocalizerDiff;
     private int LocalizerStep;
-    private double ADFBugDiff;
-    private int ADFBugStep;
-    private double ADFDiff;
-    private int ADFStep;
+    private double bearing2Diff;
+    private int bearing2Step;
+    private double bearing1Diff;
+    private int bearing1Step;
     private double turnrateDiff;
     private int turnrateStep;
     /// <summary>
@@ -87,7 +87,7 @@ public sealed class FlightInstrumentForm : Form
     private Widget widgetEFIS;
     private System.Windows.Forms.Timer timerRead;
     private ContextMenuStrip contextMenuEFIS;
-    private ToolStripMenuItem menuItemWidgetPosition;
+    private ToolStripMenuItem menuItemWidgetOptions;
     private ToolStripMenuItem menuItemLockPosition;
     private ToolStripSeparator menuItemSeparator1;
     private ToolStripMenuItem menuItemDefaultZoom;
@@ -171,8 +171,8 @@ public sealed class FlightInstrumentForm : Form
             // step as a keypad press. Scrolling down shrinks the window. The new scale is saved at
             // once.
             double wheel = (double)args.Delta / 1000 / 16;
-            opactity = opactity + wheel;
-            resizeWindow(opactity);
+            zoomScale = zoomScale + wheel;
+            resizeWindow(zoomScale);
             PositionWrite();
         }
 
@@ -194,8 +194,8 @@ public sealed class FlightInstrumentForm : Form
         {
             keyPress = -0.0075;
         }
-        opactity = opactity + keyPress;
-        resizeWindow(opactity);
+        zoomScale = zoomScale + keyPress;
+        resizeWindow(zoomScale);
         PositionWrite();
     }
 
@@ -208,15 +208,15 @@ public sealed class FlightInstrumentForm : Form
     {
         var screen = Screen.FromControl(this);
         int i = Array.IndexOf(Screen.AllScreens, screen);
-        int boundX = (screen.Bounds).X;
-        int boundY = (screen.Bounds).Y;
+        int boundX = screen.Bounds.X;
+        int boundY = screen.Bounds.Y;
         int locationX = this.Location.X - boundX;
         int locationY = this.Location.Y - boundY;
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "SCREEN", i.ToString());
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "X", locationX.ToString());
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "Y", locationY.ToString());
         IniFiles.WriteInstrumentIni("WINDOW_POSITION", "Locked", menuItemLockPosition.Checked.ToString());
-        IniFiles.WriteInstrumentIni("WIDGET_OPTIONS", "OPACITY", opactity.ToString());
+        IniFiles.WriteInstrumentIni("WIDGET_OPTIONS", "OPACITY", zoomScale.ToString());
     }
 
 
@@ -241,9 +241,9 @@ public sealed class FlightInstrumentForm : Form
             {
                 i = 0;
             }
-            var Screens = Screen.AllScreens[i];
-            int boundX = (Screens.Bounds).X;
-            int boundY = (Screens.Bounds).Y;
+            var screen = Screen.AllScreens[i];
+            int boundX = screen.Bounds.X;
+            int boundY = screen.Bounds.Y;
             int locationX = int.Parse(IniFiles.ReadInstrumentIni("WINDOW_POSITION", "X")) + boundX;
             int locationY = int.Parse(IniFiles.ReadInstrumentIni("WINDOW_POSITION", "Y")) + boundY;
             Location = new Point(locationX, locationY);
@@ -262,14 +262,14 @@ public sealed class FlightInstrumentForm : Form
 
             if (IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY") != null)
             {
-                opactity = double.Parse(IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY"));
+                zoomScale = double.Parse(IniFiles.ReadInstrumentIni("WIDGET_OPTIONS", "OPACITY"));
             }
 
         }
 
         // Applied even with no saved position, so the window always gets its scaled size. Without
         // a saved zoom the scale stays 1.
-        resizeWindow(opactity);
+        resizeWindow(zoomScale);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -491,7 +491,7 @@ public sealed class FlightInstrumentForm : Form
                     // caption hit-test lets Windows drag the borderless window as if by its title
                     // bar. The move ends when the button is released.
                     SendMessage(this.Handle, 0xA1, 0x2, 0);
-                };
+                }
             }
         }
 
@@ -513,10 +513,8 @@ public sealed class FlightInstrumentForm : Form
 
     private void OnformMouseUp_ChangePointer(object sender, MouseEventArgs e)
     {
-        {
-            // Restores the arrow after the hand or no-entry cursor set on mouse down.
-            Cursor.Current = Cursors.Default; // The arrow shape
-        };
+        // Restores the arrow after the hand or no-entry cursor set on mouse down.
+        Cursor.Current = Cursors.Default; // The arrow shape
     }
 
     private void menuItemWidgetOptions_Click(object sender, EventArgs e)
@@ -591,16 +589,16 @@ public sealed class FlightInstrumentForm : Form
             LocalizerStep--;
         }
 
-        if (ADFBugStep > 0)
+        if (bearing2Step > 0)
         {
-            Bearing2Needle.Value = WrapDegrees(Bearing2Needle.Value + ADFBugDiff);
-            ADFBugStep--;
+            Bearing2Needle.Value = WrapDegrees(Bearing2Needle.Value + bearing2Diff);
+            bearing2Step--;
         }
 
-        if (ADFStep > 0)
+        if (bearing1Step > 0)
         {
-            Bearing1Needle.Value = WrapDegrees(Bearing1Needle.Value + ADFDiff);
-            ADFStep--;
+            Bearing1Needle.Value = WrapDegrees(Bearing1Needle.Value + bearing1Diff);
+            bearing1Step--;
         }
 
         if (turnrateStep > 0)
@@ -689,8 +687,8 @@ public sealed class FlightInstrumentForm : Form
 
         double datavalueDouble;
         bool ShowEFIS;
-        string[] ButtonPressedCA = { "AP_P_INC_TO", "AP_P_INC", "HDG_INC", "HDG_DEC", "AP_I_INC_TO", "NDL_DEC_TO" };
-        string[] ButtonPressedOA = { "AP_I_INC_TO", "AP_I_INC", "HDG_BUG_INC", "HDG_BUG_DEC", "NDL_INC_TO", "AP_I_DEC_TO" };
+        string[] pilotButtons = { "AP_P_INC_TO", "AP_P_INC", "HDG_INC", "HDG_DEC", "AP_I_INC_TO", "NDL_DEC_TO" };
+        string[] copilotButtons = { "AP_I_INC_TO", "AP_I_INC", "HDG_BUG_INC", "HDG_BUG_DEC", "NDL_INC_TO", "AP_I_DEC_TO" };
         // Any failure skips the rest of the tick, which can leave readouts partly updated. The
         // next tick starts over from a fresh read.
         try
@@ -1096,12 +1094,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)HSIData.data.TFPilot);
+                    SetToFrom(HSIData.data.TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)HSIData.data.TFCopilot);
+                    SetToFrom(HSIData.data.TFCopilot);
                 }
             }
 
@@ -1109,12 +1107,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N1TFPilot);
+                    SetToFrom(NavigationData.data.N1TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N1TFCopilot);
+                    SetToFrom(NavigationData.data.N1TFCopilot);
                 }
             }
 
@@ -1122,12 +1120,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N2TFPilot);
+                    SetToFrom(NavigationData.data.N2TFPilot);
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    SetToFrom((double)NavigationData.data.N2TFCopilot);
+                    SetToFrom(NavigationData.data.N2TFCopilot);
                 }
             }
 
@@ -1151,7 +1149,7 @@ public sealed class FlightInstrumentForm : Form
                     }
                     else
                     {
-                        GlideSlopeFlag.Value = (double)HSIData.data.GSPilot;
+                        GlideSlopeFlag.Value = HSIData.data.GSPilot;
                     }
                 }
 
@@ -1170,7 +1168,7 @@ public sealed class FlightInstrumentForm : Form
                     }
                     else
                     {
-                        GlideSlopeFlag.Value = (double)HSIData.data.GSCopilot;
+                        GlideSlopeFlag.Value = HSIData.data.GSCopilot;
                     }
                 }
             }
@@ -1190,7 +1188,7 @@ public sealed class FlightInstrumentForm : Form
                 }
                 else
                 {
-                    GlideSlopeFlag.Value = (double)NavigationData.data.N1GS;
+                    GlideSlopeFlag.Value = NavigationData.data.N1GS;
                 }
             }
 
@@ -1209,7 +1207,7 @@ public sealed class FlightInstrumentForm : Form
                 }
                 else
                 {
-                    GlideSlopeFlag.Value = (double)NavigationData.data.N2GS;
+                    GlideSlopeFlag.Value = NavigationData.data.N2GS;
                 }
             }
 
@@ -1219,12 +1217,12 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    VORType.Value = (double)HSIData.data.SRCPilot;
+                    VORType.Value = HSIData.data.SRCPilot;
 
                 }
                 else if (PanelSide == "COPILOT")
                 {
-                    VORType.Value = (double)HSIData.data.SRCCopilot;
+                    VORType.Value = HSIData.data.SRCCopilot;
                 }
             }
 
@@ -1249,24 +1247,24 @@ public sealed class FlightInstrumentForm : Form
             {
                 if (PanelSide == "PILOT")
                 {
-                    DMEIndicator.Value = (double)HSIData.data.DMEPilot;
+                    DMEIndicator.Value = HSIData.data.DMEPilot;
 
                 }
 
                 else if (PanelSide == "COPILOT")
                 {
-                    DMEIndicator.Value = (double)HSIData.data.DMECopilot;
+                    DMEIndicator.Value = HSIData.data.DMECopilot;
                 }
             }
 
             else if (NavSource == "VOR2")
             {
-                DMEIndicator.Value = (double)NavigationData.data.N1DME;
+                DMEIndicator.Value = NavigationData.data.N1DME;
             }
 
             else if (NavSource == "VOR3")
             {
-                DMEIndicator.Value = (double)NavigationData.data.N2DME;
+                DMEIndicator.Value = NavigationData.data.N2DME;
             }
 
             if (NavSource == "VOR1")
@@ -1298,7 +1296,7 @@ public sealed class FlightInstrumentForm : Form
                 {
                     // Distance is capped before time to station is computed, so the time uses the
                     // distance shown.
-                    DMEDistance.Value = LimitValue(HSIData.data.DISPilot); ;
+                    DMEDistance.Value = LimitValue(HSIData.data.DISPilot);
                     SetTimeToStation(DMESpeed.Value, DMEDistance.Value);
                 }
 
@@ -1353,42 +1351,42 @@ public sealed class FlightInstrumentForm : Form
 
                 if (datavalueDouble != datavalueForDiff)
                 {
-                    ADFStep = stepping;
+                    bearing1Step = stepping;
                     if (datavalueDouble > datavalueForDiff)
                     {
                         if ((datavalueDouble - datavalueForDiff) > 200)
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff - 360) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff - 360) / bearing1Step;
                         }
                         else
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff) / bearing1Step;
                         }
                     }
                     else
                     {
                         if ((datavalueForDiff - datavalueDouble) > 200)
                         {
-                            ADFDiff = (datavalueDouble + 360 - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble + 360 - datavalueForDiff) / bearing1Step;
                         }
                         else
                         {
-                            ADFDiff = (datavalueDouble - datavalueForDiff) / ADFStep;
+                            bearing1Diff = (datavalueDouble - datavalueForDiff) / bearing1Step;
                         }
                     }
                 }
                 else
                 {
-                    ADFStep = 0;
-                    ADFDiff = 0;
+                    bearing1Step = 0;
+                    bearing1Diff = 0;
                 }
             }
 
             else
             {
                 Bearing1Label.Text = string.Empty;
-                ADFStep = 0;
-                ADFDiff = 0;
+                bearing1Step = 0;
+                bearing1Diff = 0;
             }
 
             if (Bearing2Source != "OFF")
@@ -1421,42 +1419,42 @@ public sealed class FlightInstrumentForm : Form
 
                 if (datavalueDouble != datavalueForDiff)
                 {
-                    ADFBugStep = stepping;
+                    bearing2Step = stepping;
                     if (datavalueDouble > datavalueForDiff)
                     {
                         if ((datavalueDouble - datavalueForDiff) > 200)
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff - 360) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff - 360) / bearing2Step;
                         }
                         else
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff) / bearing2Step;
                         }
                     }
                     else
                     {
                         if ((datavalueForDiff - datavalueDouble) > 200)
                         {
-                            ADFBugDiff = (datavalueDouble + 360 - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble + 360 - datavalueForDiff) / bearing2Step;
                         }
                         else
                         {
-                            ADFBugDiff = (datavalueDouble - datavalueForDiff) / ADFBugStep;
+                            bearing2Diff = (datavalueDouble - datavalueForDiff) / bearing2Step;
                         }
                     }
                 }
                 else
                 {
-                    ADFBugStep = 0;
-                    ADFBugDiff = 0;
+                    bearing2Step = 0;
+                    bearing2Diff = 0;
                 }
             }
 
             else
             {
                 Bearing2Label.Text = string.Empty;
-                ADFBugStep = 0;
-                ADFBugDiff = 0;
+                bearing2Step = 0;
+                bearing2Diff = 0;
             }
 
             if (GPSData.data.NAVID != gpsIdent)
@@ -1467,12 +1465,12 @@ public sealed class FlightInstrumentForm : Form
             // Only the buttons listed for this side are handled and removed. Other presses are
             // left in shared memory.
             ButtonData.getButtonPress();
-            if (ButtonPressedCA.Contains(ButtonData.data.ButtonPressed) && PanelSide == "PILOT")
+            if (pilotButtons.Contains(ButtonData.data.ButtonPressed) && PanelSide == "PILOT")
             {
                 ButtonSwitch(ButtonData.data.ButtonPressed);
                 ButtonData.removeButtonPress();
             }
-            else if (ButtonPressedOA.Contains(ButtonData.data.ButtonPressed) && PanelSide == "COPILOT")
+            else if (copilotButtons.Contains(ButtonData.data.ButtonPressed) && PanelSide == "COPILOT")
             {
                 ButtonSwitch(ButtonData.data.ButtonPressed);
                 ButtonData.removeButtonPress();
@@ -1724,11 +1722,11 @@ public sealed class FlightInstrumentForm : Form
     }
 
 
-    private void dotDistance_Click(object sender, EventArgs e)
+    private void menuItemDefaultZoom_Click(object sender, EventArgs e)
     {
         // Back to scale 1, which is 250 by 280. Nothing is saved until the next position write.
-        opactity = 1;
-        resizeWindow(opactity);
+        zoomScale = 1;
+        resizeWindow(zoomScale);
     }
 
     private void menuItemExit_Click(object sender, EventArgs e)
@@ -1761,7 +1759,7 @@ public sealed class FlightInstrumentForm : Form
         this.timerCalc = new System.Windows.Forms.Timer(this.components);
         this.widgetEFIS = new PerpetuumSoft.Instrumentation.Windows.Forms.Widget();
         this.contextMenuEFIS = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.menuItemWidgetPosition = new System.Windows.Forms.ToolStripMenuItem();
+        this.menuItemWidgetOptions = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemLockPosition = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemSeparator1 = new System.Windows.Forms.ToolStripSeparator();
         this.menuItemDefaultZoom = new System.Windows.Forms.ToolStripMenuItem();
@@ -1795,7 +1793,7 @@ public sealed class FlightInstrumentForm : Form
         // 
         this.contextMenuEFIS.Font = new System.Drawing.Font("Franklin Gothic Book", 9F);
         this.contextMenuEFIS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemWidgetPosition,
+            this.menuItemWidgetOptions,
             this.menuItemLockPosition,
             this.menuItemSeparator1,
             this.menuItemDefaultZoom,
@@ -1806,12 +1804,12 @@ public sealed class FlightInstrumentForm : Form
         // 
         // menuItemWidgetPosition
         // 
-        this.menuItemWidgetPosition.Image = ((System.Drawing.Image)(resources.GetObject("menuItemWidgetPosition.Image")));
-        this.menuItemWidgetPosition.Name = "menuItemWidgetPosition";
-        this.menuItemWidgetPosition.Size = new System.Drawing.Size(181, 22);
-        this.menuItemWidgetPosition.Text = "Widget Options";
-        this.menuItemWidgetPosition.ToolTipText = "Displays Shortcut Menu";
-        this.menuItemWidgetPosition.Click += new System.EventHandler(this.menuItemWidgetOptions_Click);
+        this.menuItemWidgetOptions.Image = ((System.Drawing.Image)(resources.GetObject("menuItemWidgetPosition.Image")));
+        this.menuItemWidgetOptions.Name = "menuItemWidgetPosition";
+        this.menuItemWidgetOptions.Size = new System.Drawing.Size(181, 22);
+        this.menuItemWidgetOptions.Text = "Widget Options";
+        this.menuItemWidgetOptions.ToolTipText = "Displays Shortcut Menu";
+        this.menuItemWidgetOptions.Click += new System.EventHandler(this.menuItemWidgetOptions_Click);
         // 
         // menuItemLockPosition
         // 
@@ -1836,7 +1834,7 @@ public sealed class FlightInstrumentForm : Form
         this.menuItemDefaultZoom.Name = "menuItemDefaultZoom";
         this.menuItemDefaultZoom.Size = new System.Drawing.Size(181, 22);
         this.menuItemDefaultZoom.Text = "Default Size / Zoom";
-        this.menuItemDefaultZoom.Click += new System.EventHandler(this.dotDistance_Click);
+        this.menuItemDefaultZoom.Click += new System.EventHandler(this.menuItemDefaultZoom_Click);
         // 
         // menuItemSeparator2
         // 
