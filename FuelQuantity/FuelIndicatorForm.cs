@@ -222,10 +222,10 @@ public sealed class FuelIndicatorForm : Form
     {
         // These lookups go by element names inside the instrument stream. Renaming an element in
         // the designer breaks them.
-        Scale scale = ((Element)indicatorWidget1.Instrument).GetObject("Scale") as Scale;
-        LinearLevel linearLevel = ((Element)indicatorWidget1.Instrument).GetObject("LinearLevel") as LinearLevel;
-        ScaleLabels scaleLabels = ((Element)indicatorWidget1.Instrument).GetObject("ScaleLabels") as ScaleLabels;
-        PerpetuumSoft.Instrumentation.Model.Label label2 = ((Element)indicatorWidget1.Instrument).GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
+        Scale scale = indicatorWidget1.Instrument.GetObject("Scale") as Scale;
+        LinearLevel linearLevel = indicatorWidget1.Instrument.GetObject("LinearLevel") as LinearLevel;
+        ScaleLabels scaleLabels = indicatorWidget1.Instrument.GetObject("ScaleLabels") as ScaleLabels;
+        PerpetuumSoft.Instrumentation.Model.Label label2 = indicatorWidget1.Instrument.GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
 
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "TankNr") != null)
         {
@@ -332,17 +332,17 @@ public sealed class FuelIndicatorForm : Form
         }
 
         // Recalculate visual elements
-        ((Element)indicatorWidget1.Instrument).Recalculate();
+        indicatorWidget1.Instrument.Recalculate();
     }
 
     private void FuelIndicator_Load(object sender, EventArgs e)
     {
         // unitLabel must be fetched before LoadSettings, which writes its text.
-        slider = ((Element)indicatorWidget1.Instrument).GetObject("Slider") as Slider;
-        levelBar = ((Element)indicatorWidget1.Instrument).GetObject("LinearLevel1") as LinearLevel;
-        warningRectangle = ((Element)indicatorWidget1.Instrument).GetObject("Rectangle1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        offLabel = ((Element)indicatorWidget1.Instrument).GetObject("L.OFF") as PerpetuumSoft.Instrumentation.Model.Label;
-        unitLabel = ((Element)indicatorWidget1.Instrument).GetObject("Label1") as PerpetuumSoft.Instrumentation.Model.Label;
+        slider = indicatorWidget1.Instrument.GetObject("Slider") as Slider;
+        levelBar = indicatorWidget1.Instrument.GetObject("LinearLevel1") as LinearLevel;
+        warningRectangle = indicatorWidget1.Instrument.GetObject("Rectangle1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        offLabel = indicatorWidget1.Instrument.GetObject("L.OFF") as PerpetuumSoft.Instrumentation.Model.Label;
+        unitLabel = indicatorWidget1.Instrument.GetObject("Label1") as PerpetuumSoft.Instrumentation.Model.Label;
 
         // Order matters. Settings define the scale and tank, the window state sets size and
         // position, and the memory maps must be open before the timers below start reading.
