@@ -225,7 +225,7 @@ public sealed class FuelIndicatorForm : Form
         Scale scale = indicatorWidget1.Instrument.GetObject("Scale") as Scale;
         LinearLevel linearLevel = indicatorWidget1.Instrument.GetObject("LinearLevel") as LinearLevel;
         ScaleLabels scaleLabels = indicatorWidget1.Instrument.GetObject("ScaleLabels") as ScaleLabels;
-        PerpetuumSoft.Instrumentation.Model.Label label2 = indicatorWidget1.Instrument.GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
+        PerpetuumSoft.Instrumentation.Model.Label panelLabel = indicatorWidget1.Instrument.GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
 
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "TankNr") != null)
         {
@@ -251,7 +251,7 @@ public sealed class FuelIndicatorForm : Form
         {
             panelTemplate = StringLookup.cc(1510723245);
         }
-        label2.Text = panelTemplate;
+        panelLabel.Text = panelTemplate;
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "ScaleMax") != null)
         {
             scaleMaximum = double.Parse(IniFiles.ReadInstrumentIni("FuelQtyIndicator", "ScaleMax"));
@@ -653,10 +653,10 @@ public sealed class FuelIndicatorForm : Form
 
 			// Visibility follows the display-page settings on every read. BringToFront is called
 			// only when the gauge turns from hidden to shown.
-			bool num = EFISUtils.SetVisible(efisShowMenu, enableXmlVar, efisInputPanel, efisShow);
-            if (indicatorWidget1.Visible != num)
+			bool visible = EFISUtils.SetVisible(efisShowMenu, enableXmlVar, efisInputPanel, efisShow);
+            if (indicatorWidget1.Visible != visible)
             {
-                indicatorWidget1.Visible = num;
+                indicatorWidget1.Visible = visible;
                 if (indicatorWidget1.Visible)
                 {
                     BringToFront();
