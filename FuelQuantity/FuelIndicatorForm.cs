@@ -691,8 +691,7 @@ public sealed class FuelIndicatorForm : Form
     {
 		// The warning is evaluated on the displayed value while it slides, so the colour flips
 		// when the bar crosses the level, not when the reading arrives.
-		bool flag = this.slideStepsLeft > 0;
-		if (flag)
+		if (this.slideStepsLeft > 0)
 		{
 			this.slider.Value = this.slider.Value + this.slideStep;
 			this.UpdateWarning(this.slider.Value);
@@ -730,8 +729,7 @@ public sealed class FuelIndicatorForm : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing && this.components != null;
-		if (flag)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
