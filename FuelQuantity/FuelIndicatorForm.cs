@@ -297,7 +297,7 @@ public sealed class FuelIndicatorForm : Form
         {
             unitLabel.Text = "Kg";
         }
-        // New on/off logic
+        // Settings that decide when the gauge is shown (EFISUtils.SetVisible)
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "EFISInputPanel") != null)
         {
             efisInputPanel = Convert.ToInt32(IniFiles.ReadInstrumentIni("FuelQtyIndicator", "EFISInputPanel"));

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+/// <summary>
+/// Dialog that edits the instrument's INI values. All keys share one section, which is also the
+/// form's Name.
+/// </summary>
 public sealed partial class SettingsForm : Form
 {
-	/// <summary>
-	/// Dialog that edits the instrument's INI values. All keys share one section, which is also the
-	/// form's Name.
-	/// </summary>
 	public SettingsForm()
 	{
 		InitializeComponent();

@@ -14,8 +14,8 @@ using FuelIndicatorForm = FuelQuantity::FuelIndicatorForm;
 using SettingsForm = FuelQuantity::SettingsForm;
 
 /// <summary>
-/// The fuel quantity gauge (009): its window, its SettingsForm with the about box, and its
-/// conversions. Hidden strings are the stand-in's decimal texts: panel templates 1510723245
+/// The fuel quantity gauge: its window, its SettingsForm with the about box, and its
+/// conversions. Hidden strings read as their numbers in decimal: panel templates 1510723245
 /// (as sent), 1510722836 (litres), 1510722847 (pounds), 1510723049 (kilograms); fuel type
 /// 1510723255 (the default, the AvGas branch), any other text the Jet A-1 branch.
 /// </summary>
