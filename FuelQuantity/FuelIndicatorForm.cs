@@ -70,7 +70,7 @@ public sealed class FuelIndicatorForm : Form
             StartUp.parseCommandLine(commandLineArgs);
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + StringLookup.cc(1510722539) + InstrumentSettings.panelName + StringLookup.cc(1510722553) + InstrumentSettings.instrumentNumber + StringLookup.cc(1510722508);
             ExitMenuStripMenuItem.Visible = false;
-            toolStripMenuItem1.Visible = false;
+            exitSeparator.Visible = false;
             if (InstrumentSettings.lockInstrument)
             {
                 indicatorWidget1.ContextMenu = null;
@@ -722,9 +722,9 @@ public sealed class FuelIndicatorForm : Form
 	private ContextMenuStrip IndicatorContextMenuStrip;
 	private ToolStripMenuItem ConfigMenuStrip;
 	private ToolStripMenuItem LockToolStripMenuItem;
-	private ToolStripSeparator toolStripMenuItem2;
+	private ToolStripSeparator resetSizeSeparator;
 	private ToolStripMenuItem ResetSizeMenuStripMenuItem;
-	private ToolStripSeparator toolStripMenuItem1;
+	private ToolStripSeparator exitSeparator;
 	private ToolStripMenuItem ExitMenuStripMenuItem;
 
 	protected override void Dispose(bool disposing)
@@ -745,9 +745,9 @@ public sealed class FuelIndicatorForm : Form
 		this.IndicatorContextMenuStrip = new ContextMenuStrip(this.components);
 		this.ConfigMenuStrip = new ToolStripMenuItem();
 		this.LockToolStripMenuItem = new ToolStripMenuItem();
-		this.toolStripMenuItem2 = new ToolStripSeparator();
+		this.resetSizeSeparator = new ToolStripSeparator();
 		this.ResetSizeMenuStripMenuItem = new ToolStripMenuItem();
-		this.toolStripMenuItem1 = new ToolStripSeparator();
+		this.exitSeparator = new ToolStripSeparator();
 		this.ExitMenuStripMenuItem = new ToolStripMenuItem();
 		this.valueDataTimer = new Timer(this.components);
 		this.SlideTimer = new Timer(this.components);
@@ -772,9 +772,9 @@ public sealed class FuelIndicatorForm : Form
 		{
 			this.ConfigMenuStrip,
 			this.LockToolStripMenuItem,
-			this.toolStripMenuItem2,
+			this.resetSizeSeparator,
 			this.ResetSizeMenuStripMenuItem,
-			this.toolStripMenuItem1,
+			this.exitSeparator,
 			this.ExitMenuStripMenuItem
 		});
 		IndicatorContextMenuStrip.Name = "IndicatorContextMenuStrip";
@@ -794,15 +794,15 @@ public sealed class FuelIndicatorForm : Form
 		this.LockToolStripMenuItem.ToolTipText = "Locks the Indicator\r\nPosition, so it cannot \r\nbe moved.";
 		this.LockToolStripMenuItem.Click += this.LockToolStripMenuItem_Click;
 		this.LockToolStripMenuItem.CheckedChanged += this.LockToolStripMenuItem_CheckedChanged;
-		this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-		this.toolStripMenuItem2.Size = new Size(178, 6);
+		this.resetSizeSeparator.Name = "resetSizeSeparator";
+		this.resetSizeSeparator.Size = new Size(178, 6);
 		this.ResetSizeMenuStripMenuItem.Image = (Image)componentResourceManager.GetObject("ResetSizeMenuStripMenuItem.Image");
 		this.ResetSizeMenuStripMenuItem.Name = "ResetSizeMenuStripMenuItem";
 		this.ResetSizeMenuStripMenuItem.Size = new Size(181, 22);
 		this.ResetSizeMenuStripMenuItem.Text = "Reset Size";
 		this.ResetSizeMenuStripMenuItem.Click += this.ResetSizeMenuStripMenuItem_Click;
-		this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-		this.toolStripMenuItem1.Size = new Size(178, 6);
+		this.exitSeparator.Name = "exitSeparator";
+		this.exitSeparator.Size = new Size(178, 6);
 		this.ExitMenuStripMenuItem.Image = (Image)componentResourceManager.GetObject("ExitMenuStripMenuItem.Image");
 		this.ExitMenuStripMenuItem.Name = "ExitMenuStripMenuItem";
 		this.ExitMenuStripMenuItem.Size = new Size(181, 22);
