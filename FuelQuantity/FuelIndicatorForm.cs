@@ -70,7 +70,7 @@ public sealed class FuelIndicatorForm : Form
             StartUp.parseCommandLine(commandLineArgs);
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + StringLookup.cc(1510722539) + InstrumentSettings.panelName + StringLookup.cc(1510722553) + InstrumentSettings.instrumentNumber + StringLookup.cc(1510722508);
             ExitMenuStripMenuItem.Visible = false;
-            toolStripMenuItem1.Visible = false;
+            exitSeparator.Visible = false;
             if (InstrumentSettings.lockInstrument)
             {
                 indicatorWidget1.ContextMenu = null;
@@ -222,10 +222,10 @@ public sealed class FuelIndicatorForm : Form
     {
         // These lookups go by element names inside the instrument stream. Renaming an element in
         // the designer breaks them.
-        Scale scale = ((Element)indicatorWidget1.Instrument).GetObject("Scale") as Scale;
-        LinearLevel linearLevel = ((Element)indicatorWidget1.Instrument).GetObject("LinearLevel") as LinearLevel;
-        ScaleLabels scaleLabels = ((Element)indicatorWidget1.Instrument).GetObject("ScaleLabels") as ScaleLabels;
-        PerpetuumSoft.Instrumentation.Model.Label label2 = ((Element)indicatorWidget1.Instrument).GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
+        Scale scale = indicatorWidget1.Instrument.GetObject("Scale") as Scale;
+        LinearLevel linearLevel = indicatorWidget1.Instrument.GetObject("LinearLevel") as LinearLevel;
+        ScaleLabels scaleLabels = indicatorWidget1.Instrument.GetObject("ScaleLabels") as ScaleLabels;
+        PerpetuumSoft.Instrumentation.Model.Label panelLabel = indicatorWidget1.Instrument.GetObject("Label2") as PerpetuumSoft.Instrumentation.Model.Label;
 
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "TankNr") != null)
         {
@@ -251,7 +251,7 @@ public sealed class FuelIndicatorForm : Form
         {
             panelTemplate = StringLookup.cc(1510723245);
         }
-        label2.Text = panelTemplate;
+        panelLabel.Text = panelTemplate;
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "ScaleMax") != null)
         {
             scaleMaximum = double.Parse(IniFiles.ReadInstrumentIni("FuelQtyIndicator", "ScaleMax"));
@@ -297,7 +297,7 @@ public sealed class FuelIndicatorForm : Form
         {
             unitLabel.Text = "Kg";
         }
-        // New on/off logic
+        // Settings that decide when the gauge is shown (EFISUtils.SetVisible)
         if (IniFiles.ReadInstrumentIni("FuelQtyIndicator", "EFISInputPanel") != null)
         {
             efisInputPanel = Convert.ToInt32(IniFiles.ReadInstrumentIni("FuelQtyIndicator", "EFISInputPanel"));
@@ -332,17 +332,17 @@ public sealed class FuelIndicatorForm : Form
         }
 
         // Recalculate visual elements
-        ((Element)indicatorWidget1.Instrument).Recalculate();
+        indicatorWidget1.Instrument.Recalculate();
     }
 
     private void FuelIndicator_Load(object sender, EventArgs e)
     {
         // unitLabel must be fetched before LoadSettings, which writes its text.
-        slider = ((Element)indicatorWidget1.Instrument).GetObject("Slider") as Slider;
-        levelBar = ((Element)indicatorWidget1.Instrument).GetObject("LinearLevel1") as LinearLevel;
-        warningRectangle = ((Element)indicatorWidget1.Instrument).GetObject("Rectangle1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
-        offLabel = ((Element)indicatorWidget1.Instrument).GetObject("L.OFF") as PerpetuumSoft.Instrumentation.Model.Label;
-        unitLabel = ((Element)indicatorWidget1.Instrument).GetObject("Label1") as PerpetuumSoft.Instrumentation.Model.Label;
+        slider = indicatorWidget1.Instrument.GetObject("Slider") as Slider;
+        levelBar = indicatorWidget1.Instrument.GetObject("LinearLevel1") as LinearLevel;
+        warningRectangle = indicatorWidget1.Instrument.GetObject("Rectangle1") as PerpetuumSoft.Instrumentation.Model.Rectangle;
+        offLabel = indicatorWidget1.Instrument.GetObject("L.OFF") as PerpetuumSoft.Instrumentation.Model.Label;
+        unitLabel = indicatorWidget1.Instrument.GetObject("Label1") as PerpetuumSoft.Instrumentation.Model.Label;
 
         // Order matters. Settings define the scale and tank, the window state sets size and
         // position, and the memory maps must be open before the timers below start reading.
@@ -653,10 +653,10 @@ public sealed class FuelIndicatorForm : Form
 
 			// Visibility follows the display-page settings on every read. BringToFront is called
 			// only when the gauge turns from hidden to shown.
-			bool num = EFISUtils.SetVisible(efisShowMenu, enableXmlVar, efisInputPanel, efisShow);
-            if (indicatorWidget1.Visible != num)
+			bool visible = EFISUtils.SetVisible(efisShowMenu, enableXmlVar, efisInputPanel, efisShow);
+            if (indicatorWidget1.Visible != visible)
             {
-                indicatorWidget1.Visible = num;
+                indicatorWidget1.Visible = visible;
                 if (indicatorWidget1.Visible)
                 {
                     BringToFront();
@@ -691,8 +691,7 @@ public sealed class FuelIndicatorForm : Form
     {
 		// The warning is evaluated on the displayed value while it slides, so the colour flips
 		// when the bar crosses the level, not when the reading arrives.
-		bool flag = this.slideStepsLeft > 0;
-		if (flag)
+		if (this.slideStepsLeft > 0)
 		{
 			this.slider.Value = this.slider.Value + this.slideStep;
 			this.UpdateWarning(this.slider.Value);
@@ -723,15 +722,14 @@ public sealed class FuelIndicatorForm : Form
 	private ContextMenuStrip IndicatorContextMenuStrip;
 	private ToolStripMenuItem ConfigMenuStrip;
 	private ToolStripMenuItem LockToolStripMenuItem;
-	private ToolStripSeparator toolStripMenuItem2;
+	private ToolStripSeparator resetSizeSeparator;
 	private ToolStripMenuItem ResetSizeMenuStripMenuItem;
-	private ToolStripSeparator toolStripMenuItem1;
+	private ToolStripSeparator exitSeparator;
 	private ToolStripMenuItem ExitMenuStripMenuItem;
 
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing && this.components != null;
-		if (flag)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
@@ -747,9 +745,9 @@ public sealed class FuelIndicatorForm : Form
 		this.IndicatorContextMenuStrip = new ContextMenuStrip(this.components);
 		this.ConfigMenuStrip = new ToolStripMenuItem();
 		this.LockToolStripMenuItem = new ToolStripMenuItem();
-		this.toolStripMenuItem2 = new ToolStripSeparator();
+		this.resetSizeSeparator = new ToolStripSeparator();
 		this.ResetSizeMenuStripMenuItem = new ToolStripMenuItem();
-		this.toolStripMenuItem1 = new ToolStripSeparator();
+		this.exitSeparator = new ToolStripSeparator();
 		this.ExitMenuStripMenuItem = new ToolStripMenuItem();
 		this.valueDataTimer = new Timer(this.components);
 		this.SlideTimer = new Timer(this.components);
@@ -774,9 +772,9 @@ public sealed class FuelIndicatorForm : Form
 		{
 			this.ConfigMenuStrip,
 			this.LockToolStripMenuItem,
-			this.toolStripMenuItem2,
+			this.resetSizeSeparator,
 			this.ResetSizeMenuStripMenuItem,
-			this.toolStripMenuItem1,
+			this.exitSeparator,
 			this.ExitMenuStripMenuItem
 		});
 		IndicatorContextMenuStrip.Name = "IndicatorContextMenuStrip";
@@ -796,15 +794,15 @@ public sealed class FuelIndicatorForm : Form
 		this.LockToolStripMenuItem.ToolTipText = "Locks the Indicator\r\nPosition, so it cannot \r\nbe moved.";
 		this.LockToolStripMenuItem.Click += this.LockToolStripMenuItem_Click;
 		this.LockToolStripMenuItem.CheckedChanged += this.LockToolStripMenuItem_CheckedChanged;
-		this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-		this.toolStripMenuItem2.Size = new Size(178, 6);
+		this.resetSizeSeparator.Name = "resetSizeSeparator";
+		this.resetSizeSeparator.Size = new Size(178, 6);
 		this.ResetSizeMenuStripMenuItem.Image = (Image)componentResourceManager.GetObject("ResetSizeMenuStripMenuItem.Image");
 		this.ResetSizeMenuStripMenuItem.Name = "ResetSizeMenuStripMenuItem";
 		this.ResetSizeMenuStripMenuItem.Size = new Size(181, 22);
 		this.ResetSizeMenuStripMenuItem.Text = "Reset Size";
 		this.ResetSizeMenuStripMenuItem.Click += this.ResetSizeMenuStripMenuItem_Click;
-		this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-		this.toolStripMenuItem1.Size = new Size(178, 6);
+		this.exitSeparator.Name = "exitSeparator";
+		this.exitSeparator.Size = new Size(178, 6);
 		this.ExitMenuStripMenuItem.Image = (Image)componentResourceManager.GetObject("ExitMenuStripMenuItem.Image");
 		this.ExitMenuStripMenuItem.Name = "ExitMenuStripMenuItem";
 		this.ExitMenuStripMenuItem.Size = new Size(181, 22);
